@@ -1,0 +1,67 @@
+using UnityEngine;
+using System;
+using System.Collections.Generic;
+
+/// <summary>
+/// Base for every avatar item; each subclass reports its own part type through GetAvatarType.
+/// </summary>
+public abstract class BaseInfo
+{
+    public int Id { get; set; }
+    public string Name { get; set; }
+    public bool Unlocked { get; set; }
+    public int Rank;
+
+    public static Srv.AvatarParts GetTypeById(int id)
+    {
+        return default;
+    }
+
+    public abstract Srv.AvatarParts GetAvatarType();
+}
+
+public class BallInfo : BaseInfo
+{
+    //拖尾颜色
+    public Color TrailStartColor { get; set; }
+    public Color TrailEndColor { get; set; }
+
+    public override Srv.AvatarParts GetAvatarType()
+    {
+        return default;
+    }
+}
+
+/// <summary>
+/// Adds no members; it differs from BallInfo only by its type.
+/// </summary>
+public class HiddenBallInfo : BallInfo
+{
+}
+
+public class PuzzleBallInfo : BallInfo
+{
+    public int Progress { get; set; }
+    public int ChunksNum { get; set; }
+}
+
+public class SuitInfo : BaseInfo
+{
+    public override Srv.AvatarParts GetAvatarType()
+    {
+        return default;
+    }
+}
+
+/// <summary>
+/// Puzzle outfits track piece progress and reward-video progress in separate counters.
+/// </summary>
+public class PuzzleSuitInfo : SuitInfo
+{
+    public int Progress { get; set; }
+    public int VideoCount { get; set; }
+    public int VideoProgress { get; set; }
+    public int ChunksNum;
+    public List<int> ProgressList;
+    public List<int> ExtraProgressList;
+}
