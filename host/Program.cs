@@ -1,0 +1,92 @@
+// The example that plays the Unity player's part: it creates the object "GameManager" with the
+// game's GameManager, runs frames, and takes one command a line from standard input:
+//   wait S | frames N | tap NAME | key KEY | show [NAME] | quit
+using System;
+using System.Globalization;
+using System.Linq;
+using UnityEngine;
+using UnityEngine.EventSystems;
+using UnityEngine.UI;
+
+static class Program
+{
+    static void Main()
+    {
+        new GameObject("GameManager").AddComponent<GameManager>();
+        EngineHost.RunFrame();
+        string line;
+        while ((line = Console.ReadLine()) != null)
+        {
+            string[] words = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
+            if (words.Length == 0) continue;
+            string argument = words.Length > 1 ? string.Join(" ", words.Skip(1)) : null;
+            switch (words[0])
+            {
+                case "wait": EngineHost.RunSeconds(float.Parse(argument, CultureInfo.InvariantCulture)); break;
+                case "frames": EngineHost.RunFrames(int.Parse(argument)); break;
+                case "tap": Tap(argument); EngineHost.RunFrame(); break;
+                case "key": EngineHost.PressKey(Enum.Parse<KeyCode>(argument, true)); EngineHost.RunFrame(); break;
+                case "show": Show(argument); break;
+                case "quit": EngineHost.Quit(); return;
+                default: Console.WriteLine("unknown command: " + words[0]); break;
+            }
+        }
+        EngineHost.Quit();
+    }
+
+    /// <summary>An active object by name, or by a path from a root such as "Canvas/Panel/Button".</summary>
+    static GameObject Find(string nameOrPath)
+    {
+        foreach (var root in EngineHost.Roots.Where(r => r.activeInHierarchy))
+        {
+            if (root.name == nameOrPath) return root;
+            string prefix = root.name + "/";
+            if (nameOrPath.StartsWith(prefix))
+            {
+                var t = root.transform.Find(nameOrPath.Substring(prefix.Length));
+                if (t != null && t.gameObject.activeInHierarchy) return t.gameObject;
+            }
+        }
+        return EngineHost.Roots.Where(r => r.activeInHierarchy)
+            .SelectMany(r => r.GetComponentsInChildren<Transform>())
+            .Select(t => t.gameObject).FirstOrDefault(g => g.name == nameOrPath);
+    }
+
+    static void Tap(string name)
+    {
+        var target = name == null ? null : Find(name);
+        var handler = target == null ? null : target.GetComponents<IPointerClickHandler>()
+            .FirstOrDefault(h => ((Behaviour)h).isActiveAndEnabled);
+        if (handler == null) Console.WriteLine("nothing to tap: " + name);
+        else handler.OnPointerClick(new PointerEventData());
+    }
+
+    static void Show(string name)
+    {
+        if (name == null)
+        {
+            foreach (var root in EngineHost.Roots.Where(r => r.activeInHierarchy)) Show(root.transform, 0);
+            return;
+        }
+        var target = Find(name);
+        if (target == null) Console.WriteLine("no active object: " + name);
+        else Show(target.transform, 0);
+    }
+
+    static void Show(Transform t, int depth)
+    {
+        if (!t.gameObject.activeInHierarchy) return;
+        string details = string.Concat(t.GetComponents<Component>().Select(Describe));
+        Console.WriteLine(new string(' ', depth * 2) + t.name + details);
+        foreach (Transform child in t) Show(child, depth + 1);
+    }
+
+    static string Describe(Component c)
+    {
+        switch (c)
+        {
+            case Text text: return " text=\"" + text.text + "\"";
+            default: return "";
+        }
+    }
+}

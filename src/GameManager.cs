@@ -1,0 +1,44 @@
+using System.Collections.Generic;
+using UnityEngine;
+
+/// <summary>
+/// The program's start: the first object of the game. It holds the state that the other scripts
+/// reach through GameManager.Instance (also named g_gameManager).
+/// </summary>
+public class GameManager : MonoBehaviour
+{
+    public class StageData
+    {
+        public int trynum;
+    }
+
+    public class RewindData
+    {
+        public RewardWithVideo.RewindType id;
+        public int count;
+    }
+
+    public class UserInfo
+    {
+        public int stage;
+        public List<RewindData> rewindList = new List<RewindData>();
+    }
+
+    public static GameManager Instance;
+    public static GameManager g_gameManager { get { return Instance; } }
+    public static int playerNumber;
+
+    public bool cartoonMode;
+    public List<StageData> m_EachStageData = new List<StageData>();
+    public UserInfo m_UserInfo = new UserInfo();
+
+    private void Awake()
+    {
+        Instance = this;
+    }
+
+    private void Start()
+    {
+        Debug.Log("GameManager started");
+    }
+}

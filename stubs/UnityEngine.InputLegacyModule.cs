@@ -1,0 +1,38 @@
+// Stand-in for Unity's legacy input module (UnityEngine.InputLegacyModule): Input and KeyCode.
+// The host says which keys are down during a frame (EngineHost.PressKey).
+using System.Collections.Generic;
+
+namespace UnityEngine
+{
+    public enum KeyCode
+    {
+        None = 0, Backspace = 8, Tab = 9, Return = 13, Escape = 27, Space = 32,
+        Alpha0 = 48, Alpha1, Alpha2, Alpha3, Alpha4, Alpha5, Alpha6, Alpha7, Alpha8, Alpha9,
+        A = 97, B, C, D, E, F, G, H, I, J, K, L, M, N, O, P, Q, R, S, T, U, V, W, X, Y, Z,
+        UpArrow = 273, DownArrow, RightArrow, LeftArrow,
+        Mouse0 = 323, Mouse1, Mouse2
+    }
+
+    public static class Input
+    {
+        internal static readonly HashSet<KeyCode> pending = new HashSet<KeyCode>();
+        internal static readonly HashSet<KeyCode> held = new HashSet<KeyCode>();
+        internal static readonly HashSet<KeyCode> previous = new HashSet<KeyCode>();
+
+        internal static void BeginFrame()
+        {
+            held.Clear();
+            held.UnionWith(pending);
+            pending.Clear();
+        }
+
+        internal static void EndFrame()
+        {
+            previous.Clear();
+            previous.UnionWith(held);
+        }
+
+        public static bool GetKey(KeyCode key) { return held.Contains(key); }
+        public static bool GetKeyDown(KeyCode key) { return held.Contains(key) && !previous.Contains(key); }
+    }
+}

@@ -1,0 +1,42 @@
+using System;
+using System.IO;
+using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>
+/// Base of the tests: each test starts the stand-in clean, with its data folder (PlayerPrefs and
+/// the save) in a new temp folder, and reads what the game logs.
+/// </summary>
+public abstract class GameTest : IDisposable
+{
+    readonly StringWriter log = new StringWriter();
+    readonly TextWriter console = Console.Out;
+    protected readonly string dataDir = Path.Combine(Path.GetTempPath(), "game-tests-" + Guid.NewGuid().ToString("N"));
+
+    protected GameTest()
+    {
+        Environment.SetEnvironmentVariable("GAME_DATA_DIR", dataDir);
+        EngineHost.Restart();
+        Console.SetOut(log);
+    }
+
+    /// <summary>What the game has logged so far.</summary>
+    protected string Log { get { return log.ToString(); } }
+
+    /// <summary>Creates the GameManager as the host does and runs its first frame.</summary>
+    protected GameManager StartGame()
+    {
+        var manager = new GameObject("GameManager").AddComponent<GameManager>();
+        EngineHost.RunFrame();
+        return manager;
+    }
+
+    public void Dispose()
+    {
+        Console.SetOut(console);
+        EngineHost.Restart();
+        if (Directory.Exists(dataDir)) Directory.Delete(dataDir, true);
+    }
+}
