@@ -6,6 +6,7 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.Runtime.InteropServices;
 using UnityEngine;
+using Vector3 = UnityEngine.Vector3;
 
 namespace EVROLIN
 {

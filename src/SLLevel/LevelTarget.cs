@@ -1,10 +1,10 @@
 using System;
-using FlatBuffers;
+using Google.FlatBuffers;
 
 namespace SLLevel
 {
 using global::System;
-using global::FlatBuffers;
+using global::Google.FlatBuffers;
 
 /// <summary>
 /// One table of five optional fields; a field that was never written reads as its default and
@@ -16,7 +16,7 @@ public struct LevelTarget : IFlatbufferObject
   public ByteBuffer ByteBuffer { get { return __p.bb; } }
   public static LevelTarget GetRootAsLevelTarget(ByteBuffer _bb) { return GetRootAsLevelTarget(_bb, new LevelTarget()); }
   public static LevelTarget GetRootAsLevelTarget(ByteBuffer _bb, LevelTarget obj) { return (obj.__assign(_bb.GetInt(_bb.Position) + _bb.Position, _bb)); }
-  public void __init(int _i, ByteBuffer _bb) { __p.bb_pos = _i; __p.bb = _bb; }
+  public void __init(int _i, ByteBuffer _bb) { __p = new Table(_i, _bb); }
   public LevelTarget __assign(int _i, ByteBuffer _bb) { __init(_i, _bb); return this; }
 
   /// <summary>
@@ -41,7 +41,7 @@ public struct LevelTarget : IFlatbufferObject
   public float Delay { get { int o = __p.__offset(12); return o != 0 ? __p.bb.GetFloat(o + __p.bb_pos) : (float)0.0f; } }
   public bool MutateDelay(float Delay) { int o = __p.__offset(12); if (o != 0) { __p.bb.PutFloat(o + __p.bb_pos, Delay); return true; } else { return false; } }
 
-  public static void StartLevelTarget(FlatBufferBuilder builder) { builder.StartObject(5); }
+  public static void StartLevelTarget(FlatBufferBuilder builder) { builder.StartTable(5); }
   /// <summary>
   /// Writing the default 0 is skipped by the builder unless it forces defaults, so a level id of 0
   /// reads back through the absent-field path.
@@ -56,7 +56,7 @@ public struct LevelTarget : IFlatbufferObject
   public static void AddCurve(FlatBufferBuilder builder, float Curve) { builder.AddFloat(3, Curve, 0.0f); }
   public static void AddDelay(FlatBufferBuilder builder, float Delay) { builder.AddFloat(4, Delay, 0.0f); }
   public static Offset<SLLevel.LevelTarget> EndLevelTarget(FlatBufferBuilder builder) {
-    int o = builder.EndObject();
+    int o = builder.EndTable();
     return new Offset<SLLevel.LevelTarget>(o);
   }
 };

@@ -1,9 +1,9 @@
-using FlatBuffers;
+using Google.FlatBuffers;
 
 namespace SLLevel
 {
 using global::System;
-using global::FlatBuffers;
+using global::Google.FlatBuffers;
 
 /// <summary>
 /// Read-only view over a FlatBuffers table holding a vector of LevelTarget tables; it copies
@@ -19,7 +19,7 @@ public struct LevelTutorial : IFlatbufferObject
   /// Position plus that value.
   /// </summary>
   public static LevelTutorial GetRootAsLevelTutorial(ByteBuffer _bb, LevelTutorial obj) { return (obj.__assign(_bb.GetInt(_bb.Position) + _bb.Position, _bb)); }
-  public void __init(int _i, ByteBuffer _bb) { __p.bb_pos = _i; __p.bb = _bb; }
+  public void __init(int _i, ByteBuffer _bb) { __p = new Table(_i, _bb); }
   public LevelTutorial __assign(int _i, ByteBuffer _bb) { __init(_i, _bb); return this; }
 
   /// <summary>
@@ -33,12 +33,12 @@ public struct LevelTutorial : IFlatbufferObject
   public int DataLength { get { int o = __p.__offset(4); return o != 0 ? __p.__vector_len(o) : 0; } }
   public static Offset<SLLevel.LevelTutorial> CreateLevelTutorial(FlatBufferBuilder builder,
       VectorOffset dataOffset = default(VectorOffset)) {
-    builder.StartObject(1);
+    builder.StartTable(1);
     LevelTutorial.AddData(builder, dataOffset);
     return LevelTutorial.EndLevelTutorial(builder);
   }
 
-  public static void StartLevelTutorial(FlatBufferBuilder builder) { builder.StartObject(1); }
+  public static void StartLevelTutorial(FlatBufferBuilder builder) { builder.StartTable(1); }
   public static void AddData(FlatBufferBuilder builder, VectorOffset dataOffset) { builder.AddOffset(0, dataOffset.Value, 0); }
   /// <summary>
   /// The builder writes backwards, so offsets are added from last to first to keep the stored order
@@ -51,7 +51,7 @@ public struct LevelTutorial : IFlatbufferObject
   public static VectorOffset CreateDataVectorBlock(FlatBufferBuilder builder, Offset<SLLevel.LevelTarget>[] data) { builder.StartVector(4, data.Length, 4); builder.Add(data); return builder.EndVector(); }
   public static void StartDataVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
   public static Offset<SLLevel.LevelTutorial> EndLevelTutorial(FlatBufferBuilder builder) {
-    int o = builder.EndObject();
+    int o = builder.EndTable();
     return new Offset<SLLevel.LevelTutorial>(o);
   }
   public static void FinishLevelTutorialBuffer(FlatBufferBuilder builder, Offset<SLLevel.LevelTutorial> offset) { builder.Finish(offset.Value); }

@@ -1,5 +1,4 @@
 using UnityEngine;
-using MatchStrategy;
 using EVROLIN;
 
 namespace SLLevel

@@ -1,6 +1,4 @@
-using MatchStrategy;
 using UnityEngine;
-using HMU;
 using UnityEngine.Serialization;
 
 namespace SLLevel
