@@ -17,7 +17,15 @@ namespace EngineMessages
 		[OriginalName("CELEBRATION_UNEXCITED")]
 		Unexcited,
 		[OriginalName("CELEBRATION_HASTY")]
-		Hasty
+		Hasty,
+		[OriginalName("CELEBRATION_LEFT")]
+		Left,
+		[OriginalName("CELEBRATION_RIGHT")]
+		Right,
+		[OriginalName("CELEBRATION_UP")]
+		Up,
+		[OriginalName("CELEBRATION_DOWN")]
+		Down
 	}
 
 	public enum CollisionShapeType : int

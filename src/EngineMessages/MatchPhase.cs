@@ -26,6 +26,8 @@ namespace EngineMessages
 		_2NdExtraTime,
 		// Token: 0x0400060D RID: 1549
 		[OriginalName("Penalties")]
-		Penalties
+		Penalties,
+		[OriginalName("LOGINING")]
+		LOGINING
 	}
 }

@@ -116,6 +116,11 @@ namespace Srv {
     /// </summary>
     [pbr::OriginalName("COUNT")]
     Count = 10,
+    /// <summary>
+    /// Not a slot of the list: LocalIntSave keeps the guide value under its own key.
+    /// </summary>
+    [pbr::OriginalName("GUIDE")]
+    Guide = 11,
   }
 
   /// <summary>
@@ -127,6 +132,8 @@ namespace Srv {
     /// </summary>
     [pbr::OriginalName("NORMAL")]
     Normal = 0,
+    [pbr::OriginalName("MEMBER", PreferredAlias = false)]
+    Member = 0,
     [pbr::OriginalName("CDR")]
     Cdr = 1,
   }

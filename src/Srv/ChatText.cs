@@ -15,7 +15,7 @@ public sealed class ChatText : pb::IMessage<ChatText>
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public static pb::MessageParser<ChatText> Parser { get { return _parser; } }
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-  public static pb::Reflection.MessageDescriptor Descriptor { get => null; }
+  public static pb::Reflection.MessageDescriptor Descriptor { get => global::Srv.SvQueryRankReflection.Descriptor.MessageTypes[13]; }
 
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   pb::Reflection.MessageDescriptor pb::IMessage.Descriptor { get { return Descriptor; } }
@@ -112,7 +112,7 @@ public sealed class ChatText : pb::IMessage<ChatText>
   }
 
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-  public override string ToString() => null;
+  public override string ToString() => pb::JsonFormatter.ToDiagnosticString(this);
 
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public void WriteTo(pb::CodedOutputStream output) {

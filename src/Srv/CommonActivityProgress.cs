@@ -20,7 +20,7 @@ namespace Srv {
     public static pb::MessageParser<CommonActivityProgress> Parser { get { return _parser; } }
 
     public static pbr::MessageDescriptor Descriptor {
-      get { return null; }
+      get { return global::Srv.SvQueryRankReflection.Descriptor.MessageTypes[9]; }
     }
   
     pbr::MessageDescriptor pb::IMessage.Descriptor {
@@ -149,7 +149,7 @@ namespace Srv {
     }
 
     public override string ToString() {
-      return null;
+      return pb::JsonFormatter.ToDiagnosticString(this);
     }
 
     /// <summary>

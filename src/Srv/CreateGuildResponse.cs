@@ -9,17 +9,28 @@ namespace Srv {
   /// such as too few coins or an invalid name; ConsumeCoin reports the coins spent.
   /// </summary>
   public sealed class CreateGuildResponse : pb::IMessage<CreateGuildResponse>, pb::IDeepCloneable<CreateGuildResponse> {
-    private static readonly pb::MessageParser<CreateGuildResponse> _parser = null;
+    private static readonly pb::MessageParser<CreateGuildResponse> _parser = new pb::MessageParser<CreateGuildResponse>(() => new CreateGuildResponse());
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
-    public static pb::MessageParser<CreateGuildResponse> Parser => null;
+    public static pb::MessageParser<CreateGuildResponse> Parser => _parser;
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
-    public static pbr::MessageDescriptor Descriptor => null;
+    public static pbr::MessageDescriptor Descriptor => global::Srv.SvQueryRankReflection.Descriptor.MessageTypes[2];
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
-    pbr::MessageDescriptor pb::IMessage.Descriptor => null;
+    pbr::MessageDescriptor pb::IMessage.Descriptor => Descriptor;
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
-    public CreateGuildResponse Clone() => null;
+    public CreateGuildResponse() {
+    }
+
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    public CreateGuildResponse(CreateGuildResponse other) : this() {
+      sucess_ = other.sucess_;
+      error_ = other.error_;
+      consumeCoin_ = other.consumeCoin_;
+    }
+
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    public CreateGuildResponse Clone() => new CreateGuildResponse(this);
 
     /// <summary>Field number for the "sucess" field.</summary>
     public const int SucessFieldNumber = 1;
@@ -30,8 +41,10 @@ namespace Srv {
     private bool sucess_;
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public bool Sucess {
-      get => false;
-      set {}
+      get => sucess_;
+      set {
+        sucess_ = value;
+      }
     }
 
     /// <summary>Field number for the "error" field.</summary>
@@ -40,11 +53,13 @@ namespace Srv {
     /// Proto3 enum field. An unset value reads as CreateGuildError.None, which is the value to
     /// expect alongside a successful reply.
     /// </summary>
-    private CreateGuildError error_;
+    private global::CreateGuildError error_ = global::CreateGuildError.None;
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
-    public CreateGuildError Error {
-      get => default(CreateGuildError);
-      set {}
+    public global::CreateGuildError Error {
+      get => error_;
+      set {
+        error_ = value;
+      }
     }
 
     /// <summary>Field number for the "consumeCoin" field.</summary>
@@ -56,40 +71,114 @@ namespace Srv {
     private int consumeCoin_;
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public int ConsumeCoin {
-      get => 0;
-      set {}
+      get => consumeCoin_;
+      set {
+        consumeCoin_ = value;
+      }
     }
 
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public override bool Equals(object other) {
-      return false;
+      return Equals(other as CreateGuildResponse);
     }
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public bool Equals(CreateGuildResponse other) {
-      return false;
+      if (ReferenceEquals(other, null)) {
+        return false;
+      }
+      if (ReferenceEquals(other, this)) {
+        return true;
+      }
+      if (Sucess != other.Sucess) return false;
+      if (Error != other.Error) return false;
+      if (ConsumeCoin != other.ConsumeCoin) return false;
+      return true;
     }
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public override int GetHashCode() {
-      return 0;
+      int hash = 1;
+      if (Sucess != false) hash ^= Sucess.GetHashCode();
+      if (Error != global::CreateGuildError.None) hash ^= Error.GetHashCode();
+      if (ConsumeCoin != 0) hash ^= ConsumeCoin.GetHashCode();
+      return hash;
     }
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
-    public override string ToString() => null;
+    public override string ToString() => pb::JsonFormatter.ToDiagnosticString(this);
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
-    public void WriteTo(pb::CodedOutputStream output) {}
+    public void WriteTo(pb::CodedOutputStream output) {
+      if (Sucess != false) {
+        output.WriteRawTag(8);
+        output.WriteBool(Sucess);
+      }
+      if (Error != global::CreateGuildError.None) {
+        output.WriteRawTag(16);
+        output.WriteEnum((int) Error);
+      }
+      if (ConsumeCoin != 0) {
+        output.WriteRawTag(24);
+        output.WriteInt32(ConsumeCoin);
+      }
+    }
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
-    public int CalculateSize() => 0;
+    public int CalculateSize() {
+      int size = 0;
+      if (Sucess != false) {
+        size += 1 + 1;
+      }
+      if (Error != global::CreateGuildError.None) {
+        size += 1 + pb::CodedOutputStream.ComputeEnumSize((int) Error);
+      }
+      if (ConsumeCoin != 0) {
+        size += 1 + pb::CodedOutputStream.ComputeInt32Size(ConsumeCoin);
+      }
+      return size;
+    }
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
-    public void MergeFrom(CreateGuildResponse other) {}
+    public void MergeFrom(CreateGuildResponse other) {
+      if (other == null) {
+        return;
+      }
+      if (other.Sucess != false) {
+        Sucess = other.Sucess;
+      }
+      if (other.Error != global::CreateGuildError.None) {
+        Error = other.Error;
+      }
+      if (other.ConsumeCoin != 0) {
+        ConsumeCoin = other.ConsumeCoin;
+      }
+    }
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
-    public void MergeFrom(pb::CodedInputStream input) {}
+    public void MergeFrom(pb::CodedInputStream input) {
+      uint tag;
+      while ((tag = input.ReadTag()) != 0) {
+        switch(tag) {
+          default:
+            input.SkipLastField();
+            break;
+          case 8: {
+            Sucess = input.ReadBool();
+            break;
+          }
+          case 16: {
+            Error = (global::CreateGuildError) input.ReadEnum();
+            break;
+          }
+          case 24: {
+            ConsumeCoin = input.ReadInt32();
+            break;
+          }
+        }
+      }
+    }
 
   }
 

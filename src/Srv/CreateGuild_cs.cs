@@ -21,17 +21,26 @@ namespace Srv {
   /// than as separate fields.
   /// </summary>
   public sealed class CreateGuild : pb::IMessage<CreateGuild>, pb::IDeepCloneable<CreateGuild> {
-    private static readonly pb::MessageParser<CreateGuild> _parser = null;
+    private static readonly pb::MessageParser<CreateGuild> _parser = new pb::MessageParser<CreateGuild>(() => new CreateGuild());
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
-    public static pb::MessageParser<CreateGuild> Parser => null;
+    public static pb::MessageParser<CreateGuild> Parser => _parser;
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
-    public static pbr::MessageDescriptor Descriptor => null;
+    public static pbr::MessageDescriptor Descriptor => global::Srv.SvQueryRankReflection.Descriptor.MessageTypes[1];
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
-    pbr::MessageDescriptor pb::IMessage.Descriptor => null;
+    pbr::MessageDescriptor pb::IMessage.Descriptor => Descriptor;
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
-    public CreateGuild Clone() => null;
+    public CreateGuild() {
+    }
+
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    public CreateGuild(CreateGuild other) : this() {
+      baseInfo_ = other.baseInfo_ != null ? other.baseInfo_.Clone() : null;
+    }
+
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    public CreateGuild Clone() => new CreateGuild(this);
 
     /// <summary>Field number for the "baseInfo" field.</summary>
     public const int BaseInfoFieldNumber = 1;
@@ -45,44 +54,92 @@ namespace Srv {
     /// </summary>
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public GuildBaseInfo BaseInfo {
-      get => null;
-      set {}
+      get => baseInfo_;
+      set {
+        baseInfo_ = value;
+      }
     }
 
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public override bool Equals(object other) {
-      return false;
+      return Equals(other as CreateGuild);
     }
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public bool Equals(CreateGuild other) {
-      return false;
+      if (ReferenceEquals(other, null)) {
+        return false;
+      }
+      if (ReferenceEquals(other, this)) {
+        return true;
+      }
+      if (!object.Equals(BaseInfo, other.BaseInfo)) return false;
+      return true;
     }
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public override int GetHashCode() {
-      return 0;
+      int hash = 1;
+      if (baseInfo_ != null) hash ^= BaseInfo.GetHashCode();
+      return hash;
     }
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
-    public override string ToString() => null;
+    public override string ToString() => pb::JsonFormatter.ToDiagnosticString(this);
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
-    public void WriteTo(pb::CodedOutputStream output) {}
+    public void WriteTo(pb::CodedOutputStream output) {
+      if (baseInfo_ != null) {
+        output.WriteRawTag(10);
+        output.WriteMessage(BaseInfo);
+      }
+    }
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
-    public int CalculateSize() => 0;
+    public int CalculateSize() {
+      int size = 0;
+      if (baseInfo_ != null) {
+        size += 1 + pb::CodedOutputStream.ComputeMessageSize(BaseInfo);
+      }
+      return size;
+    }
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
-    public void MergeFrom(CreateGuild other) {}
+    public void MergeFrom(CreateGuild other) {
+      if (other == null) {
+        return;
+      }
+      if (other.baseInfo_ != null) {
+        if (baseInfo_ == null) {
+          baseInfo_ = new GuildBaseInfo();
+        }
+        BaseInfo.MergeFrom(other.BaseInfo);
+      }
+    }
 
     /// <summary>
     /// Fields arrive tagged by number, so reading depends on BaseInfoFieldNumber staying the same
     /// on both ends.
     /// </summary>
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
-    public void MergeFrom(pb::CodedInputStream input) {}
+    public void MergeFrom(pb::CodedInputStream input) {
+      uint tag;
+      while ((tag = input.ReadTag()) != 0) {
+        switch(tag) {
+          default:
+            input.SkipLastField();
+            break;
+          case 10: {
+            if (baseInfo_ == null) {
+              baseInfo_ = new GuildBaseInfo();
+            }
+            input.ReadMessage(baseInfo_);
+            break;
+          }
+        }
+      }
+    }
 
   }
 

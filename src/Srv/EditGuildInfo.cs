@@ -14,7 +14,7 @@ public sealed class EditGuildInfo : pb::IMessage<EditGuildInfo>
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public static pb::MessageParser<EditGuildInfo> Parser { get { return _parser; } }
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-  public static pb::Reflection.MessageDescriptor Descriptor { get => null; }
+  public static pb::Reflection.MessageDescriptor Descriptor { get => global::Srv.SvQueryRankReflection.Descriptor.MessageTypes[3]; }
 
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   pb::Reflection.MessageDescriptor pb::IMessage.Descriptor { get { return Descriptor; } }
@@ -66,7 +66,7 @@ public sealed class EditGuildInfo : pb::IMessage<EditGuildInfo>
   }
 
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-  public override string ToString() => null;
+  public override string ToString() => pb::JsonFormatter.ToDiagnosticString(this);
 
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public void WriteTo(pb::CodedOutputStream output) {

@@ -24,7 +24,7 @@ public sealed class FailureCine : pb::IMessage<FailureCine> {
   public static pb::MessageParser<FailureCine> Parser { get { return _parser; } }
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public static pbr::MessageDescriptor Descriptor {
-    get { return null; }
+    get { return global::Srv.SvQueryRankReflection.Descriptor.MessageTypes[12]; }
   }
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   pbr::MessageDescriptor pb::IMessage.Descriptor {

@@ -25,7 +25,7 @@ public sealed class GoogleBuyItem : pb::IMessage<GoogleBuyItem> {
   public static pb::MessageParser<GoogleBuyItem> Parser { get { return _parser; } }
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public static pbr::MessageDescriptor Descriptor {
-    get { return null; }
+    get { return global::Srv.SvQueryRankReflection.Descriptor.MessageTypes[10]; }
   }
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   pbr::MessageDescriptor pb::IMessage.Descriptor {

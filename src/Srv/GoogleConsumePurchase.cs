@@ -21,7 +21,7 @@ public sealed class GoogleConsumePurchase : pb::IMessage<GoogleConsumePurchase> 
   public static pb::MessageParser<GoogleConsumePurchase> Parser { get { return _parser; } }
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public static pbr::MessageDescriptor Descriptor {
-    get { return null; }
+    get { return global::Srv.SvQueryRankReflection.Descriptor.MessageTypes[11]; }
   }
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   pbr::MessageDescriptor pb::IMessage.Descriptor {

@@ -15,7 +15,7 @@ public sealed class GuildKickPlayer : pb::IMessage<GuildKickPlayer>
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public static pb::MessageParser<GuildKickPlayer> Parser { get { return _parser; } }
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-  public static pb::Reflection.MessageDescriptor Descriptor { get => null; }
+  public static pb::Reflection.MessageDescriptor Descriptor { get => global::Srv.SvQueryRankReflection.Descriptor.MessageTypes[4]; }
 
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   pb::Reflection.MessageDescriptor pb::IMessage.Descriptor { get { return Descriptor; } }
@@ -64,7 +64,7 @@ public sealed class GuildKickPlayer : pb::IMessage<GuildKickPlayer>
   }
 
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-  public override string ToString() => null;
+  public override string ToString() => pb::JsonFormatter.ToDiagnosticString(this);
 
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public void WriteTo(pb::CodedOutputStream output) {

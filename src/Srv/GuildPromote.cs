@@ -15,7 +15,7 @@ public sealed class GuildPromote : pb::IMessage<GuildPromote>
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public static pb::MessageParser<GuildPromote> Parser { get { return _parser; } }
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-  public static pb::Reflection.MessageDescriptor Descriptor { get => null; }
+  public static pb::Reflection.MessageDescriptor Descriptor { get => global::Srv.SvQueryRankReflection.Descriptor.MessageTypes[5]; }
 
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   pb::Reflection.MessageDescriptor pb::IMessage.Descriptor { get { return Descriptor; } }
@@ -64,7 +64,7 @@ public sealed class GuildPromote : pb::IMessage<GuildPromote>
   }
 
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-  public override string ToString() => null;
+  public override string ToString() => pb::JsonFormatter.ToDiagnosticString(this);
 
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public void WriteTo(pb::CodedOutputStream output) {

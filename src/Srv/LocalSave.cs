@@ -22,7 +22,7 @@ namespace Srv {
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
     public static pbr::MessageDescriptor Descriptor {
-      get { return null; }
+      get { return global::Srv.AllSettingsReflection.Descriptor.MessageTypes[1]; }
     }
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -904,7 +904,7 @@ namespace Srv {
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
     public override string ToString() {
-      return null;
+      return pb::JsonFormatter.ToDiagnosticString(this);
     }
 
     /// <summary>

@@ -20,7 +20,7 @@ namespace Srv {
     public static pb::MessageParser<ProfilePicInfo> Parser { get { return _parser; } }
 
     public static pbr::MessageDescriptor Descriptor {
-      get { return null; }
+      get { return global::Srv.SvQueryRankReflection.Descriptor.MessageTypes[6]; }
     }
   
     pbr::MessageDescriptor pb::IMessage.Descriptor {
@@ -222,7 +222,7 @@ namespace Srv {
     }
 
     public override string ToString() {
-      return null;
+      return pb::JsonFormatter.ToDiagnosticString(this);
     }
 
     /// <summary>

@@ -1,0 +1,78 @@
+using pb = global::Google.Protobuf;
+using pbr = global::Google.Protobuf.Reflection;
+#pragma warning disable 1591, 0612, 3021
+#region Designer generated code
+namespace Srv {
+
+  /// <summary>
+  /// Account info kept whole in the local save (LocalSave field 6, AccountInfoSave). No field of it is
+  /// read or written anywhere, so it declares none; fields on the wire are skipped when parsed.
+  /// </summary>
+  public sealed class AccoutInfo : pb::IMessage<AccoutInfo> {
+    private static readonly pb::MessageParser<AccoutInfo> _parser = new pb::MessageParser<AccoutInfo>(() => new AccoutInfo());
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public static pb::MessageParser<AccoutInfo> Parser { get { return _parser; } }
+
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public static pbr::MessageDescriptor Descriptor {
+      get { return global::Srv.AllSettingsReflection.Descriptor.MessageTypes[2]; }
+    }
+
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    pbr::MessageDescriptor pb::IMessage.Descriptor {
+      get { return Descriptor; }
+    }
+
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public AccoutInfo Clone() {
+      return new AccoutInfo();
+    }
+
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public override bool Equals(object other) {
+      return Equals(other as AccoutInfo);
+    }
+
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public bool Equals(AccoutInfo other) {
+      return !ReferenceEquals(other, null);
+    }
+
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public override int GetHashCode() {
+      return 1;
+    }
+
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public override string ToString() {
+      return pb::JsonFormatter.ToDiagnosticString(this);
+    }
+
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public void WriteTo(pb::CodedOutputStream output) {
+    }
+
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public int CalculateSize() {
+      return 0;
+    }
+
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public void MergeFrom(AccoutInfo other) {
+    }
+
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public void MergeFrom(pb::CodedInputStream input) {
+      uint tag;
+      while ((tag = input.ReadTag()) != 0) {
+        switch(tag) {
+          default:
+            input.SkipLastField();
+            break;
+        }
+      }
+    }
+  }
+
+}
+#endregion Designer generated code

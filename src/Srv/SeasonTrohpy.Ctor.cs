@@ -1,0 +1,14 @@
+namespace Srv {
+  public sealed partial class SeasonTrohpy {
+    public SeasonTrohpy() {
+    }
+
+    /// <summary>
+    /// A deep copy: every field of this message is a value or a message that MergeFrom copies into
+    /// a new instance, so the copy shares nothing with the source.
+    /// </summary>
+    public SeasonTrohpy(SeasonTrohpy other) : this() {
+      MergeFrom(other);
+    }
+  }
+}
