@@ -35,6 +35,8 @@ public class GameManager : MonoBehaviour
     private void Awake()
     {
         Instance = this;
+        SyncDataBase.Load();
+        LocalDataBase.Load();
     }
 
     private void Start()

@@ -58,6 +58,8 @@ public class GuildSave : LocalDataBase
 		DateTime now = GlobalDateTime.Now;
 		DateTime dateTimeBySecondsInMilitary = Timer.GetDateTimeBySecondsInMilitary(remainS);
 		GuildSave.reqEnergyDayPID = ((dateTimeBySecondsInMilitary > now) ? Timer.IntSecToDayHourPID(remainS) : 0);
+		
+		OnDataSimpleChanged();
 	}
 
 	/// <summary>
@@ -80,5 +82,7 @@ public class GuildSave : LocalDataBase
 	public static void GuildUnlockPopuped()
 	{
 		GuildSave.unlockPopup = 1;
+		
+		OnDataSimpleChanged();
 	}
 }

@@ -5,8 +5,8 @@ public class LocalIntSave : LocalDataBase
 	private static int[] nDataDefaults;
 
 	/// <summary>
-	/// The Guide entry reads its own key with a default of 0. Every other type reads a key named
-	/// after the enum value.
+	/// The Guide entry reads its own key with a default of 0. Every other type reads its slot of
+	/// the energy list that SetInt writes, 0 when the list is shorter.
 	/// </summary>
 	public static int GetInt(Srv.EnergyData type)
 	{
@@ -14,7 +14,7 @@ public class LocalIntSave : LocalDataBase
 		{
 			return PlayerPrefs.GetInt("Energy_Guide", 0);
 		}
-		return PlayerPrefs.GetInt(type.ToString());
+		return (int)type < data.Count ? data[(int)type] : 0;
 	}
 
 	/// <summary>
@@ -23,7 +23,7 @@ public class LocalIntSave : LocalDataBase
 	/// </summary>
 	public static void SetInt(Srv.EnergyData type, int v)
 	{
-		if (data == null || (int)type >= data.Count)
+		if ((int)type >= data.Count)
 		{
 			int missingLength = (int)type - data.Count + 1;
 			

@@ -36,9 +36,9 @@ public class PlayerSeasonDataSave : SyncDataBase
 			}
 		}
 
-		// The new record sets only this field. Its other fields keep protobuf defaults: 0, or null
-		// for messages.
-		var addon=new Srv.SeasonData();
+		// The new record sets only this field and a nation number of -1, none chosen. Its other
+		// fields keep protobuf defaults: 0, or null for messages.
+		var addon=new Srv.SeasonData { NationNumber = -1 };
 		addon.Season = season;
 		addon.StarCount = star;
 		nPlayerSeasonData.Data.Add(addon);
@@ -75,7 +75,7 @@ public class PlayerSeasonDataSave : SyncDataBase
 			}
 		}
 
-		var addon=new Srv.SeasonData();
+		var addon=new Srv.SeasonData { NationNumber = -1 };
 		addon.Season = season;
 		addon.ClubChoice = choice;
 		nPlayerSeasonData.Data.Add(addon);
@@ -112,7 +112,7 @@ public class PlayerSeasonDataSave : SyncDataBase
 			}
 		}
 
-		var addon=new Srv.SeasonData();
+		var addon=new Srv.SeasonData { NationNumber = -1 };
 		addon.Season = season;
 		addon.NumActiveSeason = stayedSeason;
 		nPlayerSeasonData.Data.Add(addon);
@@ -149,7 +149,7 @@ public class PlayerSeasonDataSave : SyncDataBase
 			}
 		}
 
-		var addon=new Srv.SeasonData();
+		var addon=new Srv.SeasonData { NationNumber = -1 };
 		addon.Season = season;
 		addon.Avatar = data;
 		nPlayerSeasonData.Data.Add(addon);
@@ -189,8 +189,8 @@ public class PlayerSeasonDataSave : SyncDataBase
 	}
 	
 	/// <summary>
-	/// Returns -1 when the season has no record. A record created by another setter keeps the
-	/// default 0, which counts as chosen.
+	/// Returns -1 when the season has no record, or when its record was created by another setter
+	/// and no number was chosen.
 	/// </summary>
 	public static int GetNationNumberInSeason(int season)
 	{
@@ -218,7 +218,7 @@ public class PlayerSeasonDataSave : SyncDataBase
 			}
 		}
 
-		var addon=new Srv.SeasonData();
+		var addon=new Srv.SeasonData { NationNumber = -1 };
 		addon.Season = season;
 		addon.ClubNumber = number;
 		nPlayerSeasonData.Data.Add(addon);

@@ -7,11 +7,11 @@ public class RewindCoinData : SyncDataBase
 	{
 		get
 		{
-			return Data.nCount;
+			return Data.nRewindCount;
 		}
 		set
 		{
-			Data.nCount = value;
+			Data.nRewindCount = value;
 			
 			uid = SyncUtil.GetUID();
 			OnDataChanged();

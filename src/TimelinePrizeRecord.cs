@@ -6,7 +6,7 @@ using System;
 public class TimelinePrizeRecord : LocalDataBase
 {
 	/// <summary>
-	/// Creates the list on first use. It raises no change notice here.
+	/// Creates the list on first use.
 	/// </summary>
 	public static void RecordPrized(int sceneId)
 	{
@@ -14,6 +14,7 @@ public class TimelinePrizeRecord : LocalDataBase
 			Data.nHavePrizedSceneID = new Google.Protobuf.Collections.RepeatedField<int>();
 		if (!Data.nHavePrizedSceneID.Contains(sceneId))
 			Data.nHavePrizedSceneID.Add(sceneId);
+		OnDataSimpleChanged();
 	}
 	
 	/// <summary>

@@ -1,0 +1,38 @@
+using System.Collections.Generic;
+using UnityEngine;
+
+/// <summary>
+/// A club's properties, read from the table ClubProperty under Resources: one row a key, then the
+/// values; valueStr[0] is the club id.
+/// </summary>
+public class ClubProperty
+{
+	public string[] valueStr;
+
+	private static Dictionary<string, ClubProperty> properties;
+
+	public static ClubProperty GetProperty(string key)
+	{
+		if (properties == null)
+		{
+			properties = new Dictionary<string, ClubProperty>();
+			foreach (string line in Resources.Load<TextAsset>("ClubProperty").text.Split('\n'))
+			{
+				string[] cells = line.Trim().Split(',');
+				if (cells.Length > 1)
+					properties[cells[0]] = new ClubProperty { valueStr = cells[1..] };
+			}
+		}
+		ClubProperty property;
+		return properties.TryGetValue(key, out property) ? property : null;
+	}
+
+	/// <summary>
+	/// The club id of the competition club with that number, or null when there is none.
+	/// </summary>
+	public static string GetClubIdOfComp(int number)
+	{
+		ClubProperty property = GetProperty(HardCoded.CompClub(number));
+		return property == null ? null : property.valueStr[0];
+	}
+}
