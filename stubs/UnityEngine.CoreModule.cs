@@ -1,8 +1,8 @@
 // Stand-in for the Unity engine's core module (UnityEngine.CoreModule): the object model
-// (Object, GameObject, Component, Transform, Behaviour, MonoBehaviour, ScriptableObject), the
-// frame loop with its messages and coroutines, Time, Debug, PlayerPrefs, Application and
-// Resources. It plays the engine's part so that the game's scripts run outside Unity; EngineHost
-// is the handle the host and the tests drive it with.
+// (Object, GameObject, Component, Transform, Behaviour, MonoBehaviour, ScriptableObject, Sprite,
+// CanvasGroup), the frame loop with its messages and coroutines, Time, Debug, PlayerPrefs,
+// Application and Resources. It plays the engine's part so that the game's scripts run outside
+// Unity; EngineHost is the handle the host and the tests drive it with.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -249,6 +249,16 @@ namespace UnityEngine
         public TextAsset(string text) { content = text; }
         public string text { get { return content; } }
         public override string ToString() { return content; }
+    }
+
+    /// <summary>An image asset; only its name is kept (nothing is drawn).</summary>
+    public class Sprite : Object { }
+
+    /// <summary>Sets the alpha of a group of UI elements at once; nothing is drawn, the alpha is kept.</summary>
+    public class CanvasGroup : Behaviour
+    {
+        [SerializeField] float m_Alpha = 1f;
+        public float alpha { get { return m_Alpha; } set { m_Alpha = Mathf.Clamp01(value); } }
     }
 
     public class Transform : Component, IEnumerable

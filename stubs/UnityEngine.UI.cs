@@ -1,5 +1,9 @@
 // Stand-in for Unity UI (UnityEngine.UI, the com.unity.ugui package): the UI components as the
-// scripts use them. A Graphic keeps its colour; a Text keeps its string. Nothing is drawn.
+// scripts use them. A Graphic keeps its colour, a Text its string, an Image its sprite; a Button
+// calls its onClick listeners when clicked and a Toggle flips when clicked. Nothing is drawn.
+using UnityEngine.Events;
+using UnityEngine.EventSystems;
+
 namespace UnityEngine.UI
 {
     public class Graphic : MonoBehaviour
@@ -13,4 +17,75 @@ namespace UnityEngine.UI
         [SerializeField] string m_Text = "";
         public virtual string text { get { return m_Text; } set { m_Text = value ?? ""; } }
     }
+
+    public class Image : Graphic
+    {
+        [SerializeField] Sprite m_Sprite;
+        public Sprite sprite { get { return m_Sprite; } set { m_Sprite = value; } }
+    }
+
+    /// <summary>The tint colours of a selectable in each of its states.</summary>
+    public struct ColorBlock
+    {
+        public Color normalColor { get; set; }
+        public Color highlightedColor { get; set; }
+        public Color pressedColor { get; set; }
+        public Color selectedColor { get; set; }
+        public Color disabledColor { get; set; }
+
+        public static ColorBlock defaultColorBlock
+        {
+            get
+            {
+                return new ColorBlock
+                {
+                    normalColor = new Color(1f, 1f, 1f, 1f),
+                    highlightedColor = new Color(0.9607843f, 0.9607843f, 0.9607843f, 1f),
+                    pressedColor = new Color(0.7843137f, 0.7843137f, 0.7843137f, 1f),
+                    selectedColor = new Color(0.9607843f, 0.9607843f, 0.9607843f, 1f),
+                    disabledColor = new Color(0.7843137f, 0.7843137f, 0.7843137f, 0.5019608f)
+                };
+            }
+        }
+    }
+
+    public class Selectable : MonoBehaviour
+    {
+        [SerializeField] ColorBlock m_Colors = ColorBlock.defaultColorBlock;
+        public ColorBlock colors { get { return m_Colors; } set { m_Colors = value; } }
+    }
+
+    public class Button : Selectable, IPointerClickHandler
+    {
+        public class ButtonClickedEvent : UnityEvent { }
+
+        // Listeners are added at run time, so a copy of a button starts with none.
+        [System.NonSerialized] ButtonClickedEvent m_OnClick = new ButtonClickedEvent();
+        public ButtonClickedEvent onClick { get { return m_OnClick; } set { m_OnClick = value; } }
+
+        public virtual void OnPointerClick(PointerEventData eventData)
+        {
+            if (isActiveAndEnabled) m_OnClick.Invoke();
+        }
+    }
+
+    public class Toggle : Selectable, IPointerClickHandler
+    {
+        [SerializeField] bool m_IsOn = true;
+        public bool isOn { get { return m_IsOn; } set { m_IsOn = value; } }
+
+        public virtual void OnPointerClick(PointerEventData eventData)
+        {
+            if (isActiveAndEnabled) isOn = !isOn;
+        }
+    }
+
+    public class Slider : Selectable
+    {
+        [SerializeField] float m_Value;
+        public float value { get { return m_Value; } set { m_Value = Mathf.Clamp01(value); } }
+    }
+
+    /// <summary>Marks a canvas whose graphics take pointer input; the host's tap stands in for the raycast.</summary>
+    public class GraphicRaycaster : MonoBehaviour { }
 }

@@ -1,0 +1,128 @@
+// Stand-in for DOTween (DG.Tweening, Demigiant's tweening library): a tween moves its value from
+// where it stands when the tween starts to its end value over its duration, eased, one step a
+// frame. As in DOTween, the steps come from the Update of a "[DOTween]" object that the first
+// tween creates, a tween is killed when it completes, and DOKill kills the tweens of a target
+// (completing them first, with their OnComplete, when asked).
+using System;
+using System.Collections.Generic;
+using UnityEngine;
+
+namespace DG.Tweening
+{
+    public delegate void TweenCallback();
+
+    public enum Ease { InOutSine = 4, OutQuad = 6 }
+
+    public abstract class Tween
+    {
+        internal object target;
+        internal float duration;
+        internal float elapsed;
+        internal Ease ease = Ease.OutQuad;
+        internal TweenCallback onComplete;
+        internal bool active = true;
+
+        /// <summary>Sets the value at this eased fraction of the way; the first call takes the start value.</summary>
+        internal abstract void Apply(float fraction);
+
+        /// <summary>Moves to the given time; at the end the tween completes: it is killed and calls OnComplete.</summary>
+        internal void Goto(float time)
+        {
+            elapsed = Math.Min(time, duration);
+            float t = duration > 0f ? elapsed / duration : 1f;
+            Apply(ease == Ease.InOutSine ? -0.5f * ((float)Math.Cos(Math.PI * t) - 1f) : -t * (t - 2f));
+            if (elapsed < duration) return;
+            active = false;
+            if (onComplete == null) return;
+            try { onComplete(); }
+            catch (Exception e) { Debug.LogException(e); }
+        }
+    }
+
+    public abstract class Tweener : Tween { }
+
+    sealed class ValueTweener<T> : Tweener
+    {
+        internal Func<T> getter;
+        internal Action<T> setter;
+        internal Func<T, T, float, T> lerp;
+        internal T start, end;
+        bool started;
+
+        internal override void Apply(float fraction)
+        {
+            if (!started) { start = getter(); started = true; }
+            setter(lerp(start, end, fraction));
+        }
+    }
+
+    /// <summary>Steps the tweens once a frame; destroying it (as a restart does) drops them.</summary>
+    sealed class DOTweenComponent : MonoBehaviour
+    {
+        void Update() { DOTween.Step(); }
+        void OnDestroy() { DOTween.tweens.Clear(); }
+    }
+
+    public static class DOTween
+    {
+        internal static readonly List<Tween> tweens = new List<Tween>();
+        static DOTweenComponent component;
+
+        internal static Tweener To<T>(object target, Func<T> getter, Action<T> setter, T endValue, float duration, Func<T, T, float, T> lerp)
+        {
+            if (component == null) component = new GameObject("[DOTween]").AddComponent<DOTweenComponent>();
+            var tween = new ValueTweener<T> { target = target, getter = getter, setter = setter, end = endValue, duration = duration, lerp = lerp };
+            tweens.Add(tween);
+            return tween;
+        }
+
+        /// <summary>Tweens made during a step (in an OnComplete) take their first step in the next frame.</summary>
+        internal static void Step()
+        {
+            foreach (var tween in tweens.ToArray())
+            {
+                if (!tween.active) continue;
+                // A tween whose target was destroyed is killed, as in DOTween's safe mode.
+                if (tween.target is UnityEngine.Object o && !o) { tween.active = false; continue; }
+                tween.Goto(tween.elapsed + Time.deltaTime);
+            }
+            tweens.RemoveAll(t => !t.active);
+        }
+
+        public static int Kill(object targetOrId, bool complete = false)
+        {
+            int count = 0;
+            if (complete)
+                foreach (var tween in tweens.ToArray())
+                    if (tween.active && Equals(tween.target, targetOrId)) { tween.Goto(tween.duration); count++; }
+            foreach (var tween in tweens.ToArray())
+                if (tween.active && Equals(tween.target, targetOrId)) { tween.active = false; count++; }
+            tweens.RemoveAll(t => !t.active);
+            return count;
+        }
+    }
+
+    public static class TweenSettingsExtensions
+    {
+        public static T SetEase<T>(this T t, Ease ease) where T : Tween { t.ease = ease; return t; }
+        public static T OnComplete<T>(this T t, TweenCallback action) where T : Tween { t.onComplete = action; return t; }
+    }
+
+    public static class ShortcutExtensions
+    {
+        public static Tweener DOScale(this Transform target, Vector3 endValue, float duration)
+        {
+            return DOTween.To(target, () => target.localScale, v => target.localScale = v, endValue, duration, Vector3.Lerp);
+        }
+
+        public static int DOKill(this Component target, bool complete = false) { return DOTween.Kill(target, complete); }
+    }
+
+    public static class DOTweenModuleUI
+    {
+        public static Tweener DOFade(this CanvasGroup target, float endValue, float duration)
+        {
+            return DOTween.To(target, () => target.alpha, v => target.alpha = v, endValue, duration, Mathf.Lerp);
+        }
+    }
+}
