@@ -86,6 +86,9 @@ static class Program
         switch (c)
         {
             case Text text: return " text=\"" + text.text + "\"";
+            case Toggle toggle: return " isOn=" + (toggle.isOn ? "true" : "false");
+            case Slider slider: return " value=" + slider.value.ToString(CultureInfo.InvariantCulture);
+            case Image image: return image.sprite == null ? "" : " sprite=\"" + image.sprite.name + "\"";
             default: return "";
         }
     }

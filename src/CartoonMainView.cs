@@ -76,12 +76,13 @@ public class CartoonMainView : MonoBehaviour
         RandomPlayerColor();
         CheckColorCount();
 
-        // Carried-over gems are granted only while FirstPlay is absent. This method never writes
-        // FirstPlay, so the grant repeats on every Start until other code sets that key.
+        // Carried-over gems are granted only while FirstPlay is absent, which the grant writes, so
+        // they are granted once.
         if (!PlayerPrefs.HasKey("FirstPlay") && PlayerPrefs.HasKey("continue_gem"))
         {
             int gem = PlayerPrefs.GetInt("continue_gem");
             DataStoreManager.Instance.AddResource(DataStoreManager.GEM, gem, gem);
+            PlayerPrefs.SetInt("FirstPlay", 1);
             Debug.Log("Add Firstplay gem : " + gem);
         }
 
@@ -90,6 +91,7 @@ public class CartoonMainView : MonoBehaviour
         {
             int gem = PlayerPrefs.GetInt("continue_rocket");
             DataStoreManager.Instance.AddResource(DataStoreManager.ROCKET, gem, gem);
+            PlayerPrefs.SetInt("FirstPlay2", 1);
             Debug.Log("Add Firstplay rocket : " + gem);
         }
 
@@ -98,6 +100,7 @@ public class CartoonMainView : MonoBehaviour
         {
             int gem = PlayerPrefs.GetInt("continue_bomb");
             DataStoreManager.Instance.AddResource(DataStoreManager.BOMB, gem, gem);
+            PlayerPrefs.SetInt("FirstPlay3", 1);
             Debug.Log("Add Firstplay bomb : " + gem);
         }
 

@@ -40,5 +40,7 @@ public class GameManager : MonoBehaviour
     private void Start()
     {
         Debug.Log("GameManager started");
+        CartoonMainView mainView = Instantiate(Resources.Load<GameObject>("CartoonMainView")).GetComponent<CartoonMainView>();
+        mainView.OnClose += () => Destroy(mainView.gameObject);
     }
 }

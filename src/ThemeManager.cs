@@ -115,27 +115,27 @@ public class ThemeManager : Singleton<ThemeManager>
 
     public Color[] MainColors;
 
-    private Color[] SecondColors;
+    public Color[] SecondColors;
 
-    private Color[] ThirdColors;
+    public Color[] ThirdColors;
 
-    private Color[] FourthColors;
+    public Color[] FourthColors;
 
-    private Color[] FifthColors;
+    public Color[] FifthColors;
 
-    private Color[] MainTextColors;
+    public Color[] MainTextColors;
 
-    private Color[] SecondTextColors;
+    public Color[] SecondTextColors;
 
-    private Color[] ThirdTextColors;
+    public Color[] ThirdTextColors;
 
-    private string[] MainButtonImages;
+    public string[] MainButtonImages;
 
-    private string[] SecondButtonImages;
+    public string[] SecondButtonImages;
 
-    private string[] StartButtonImages;
+    public string[] StartButtonImages;
 
-    private Color[] ButtonTextColors;
+    public Color[] ButtonTextColors;
 
     /// <summary>
     /// Members are listed out of numeric order; an unnumbered one takes the previous value plus

@@ -23,17 +23,17 @@ public class Tween_Breathing : MonoBehaviour
         });
     }
 
-    /// <summary>
-    /// Start runs once per component, so the loop begins only on first activation.
-    /// </summary>
     private void Start()
     {
         this.scale = Vector3.one * this.max;
-        this.ToBig();
     }
 
+    /// <summary>
+    /// The loop begins on each activation, as OnDisable stops it.
+    /// </summary>
     private void OnEnable()
     {
+        this.ToBig();
     }
 
     private void OnDisable()

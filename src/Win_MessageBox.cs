@@ -7,10 +7,22 @@ public class Win_MessageBox : WindowBase
 {
     public override void OnOpen(object parameter)
     {
+        Parameter p = (Parameter)parameter;
+        titleText.ID = p.Title;
+        contentText.ID = p.Content;
+        if (p.ConfirmText != null)
+            confirmBtn.GetComponentInChildren<Text>().text = p.ConfirmText;
+        if (p.CancelText != null)
+            cancelBtn.GetComponentInChildren<Text>().text = p.CancelText;
+        confirmBtn.onClick.AddListener(OnConfirm);
+        cancelBtn.onClick.AddListener(OnCancel);
     }
 
     public void OnCancel()
     {
+        Close();
+        if (OnCloseEvent != null)
+            OnCloseEvent(false);
     }
 
     /// <summary>
@@ -18,6 +30,9 @@ public class Win_MessageBox : WindowBase
     /// </summary>
     private void OnConfirm()
     {
+        Close();
+        if (OnCloseEvent != null)
+            OnCloseEvent(true);
     }
 
     public override void OnCurrentWindowUpdate(float deltaTime)

@@ -12,14 +12,22 @@ public class WindowCloseSelf : MonoBehaviour
 {
     private void Start()
     {
+        window = GetComponent<WindowBase>();
+        closeBtn.onClick.AddListener(window.Close);
     }
 
     private void Update()
     {
+        // The back key counts once the window has been shown for DT seconds, so that the press
+        // that led to it does not close it at once.
+        dt += Time.deltaTime;
+        if (dt >= DT && Input.GetKeyDown(KeyCode.Escape))
+            window.Close();
     }
 
     private void OnDisable()
     {
+        dt = 0f;
     }
 
     private WindowBase window;

@@ -1,8 +1,17 @@
+using System.Reflection;
+
 namespace Common
 {
 	// Token: 0x0200025C RID: 604
 	public class WindowID
 	{
+		// Each window's name is its own field name, which is also its prefab's path under Resources.
+		static WindowID()
+		{
+			foreach (FieldInfo field in typeof(WindowID).GetFields(BindingFlags.Public | BindingFlags.Static))
+				field.SetValue(null, field.Name);
+		}
+
 		// Token: 0x04000FB9 RID: 4025
 		public static string Win_Loading;
 

@@ -1,0 +1,9 @@
+namespace Common
+{
+    /// <summary>
+    /// A message handed to the game's receivers (IMessageReceiver.ReceiveMessage).
+    /// </summary>
+    public class GameMessage
+    {
+    }
+}

@@ -1,0 +1,7 @@
+/// <summary>
+/// PlayerPrefs keys shared between scripts.
+/// </summary>
+public static class DataKey
+{
+    public const string cartoonMode = "cartoonMode";
+}
