@@ -1,6 +1,8 @@
 using System;
 using System.IO;
+using System.Linq;
 using UnityEngine;
+using UnityEngine.EventSystems;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -31,6 +33,19 @@ public abstract class GameTest : IDisposable
         var manager = new GameObject("GameManager").AddComponent<GameManager>();
         EngineHost.RunFrame();
         return manager;
+    }
+
+    /// <summary>The active object of that name, or null.</summary>
+    protected static GameObject Find(string name)
+    {
+        return UnityEngine.Object.FindObjectsOfType<Transform>().Select(t => t.gameObject).FirstOrDefault(g => g.name == name);
+    }
+
+    /// <summary>Clicks the Button (or Toggle) on the active object of that name as the host's tap does, then runs one frame.</summary>
+    protected static void Tap(string name)
+    {
+        Find(name).GetComponent<IPointerClickHandler>().OnPointerClick(new PointerEventData());
+        EngineHost.RunFrame();
     }
 
     public void Dispose()
