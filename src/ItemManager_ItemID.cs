@@ -1,6 +1,5 @@
 using Common;
 using EVROLIN;
-using UI;
 using UnityEngine;
 public partial class ItemManager : Singleton<ItemManager>
 {

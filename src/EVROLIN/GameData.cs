@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using System.Runtime.InteropServices;
+using System.Globalization;
 
 namespace EVROLIN
 {
@@ -40,7 +41,7 @@ namespace EVROLIN
         {
             get
             {
-                return 0;
+                return SeasonCtrl.Instance.PlanIdx;
             }
         }
         public static string DefaultName 
@@ -55,10 +56,11 @@ namespace EVROLIN
         {
             get
             {              
-                return DefaultName;
+                return PlayerPrefs.GetString("HeroName", DefaultName);
             }
             set
             {               
+                PlayerPrefs.SetString("HeroName", value);
                 if(OnHeroNameChanged != null)
                     OnHeroNameChanged(HeroName);
             }
@@ -182,18 +184,19 @@ namespace EVROLIN
         }
         public static string GetNationName(string id)
         {
-            return id;
+            return GetString(id);
         }
         public static string GetString(string id)
         {
-            return id;
+            var r = Strings[PlanIndex].Find(s => s.Id == id);
+            return r != null ? r.Contents[0] : id;
         }
 
         public static Club GetClubById(string clubId)
         {
-            // Looks up the club in the table of the current plan (SeasonCtrl.Instance.PlanIdx),
-            // not PlanIndex. Returns null when no club has this id, and throws if the list for
-            // that plan was never loaded.
+            // Looks up the club in the table of the current plan (SeasonCtrl.Instance.PlanIdx).
+            // Returns null when no club has this id, and throws if the list for that plan was
+            // never loaded.
             var r = GameData.Clubs[SeasonCtrl.Instance.PlanIdx].Find(c => c.Id == clubId);
             return r;
         }
@@ -512,9 +515,9 @@ namespace EVROLIN
                 pss = GameData.GetPlotStringsByType(GameData.PlotStringType.InMatch).FindAll(ps => ps.Conditions[0].Id == GameData.PlotConditionId.winning_streak_n && ps.Params[0] == combo);
             }
             // Returns 2 when an entry's second condition (Conditions[1]) agrees with isHome, or
-            // when a cup final has any matching entry; otherwise 3. With isHome null the
-            // comparison is true only for entries whose second condition is not home.
-            return pss.Find(ps => ps.Conditions[1].Id == GameData.PlotConditionId.home == isHome) != null || (GameData.IsCupFinal(scene) && pss.Count >= 1) ? 2 : 3;
+            // when a cup final has any matching entry; otherwise 3. With isHome null the scene's
+            // own IsHome is used.
+            return pss.Find(ps => ps.Conditions[1].Id == GameData.PlotConditionId.home == (isHome ?? scene.IsHome)) != null || (GameData.IsCupFinal(scene) && pss.Count >= 1) ? 2 : 3;
         }
         /// <summary>
         /// Losing streak length: 4 in the first formal match of a season. In the first national
@@ -591,6 +594,21 @@ namespace EVROLIN
         public static void Init()
         {
             PlanName = new string[] { "Player", "World1", "World2", "World3", "World4" };
+            Levels = new List<Level>[PlanName.Length];
+            Scenes = new List<Scene>[PlanName.Length];
+            Strings = new List<String>[PlanName.Length];
+            Season1s = new List<Season1>[PlanName.Length];
+            Clubs = new List<Club>[PlanName.Length];
+            Competitions = new List<Competition>[PlanName.Length];
+            CompetitionsColor = new List<CompetitionColor>[PlanName.Length];
+            Seasons = new List<Season>[PlanName.Length];
+            LegendaryCompetitions = new List<LegendaryCompetition>[PlanName.Length];
+            LegendarySeasons = new List<LegendarySeason>[PlanName.Length];
+            Nations = new List<Nation>[PlanName.Length];
+            ItemConfigs = new List<ItemConfig>[PlanName.Length];
+            PlotConditions = new Dictionary<PlotConditionId, PlotCondition>[PlanName.Length];
+            PlotStrings = new Dictionary<PlotStringType, List<PlotString>>[PlanName.Length];
+            LocalizedCityInfos = new Dictionary<string, List<LocalizedCityInfo>>[PlanName.Length];
         }
 
         public static void InitRandomCinematics()
@@ -668,6 +686,36 @@ namespace EVROLIN
                 Debug.LogError("加载CSV:" + "LocalizedPos" + "失败，Asset路径:" + CsvType.LocalizedPos);
             else
                 GameData.LocalizedCityInfos[PlanIndex] = ParseLocalizedPos(localizedPosCsv.Rows);
+            var sceneCsv = CsvHelper.LoadCSV(CsvType.SceneCtrl, 0);
+            if (sceneCsv.Rows.Count <= 0)
+                Debug.LogError("加载CSV:" + "SceneCtrl" + "失败，Asset路径:" + CsvType.SceneCtrl);
+            else
+                GameData.Scenes[PlanIndex] = ParseScenes(sceneCsv.Rows);
+            var seasonCsv = CsvHelper.LoadCSV(CsvType.Season, 0);
+            if (seasonCsv.Rows.Count <= 0)
+                Debug.LogError("加载CSV:" + "Season" + "失败，Asset路径:" + CsvType.Season);
+            else
+                GameData.Seasons[PlanIndex] = ParseSeasons(seasonCsv.Rows);
+            var plotConditionCsv = CsvHelper.LoadCSV(CsvType.PlotCondition, 0);
+            if (plotConditionCsv.Rows.Count <= 0)
+                Debug.LogError("加载CSV:" + "PlotCondition" + "失败，Asset路径:" + CsvType.PlotCondition);
+            else
+                GameData.PlotConditions[PlanIndex] = ParsePlotConditions(plotConditionCsv.Rows);
+            var plotStringCsv = CsvHelper.LoadCSV(CsvType.PlotString, 0);
+            if (plotStringCsv.Rows.Count <= 0)
+                Debug.LogError("加载CSV:" + "PlotString" + "失败，Asset路径:" + CsvType.PlotString);
+            else
+                GameData.PlotStrings[PlanIndex] = ParsePlotStrings(plotStringCsv.Rows, GameData.PlotConditions[PlanIndex]);
+            var itemConfigCsv = CsvHelper.LoadCSV(CsvType.ItemConfig, 0);
+            if (itemConfigCsv.Rows.Count <= 0)
+                Debug.LogError("加载CSV:" + "ItemConfig" + "失败，Asset路径:" + CsvType.ItemConfig);
+            else
+                GameData.ItemConfigs[PlanIndex] = ParseItemConfigs(itemConfigCsv.Rows);
+            var stringCsv = CsvHelper.LoadCSV(CsvType.String, 0);
+            if (stringCsv.Rows.Count <= 0)
+                Debug.LogError("加载CSV:" + "String" + "失败，Asset路径:" + CsvType.String);
+            else
+                GameData.Strings[PlanIndex] = ParseStrings(stringCsv.Rows);
             if(init)
             {
                 var legendarySeasonCsv = CsvHelper.LoadCSV(CsvType.LegendarySeason, 0);
@@ -903,10 +951,136 @@ namespace EVROLIN
                 }
                 LocalizedCityInfo lci = new LocalizedCityInfo();
                 lci.city = content[1];
-                lci.position = new Vector2(Convert.ToSingle(content[2]), Convert.ToSingle(content[3]));
+                lci.position = new Vector2(Convert.ToSingle(content[2], CultureInfo.InvariantCulture), Convert.ToSingle(content[3], CultureInfo.InvariantCulture));
                 ret[localizedId].Add(lci);
             }
 
+            return ret;
+        }
+
+        public static List<Scene> ParseScenes(List<List<string>> scenes)
+        {
+            List<Scene> ret = new List<Scene>();
+            for (int i = 1; i < scenes.Count; ++i)
+            {
+                var row = scenes[i];
+                Scene scene = new Scene();
+                scene.Id = Convert.ToInt32(row[(int)SceneCmd.columninfo.Id]);
+                // Enum.Parse throws when the cell text is not a MatchType name.
+                scene.MatchType = (MatchType)Enum.Parse(typeof(MatchType), row[(int)SceneCmd.columninfo.MatchType]);
+                scene.SeasonId = Convert.ToInt32(row[(int)SceneCmd.columninfo.SeasonId]);
+                scene.ClubOrderId = Convert.ToInt32(row[(int)SceneCmd.columninfo.ClubOrderId]);
+                scene.IsHome = Utilities.ParseBoolString(row[(int)SceneCmd.columninfo.IsHome]);
+                scene.Levels = new List<int>();
+                foreach (var levelId in row[(int)SceneCmd.columninfo.Levels].Split(';'))
+                {
+                    scene.Levels.Add(Convert.ToInt32(levelId));
+                }
+                scene.Stadium = row[(int)SceneCmd.columninfo.Stadium];
+                scene.IsFirstSeasonMatch = Utilities.ParseBoolString(row[(int)SceneCmd.columninfo.IsFirstSeasonMatch]);
+                scene.IsFirstFormalSeasonMatch = Utilities.ParseBoolString(row[(int)SceneCmd.columninfo.IsFirstFormalSeasonMatch]);
+                scene.IsFirstSeasonNationalMatch = Utilities.ParseBoolString(row[(int)SceneCmd.columninfo.IsFirstSeasonNationalMatch]);
+                ret.Add(scene);
+            }
+            return ret;
+        }
+
+        public static List<Season> ParseSeasons(List<List<string>> seasons)
+        {
+            List<Season> ret = new List<Season>();
+            for (int i = 1; i < seasons.Count; ++i)
+            {
+                var row = seasons[i];
+                Season season = new Season();
+                season.Id = Convert.ToInt32(row[0]);
+                // Columns 1-5 hold the five club choices.
+                for (int j = 0; j < 5; ++j)
+                {
+                    season.SetClubId(j, row[j + 1]);
+                }
+                ret.Add(season);
+            }
+            return ret;
+        }
+
+        public static Dictionary<PlotConditionId, PlotCondition> ParsePlotConditions(List<List<string>> plotConditions)
+        {
+            Dictionary<PlotConditionId, PlotCondition> ret = new Dictionary<PlotConditionId, PlotCondition>();
+            for (int i = 1; i < plotConditions.Count; ++i)
+            {
+                var row = plotConditions[i];
+                PlotCondition condition = new PlotCondition();
+                condition.Id = (PlotConditionId)Enum.Parse(typeof(PlotConditionId), row[0]);
+                condition.WeightBase = Convert.ToSingle(row[1], CultureInfo.InvariantCulture);
+                condition.WeightAdditional = Convert.ToSingle(row[2], CultureInfo.InvariantCulture);
+                condition.WeightType = (PlotWeightType)Enum.Parse(typeof(PlotWeightType), row[3]);
+                ret.Add(condition.Id, condition);
+            }
+            return ret;
+        }
+
+        /// <summary>
+        /// Columns: 0 Id; 1 Type; 2-6 the conditions by id, an empty cell leaving a null entry;
+        /// 7 the params, ';'-separated. Strings are grouped by type, in file order.
+        /// </summary>
+        public static Dictionary<PlotStringType, List<PlotString>> ParsePlotStrings(List<List<string>> plotStrings, Dictionary<PlotConditionId, PlotCondition> conditions)
+        {
+            Dictionary<PlotStringType, List<PlotString>> ret = new Dictionary<PlotStringType, List<PlotString>>();
+            for (int i = 1; i < plotStrings.Count; ++i)
+            {
+                var row = plotStrings[i];
+                PlotString ps = new PlotString();
+                ps.Id = row[0];
+                ps.Type = (PlotStringType)Enum.Parse(typeof(PlotStringType), row[1]);
+                ps.Conditions = new PlotCondition[PlotStringConditionCount];
+                for (int j = 0; j < PlotStringConditionCount; ++j)
+                {
+                    if (row[j + 2] != "")
+                        ps.Conditions[j] = conditions[(PlotConditionId)Enum.Parse(typeof(PlotConditionId), row[j + 2])];
+                }
+                var paramStrs = row[2 + PlotStringConditionCount] != "" ? row[2 + PlotStringConditionCount].Split(';') : new string[0];
+                ps.Params = new float[paramStrs.Length];
+                for (int j = 0; j < paramStrs.Length; ++j)
+                {
+                    ps.Params[j] = Convert.ToSingle(paramStrs[j], CultureInfo.InvariantCulture);
+                }
+                if (!ret.ContainsKey(ps.Type))
+                {
+                    ret.Add(ps.Type, new List<PlotString>());
+                }
+                ret[ps.Type].Add(ps);
+            }
+            return ret;
+        }
+
+        public static List<ItemConfig> ParseItemConfigs(List<List<string>> itemConfigs)
+        {
+            List<ItemConfig> ret = new List<ItemConfig>();
+            for (int i = 1; i < itemConfigs.Count; ++i)
+            {
+                var row = itemConfigs[i];
+                ItemConfig config = new ItemConfig();
+                config.Id = (ItemManager.ItemID)Enum.Parse(typeof(ItemManager.ItemID), row[0]);
+                config.UnlockLevel = Convert.ToInt32(row[1]);
+                ret.Add(config);
+            }
+            return ret;
+        }
+
+        /// <summary>
+        /// Column 0 is the id and every later cell one of its contents.
+        /// </summary>
+        public static List<String> ParseStrings(List<List<string>> strings)
+        {
+            List<String> ret = new List<String>();
+            for (int i = 1; i < strings.Count; ++i)
+            {
+                var row = strings[i];
+                String str = new String();
+                str.Id = row[0];
+                str.Contents = row.GetRange(1, row.Count - 1).ToArray();
+                ret.Add(str);
+            }
             return ret;
         }
 
@@ -928,10 +1102,10 @@ namespace EVROLIN
                 GameData.Celebrations.Add(new Celebration());
                 GameData.Celebrations[GameData.Celebrations.Count - 1].Timeline = celebration[0];
                 GameData.Celebrations[GameData.Celebrations.Count - 1].Type = celebration[1];
-                GameData.Celebrations[GameData.Celebrations.Count - 1].CelebratePos = new Vector3(Convert.ToSingle(celebration[2]), Convert.ToSingle(celebration[3]), Convert.ToSingle(celebration[4]));
-                GameData.Celebrations[GameData.Celebrations.Count - 1].CameraPos = new Vector3(Convert.ToSingle(celebration[5]), Convert.ToSingle(celebration[6]), Convert.ToSingle(celebration[7]));
+                GameData.Celebrations[GameData.Celebrations.Count - 1].CelebratePos = new Vector3(Convert.ToSingle(celebration[2], CultureInfo.InvariantCulture), Convert.ToSingle(celebration[3], CultureInfo.InvariantCulture), Convert.ToSingle(celebration[4], CultureInfo.InvariantCulture));
+                GameData.Celebrations[GameData.Celebrations.Count - 1].CameraPos = new Vector3(Convert.ToSingle(celebration[5], CultureInfo.InvariantCulture), Convert.ToSingle(celebration[6], CultureInfo.InvariantCulture), Convert.ToSingle(celebration[7], CultureInfo.InvariantCulture));
                 GameData.Celebrations[GameData.Celebrations.Count - 1].PlayerCount = Convert.ToInt32(celebration[8]);
-                GameData.Celebrations[GameData.Celebrations.Count - 1].ahchorE = new Vector3(Convert.ToSingle(celebration[9]), Convert.ToSingle(celebration[10]), Convert.ToSingle(celebration[11]));
+                GameData.Celebrations[GameData.Celebrations.Count - 1].ahchorE = new Vector3(Convert.ToSingle(celebration[9], CultureInfo.InvariantCulture), Convert.ToSingle(celebration[10], CultureInfo.InvariantCulture), Convert.ToSingle(celebration[11], CultureInfo.InvariantCulture));
                 // The flag cell must be numeric. Any non-zero value means true.
                 GameData.Celebrations[GameData.Celebrations.Count - 1].NoFlip = Convert.ToBoolean(Convert.ToInt32(celebration[12]));
                 GameData.Celebrations[GameData.Celebrations.Count - 1].Gender = Convert.ToInt32(celebration[13]);
