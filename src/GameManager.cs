@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using EVROLIN;
 using UnityEngine;
 
 /// <summary>
@@ -35,6 +36,10 @@ public class GameManager : MonoBehaviour
     private void Awake()
     {
         Instance = this;
+        GameData.Init();
+        GameData.Load(true);
+        GameData.ReloadLevels();
+        GameData.InitRandomCinematics();
     }
 
     private void Start()
