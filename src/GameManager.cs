@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using EVROLIN;
 using UnityEngine;
 
 /// <summary>
@@ -37,6 +38,10 @@ public class GameManager : MonoBehaviour
         Instance = this;
         SyncDataBase.Load();
         LocalDataBase.Load();
+        GameData.Init();
+        GameData.Load(true);
+        GameData.ReloadLevels();
+        GameData.InitRandomCinematics();
     }
 
     private void Start()
