@@ -1,9 +1,9 @@
 using System.Collections.Generic;
-using UnityEngine;
+using EVROLIN;
 
 /// <summary>
-/// A club's properties, read from the table ClubProperty under Resources: one row a key, then the
-/// values; valueStr[0] is the club id.
+/// A club's properties, read from the table ClubProperty: one row a key, then the values;
+/// valueStr[0] is the club id.
 /// </summary>
 public class ClubProperty
 {
@@ -16,12 +16,8 @@ public class ClubProperty
 		if (properties == null)
 		{
 			properties = new Dictionary<string, ClubProperty>();
-			foreach (string line in Resources.Load<TextAsset>("ClubProperty").text.Split('\n'))
-			{
-				string[] cells = line.Trim().Split(',');
-				if (cells.Length > 1)
-					properties[cells[0]] = new ClubProperty { valueStr = cells[1..] };
-			}
+			foreach (List<string> row in CsvHelper.LoadCSV(CsvType.ClubProperty, 1).Rows)
+				properties[row[0]] = new ClubProperty { valueStr = row.GetRange(1, row.Count - 1).ToArray() };
 		}
 		ClubProperty property;
 		return properties.TryGetValue(key, out property) ? property : null;

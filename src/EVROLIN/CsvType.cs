@@ -21,6 +21,7 @@ namespace EVROLIN
         PlotCondition,
         PlotString,
         ItemConfig,
-        String
+        String,
+        ClubProperty
     }
 }
