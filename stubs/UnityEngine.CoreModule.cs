@@ -366,21 +366,20 @@ namespace UnityEngine
         public float xMax { get { return x + width; } }
     }
 
-    /// <summary>The transform of a UI object: a Transform with a size and an anchored position.</summary>
+    /// <summary>The transform of a UI object: a Transform with a size.</summary>
     public class RectTransform : Transform
     {
         [SerializeField] Vector2 m_SizeDelta = new Vector2(100f, 100f);
-        [SerializeField] Vector2 m_Pivot = new Vector2(0.5f, 0.5f);
 
         internal override void CopyFrom(Transform other)
         {
             base.CopyFrom(other);
-            if (other is RectTransform r) { m_SizeDelta = r.m_SizeDelta; m_Pivot = r.m_Pivot; }
+            if (other is RectTransform r) m_SizeDelta = r.m_SizeDelta;
         }
 
         public Vector2 sizeDelta { get { return m_SizeDelta; } set { m_SizeDelta = value; } }
-        public Vector2 pivot { get { return m_Pivot; } set { m_Pivot = value; } }
-        public Rect rect { get { return new Rect(-m_Pivot.x * m_SizeDelta.x, -m_Pivot.y * m_SizeDelta.y, m_SizeDelta.x, m_SizeDelta.y); } }
+        /// <summary>The rectangle around the pivot, which is the centre.</summary>
+        public Rect rect { get { return new Rect(-m_SizeDelta.x / 2f, -m_SizeDelta.y / 2f, m_SizeDelta.x, m_SizeDelta.y); } }
     }
 
     public class YieldInstruction { }
@@ -435,13 +434,9 @@ namespace UnityEngine
             Console.Out.Flush();
         }
         public static void Log(object message) { Write("", message); }
-        public static void Log(object message, Object context) { Write("", message); }
         public static void LogFormat(string format, params object[] args) { Write("", string.Format(format, args)); }
-        public static void LogWarning(object message) { Write("Warning: ", message); }
-        public static void LogWarning(object message, Object context) { Write("Warning: ", message); }
         public static void LogWarningFormat(string format, params object[] args) { Write("Warning: ", string.Format(format, args)); }
         public static void LogError(object message) { Write("Error: ", message); }
-        public static void LogError(object message, Object context) { Write("Error: ", message); }
         public static void LogException(Exception exception) { Write("Exception: ", exception); }
         public static void Assert(bool condition) { if (!condition) Write("Assertion failed", ""); }
         public static void Assert(bool condition, object message) { if (!condition) Write("Assertion failed: ", message); }
@@ -867,7 +862,7 @@ namespace UnityEngine
             t.localPosition = source.transform.localPosition;
             t.localRotation = source.transform.localRotation;
             t.localScale = source.transform.localScale;
-            if (t is RectTransform rt && source.transform is RectTransform srt) { rt.sizeDelta = srt.sizeDelta; rt.pivot = srt.pivot; }
+            if (t is RectTransform rt && source.transform is RectTransform srt) rt.sizeDelta = srt.sizeDelta;
             map[source.transform] = t;
             foreach (var c in source.components)
             {
@@ -890,7 +885,7 @@ namespace UnityEngine
         {
             for (var t = type; t != null && t != typeof(Object); t = t.BaseType)
                 foreach (var f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
-                    if (!f.IsInitOnly && !f.IsNotSerialized && (f.IsPublic || f.IsDefined(typeof(SerializeField), false)))
+                    if (!f.IsInitOnly && !f.IsDefined(typeof(NonSerializedAttribute), false) && (f.IsPublic || f.IsDefined(typeof(SerializeField), false)))
                         yield return f;
         }
 
