@@ -132,11 +132,6 @@ namespace Srv {
     /// </summary>
     [pbr::OriginalName("NORMAL")]
     Normal = 0,
-    /// <summary>
-    /// The name GuildMemberInfo uses for Normal.
-    /// </summary>
-    [pbr::OriginalName("MEMBER", PreferredAlias = false)]
-    Member = 0,
     [pbr::OriginalName("CDR")]
     Cdr = 1,
   }

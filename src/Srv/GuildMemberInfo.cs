@@ -57,7 +57,7 @@ namespace Srv {
     /// Member is the default role: a member with this role writes nothing for field 7, and a reader
     /// with no field 7 gets Member back.
     /// </summary>
-    private GuildRole role_ = global::Srv.GuildRole.Member;
+    private GuildRole role_ = global::Srv.GuildRole.Normal;
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public static pb::MessageParser<GuildMemberInfo> Parser { get { return _parser; } }
@@ -182,7 +182,7 @@ namespace Srv {
       if (Level != 0) hash ^= Level.GetHashCode();
       if (HelpTime != 0) hash ^= HelpTime.GetHashCode();
       hash ^= medalCounts_.GetHashCode();
-      if (Role != global::Srv.GuildRole.Member) hash ^= Role.GetHashCode();
+      if (Role != global::Srv.GuildRole.Normal) hash ^= Role.GetHashCode();
       return hash;
     }
 
@@ -220,7 +220,7 @@ namespace Srv {
         output.WriteInt32(HelpTime);
       }
       medalCounts_.WriteTo(output, _repeated_medalCounts_codec);
-      if (Role != global::Srv.GuildRole.Member) {
+      if (Role != global::Srv.GuildRole.Normal) {
         output.WriteRawTag(56);
         output.WriteEnum((int) Role);
       }
@@ -247,7 +247,7 @@ namespace Srv {
         size += 1 + pb::CodedOutputStream.ComputeInt32Size(HelpTime);
       }
       size += medalCounts_.CalculateSize(_repeated_medalCounts_codec);
-      if (Role != global::Srv.GuildRole.Member) {
+      if (Role != global::Srv.GuildRole.Normal) {
         size += 1 + pb::CodedOutputStream.ComputeEnumSize((int) Role);
       }
       return size;
@@ -281,7 +281,7 @@ namespace Srv {
         HelpTime = other.HelpTime;
       }
       medalCounts_.Add(other.medalCounts_);
-      if (other.Role != global::Srv.GuildRole.Member) {
+      if (other.Role != global::Srv.GuildRole.Normal) {
         Role = other.Role;
       }
     }
