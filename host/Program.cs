@@ -1,6 +1,6 @@
 // The example that plays the Unity player's part: it creates the object "GameManager" with the
-// game's GameManager, runs frames, and takes one command a line from standard input:
-//   wait S | frames N | tap NAME | key KEY | show [NAME] | quit
+// game's GameManager (or the debug scene's view named on the command line), runs frames, and takes one command a line from standard input:
+//   wait S | frames N | tap NAME | key KEY | touch X Y | drag X1 Y1 X2 Y2 | show [NAME] | quit
 using System;
 using System.Globalization;
 using System.Linq;
@@ -10,10 +10,13 @@ using UnityEngine.UI;
 
 static class Program
 {
-    static void Main()
+    static void Main(string[] args)
     {
-        new GameObject("GameManager").AddComponent<GameManager>();
-        EngineHost.RunFrame();
+        // A debug scene, named on the command line, opens in place of the game's start.
+        if (args.Length > 0) Object.Instantiate(Resources.Load<GameObject>(args[0]));
+        else new GameObject("GameManager").AddComponent<GameManager>();
+        // The first frame creates the main view; the second starts it, as a player sees it.
+        EngineHost.RunFrames(2);
         string line;
         while ((line = Console.ReadLine()) != null)
         {
@@ -26,6 +29,8 @@ static class Program
                 case "frames": EngineHost.RunFrames(int.Parse(argument)); break;
                 case "tap": Tap(argument); EngineHost.RunFrame(); break;
                 case "key": EngineHost.PressKey(Enum.Parse<KeyCode>(argument, true)); EngineHost.RunFrame(); break;
+                case "touch": EngineHost.RunFrames(EngineHost.Touch(Number(words[1]), Number(words[2]))); break;
+                case "drag": EngineHost.RunFrames(EngineHost.Drag(Number(words[1]), Number(words[2]), Number(words[3]), Number(words[4]))); break;
                 case "show": Show(argument); break;
                 case "quit": EngineHost.Quit(); return;
                 default: Console.WriteLine("unknown command: " + words[0]); break;
@@ -33,6 +38,8 @@ static class Program
         }
         EngineHost.Quit();
     }
+
+    static float Number(string word) { return float.Parse(word, CultureInfo.InvariantCulture); }
 
     /// <summary>An active object by name, or by a path from a root such as "Canvas/Panel/Button".</summary>
     static GameObject Find(string nameOrPath)

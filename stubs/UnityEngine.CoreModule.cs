@@ -416,6 +416,78 @@ namespace UnityEngine
         internal bool done;
     }
 
+    /// <summary>The device's screen: a phone held upright.</summary>
+    public static class Screen
+    {
+        public static int width { get { return 1080; } }
+        public static int height { get { return 1920; } }
+    }
+
+    public struct Ray
+    {
+        public Vector3 origin;
+        Vector3 dir;
+        public Ray(Vector3 origin, Vector3 direction) { this.origin = origin; dir = direction.normalized; }
+        public Vector3 direction { get { return dir; } set { dir = value.normalized; } }
+        public Vector3 GetPoint(float distance) { return origin + dir * distance; }
+    }
+
+    public struct Plane
+    {
+        public Vector3 normal;
+        public float distance;
+        public Plane(Vector3 inNormal, Vector3 inPoint) { normal = inNormal.normalized; distance = -Vector3.Dot(normal, inPoint); }
+        public bool Raycast(Ray ray, out float enter)
+        {
+            float along = Vector3.Dot(ray.direction, normal);
+            enter = 0f;
+            if (Math.Abs(along) < 1e-6f) return false;
+            enter = -(Vector3.Dot(ray.origin, normal) + distance) / along;
+            return enter > 0f;
+        }
+    }
+
+    /// <summary>
+    /// A perspective camera: it draws nothing, but converts between screen pixels and the world
+    /// with the projection its transform, field of view and the screen's aspect give.
+    /// </summary>
+    public class Camera : Behaviour
+    {
+        public float fieldOfView = 60f;
+        public float nearClipPlane = 0.3f;
+        public float farClipPlane = 1000f;
+        public float depth;
+        /// <summary>The enabled camera tagged MainCamera.</summary>
+        public static Camera main { get { return allCameras.FirstOrDefault(c => c.tag == "MainCamera"); } }
+        public static Camera[] allCameras { get { return FindObjectsOfType<Camera>().Where(c => c.isActiveAndEnabled).OrderBy(c => c.depth).ToArray(); } }
+        public float aspect { get { return Screen.width / (float)Screen.height; } }
+        public int pixelWidth { get { return Screen.width; } }
+        public int pixelHeight { get { return Screen.height; } }
+
+        Vector3 ScreenToLocal(Vector3 p, float z)
+        {
+            float tan = Mathf.Tan(fieldOfView * 0.5f * Mathf.Deg2Rad);
+            return new Vector3((2f * p.x / Screen.width - 1f) * tan * aspect * z, (2f * p.y / Screen.height - 1f) * tan * z, z);
+        }
+
+        public Ray ScreenPointToRay(Vector3 position)
+        {
+            Vector3 near = transform.rotation * ScreenToLocal(position, nearClipPlane);
+            return new Ray(transform.position + near, near);
+        }
+
+        /// <summary>z of the point is its distance in front of the camera.</summary>
+        public Vector3 ScreenToWorldPoint(Vector3 position) { return transform.position + transform.rotation * ScreenToLocal(position, position.z); }
+
+        public Vector3 WorldToScreenPoint(Vector3 position)
+        {
+            Vector3 local = Quaternion.Inverse(transform.rotation) * (position - transform.position);
+            float tan = Mathf.Tan(fieldOfView * 0.5f * Mathf.Deg2Rad);
+            return new Vector3((local.x / (local.z * tan * aspect) + 1f) * 0.5f * Screen.width,
+                (local.y / (local.z * tan) + 1f) * 0.5f * Screen.height, local.z);
+        }
+    }
+
     public static class Time
     {
         internal const float Step = 1f / 30f;
@@ -566,6 +638,8 @@ namespace UnityEngine
                 {
                     foreach (var typeName in line.Substring(colon + 1).Split(',').Select(s => s.Trim()).Where(s => s.Length > 0))
                     {
+                        if (typeName.StartsWith("tag=")) { go.tag = typeName.Substring(4); continue; }
+                        if (typeName.StartsWith("click=")) { go.GetComponent<UI.Button>().persistentCall = typeName.Substring(6); continue; }
                         var type = FindType(typeName);
                         if (type == null) Debug.LogError("Prefab view: no component named " + typeName);
                         else go.AddComponent(type);
@@ -590,6 +664,23 @@ namespace UnityEngine
         public static void RunSeconds(float seconds) { RunFrames((int)Math.Round(seconds / Time.Step)); }
         /// <summary>Holds the key down during the next frame.</summary>
         public static void PressKey(KeyCode key) { Input.pending.Add(key); }
+        /// <summary>A finger put down and lifted at a screen point: two frames.</summary>
+        public static int Touch(float x, float y) { return Drag(x, y, x, y, 0); }
+        /// <summary>A finger put down at one point, moved to another over some frames and lifted there.</summary>
+        public static int Drag(float x1, float y1, float x2, float y2, int moves = 4)
+        {
+            var from = new Vector2(x1, y1);
+            var last = from;
+            Input.touches.Enqueue(new Touch { position = from, phase = TouchPhase.Began });
+            for (int i = 1; i <= moves; i++)
+            {
+                var p = from + (new Vector2(x2, y2) - from) * (i / (float)moves);
+                Input.touches.Enqueue(new Touch { position = p, deltaPosition = p - last, phase = TouchPhase.Moved });
+                last = p;
+            }
+            Input.touches.Enqueue(new Touch { position = last, phase = TouchPhase.Ended });
+            return moves + 2;
+        }
         /// <summary>The root objects of the scene.</summary>
         public static GameObject[] Roots { get { return Engine.SceneObjects().Where(g => ReferenceEquals(g.transform.parent, null)).ToArray(); } }
         /// <summary>
@@ -607,7 +698,7 @@ namespace UnityEngine
             foreach (var go in Roots) Engine.DestroyNow(go);
             Engine.Clear();
             Time.time = 0f; Time.frameCount = 0; Time.timeScale = 1f;
-            Input.pending.Clear(); Input.held.Clear(); Input.previous.Clear();
+            Input.pending.Clear(); Input.held.Clear(); Input.previous.Clear(); Input.touches.Clear();
             PlayerPrefs.Reload();
         }
     }

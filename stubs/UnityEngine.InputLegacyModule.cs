@@ -1,5 +1,6 @@
 // Stand-in for Unity's legacy input module (UnityEngine.InputLegacyModule): Input and KeyCode.
-// The host says which keys are down during a frame (EngineHost.PressKey).
+// The host says which keys are down during a frame (EngineHost.PressKey) and where one finger
+// touches (EngineHost.Touch, EngineHost.Drag): a touch a frame, also reported as the mouse.
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -13,8 +14,21 @@ namespace UnityEngine
         Mouse0 = 323, Mouse1, Mouse2
     }
 
+    public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
+
+    public struct Touch
+    {
+        public int fingerId;
+        public Vector2 position;
+        public Vector2 deltaPosition;
+        public TouchPhase phase;
+    }
+
     public static class Input
     {
+        internal static readonly Queue<Touch> touches = new Queue<Touch>();
+        static Touch? touch;
+        static Vector3 pointer;
         internal static readonly HashSet<KeyCode> pending = new HashSet<KeyCode>();
         internal static readonly HashSet<KeyCode> held = new HashSet<KeyCode>();
         internal static readonly HashSet<KeyCode> previous = new HashSet<KeyCode>();
@@ -24,6 +38,8 @@ namespace UnityEngine
             held.Clear();
             held.UnionWith(pending);
             pending.Clear();
+            touch = touches.Count > 0 ? touches.Dequeue() : (Touch?)null;
+            if (touch.HasValue) pointer = touch.Value.position;
         }
 
         internal static void EndFrame()
@@ -34,5 +50,12 @@ namespace UnityEngine
 
         public static bool GetKey(KeyCode key) { return held.Contains(key); }
         public static bool GetKeyDown(KeyCode key) { return held.Contains(key) && !previous.Contains(key); }
+
+        public static int touchCount { get { return touch.HasValue ? 1 : 0; } }
+        public static Touch GetTouch(int index) { return touch.Value; }
+        public static Vector3 mousePosition { get { return pointer; } }
+        public static bool GetMouseButton(int button) { return button == 0 && touch.HasValue; }
+        public static bool GetMouseButtonDown(int button) { return button == 0 && touch.HasValue && touch.Value.phase == TouchPhase.Began; }
+        public static bool GetMouseButtonUp(int button) { return button == 0 && touch.HasValue && touch.Value.phase == TouchPhase.Ended; }
     }
 }

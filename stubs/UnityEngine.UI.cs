@@ -1,6 +1,10 @@
 // Stand-in for Unity UI (UnityEngine.UI, the com.unity.ugui package): the UI components as the
 // scripts use them. A Graphic keeps its colour, a Text its string, an Image its sprite; a Button
 // calls its onClick listeners when clicked and a Toggle flips when clicked. Nothing is drawn.
+using System;
+using System.Globalization;
+using System.Linq;
+using System.Reflection;
 using UnityEngine.Events;
 using UnityEngine.EventSystems;
 
@@ -63,9 +67,29 @@ namespace UnityEngine.UI
         [System.NonSerialized] ButtonClickedEvent m_OnClick = new ButtonClickedEvent();
         public ButtonClickedEvent onClick { get { return m_OnClick; } set { m_OnClick = value; } }
 
+        // A call wired in the scene, as the editor would (a view's click=Component.Method(arg)); it runs
+        // before the runtime listeners, on that component in the button's own tree.
+        [SerializeField] internal string persistentCall;
+
         public virtual void OnPointerClick(PointerEventData eventData)
         {
-            if (isActiveAndEnabled) m_OnClick.Invoke();
+            if (!isActiveAndEnabled) return;
+            if (!string.IsNullOrEmpty(persistentCall)) InvokePersistentCall();
+            m_OnClick.Invoke();
+        }
+
+        void InvokePersistentCall()
+        {
+            string[] parts = persistentCall.TrimEnd(')').Split('(');
+            int dot = parts[0].LastIndexOf('.');
+            string typeName = parts[0].Substring(0, dot), methodName = parts[0].Substring(dot + 1);
+            var target = transform.root.GetComponentsInChildren<Component>(true).First(c => c.GetType().Name == typeName);
+            var method = target.GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+            var parameters = method.GetParameters();
+            object[] args = parameters.Length == 0 ? null : new[] { parameters[0].ParameterType.IsEnum
+                ? Enum.Parse(parameters[0].ParameterType, parts[1])
+                : Convert.ChangeType(parts[1], parameters[0].ParameterType, CultureInfo.InvariantCulture) };
+            method.Invoke(target, args);
         }
     }
 
