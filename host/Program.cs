@@ -13,7 +13,7 @@ static class Program
     static void Main(string[] args)
     {
         // A debug scene, named on the command line, opens in place of the game's start.
-        if (args.Length > 0) Object.Instantiate(Resources.Load<GameObject>(args[0]));
+        if (args.Length > 0) UnityEngine.Object.Instantiate(Resources.Load<GameObject>(args[0]));
         else new GameObject("GameManager").AddComponent<GameManager>();
         // The first frame creates the main view; the second starts it, as a player sees it.
         EngineHost.RunFrames(2);
