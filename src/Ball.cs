@@ -39,6 +39,7 @@ public class Ball : MonoBehaviour
             particleColor[i] = particles[i].main.startColor;
         }
         this.enableTrailRenderer = enableTrailRenderer;
+        this.extraTrail = trail;
         // With exactly four trails, trails 2 and 3 start disabled; particles play regardless.
         EnableTrail(false);
 
@@ -46,6 +47,14 @@ public class Ball : MonoBehaviour
         this.originTrail.GetComponent<Focus>().Owner = this.gameObject.transform;
         this.Hide();
 
+    }
+
+    /// <summary>
+    /// Hides both trails until ResetTrail or UpdateTrail(false) shows them again.
+    /// </summary>
+    public void Hide()
+    {
+        this.UpdateTrail(true);
     }
 
     public void InitMainTrailColor(Color start, Color end)

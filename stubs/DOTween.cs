@@ -11,7 +11,8 @@ namespace DG.Tweening
 {
     public delegate void TweenCallback();
 
-    public enum Ease { InOutSine = 4, OutQuad = 6 }
+    public enum Ease { Linear = 1, InOutSine = 4, OutQuad = 6 }
+    public enum LoopType { Restart, Yoyo }
 
     public abstract class Tween
     {
@@ -21,6 +22,10 @@ namespace DG.Tweening
         internal Ease ease = Ease.OutQuad;
         internal TweenCallback onComplete;
         internal bool active = true;
+        internal int loops = 1;
+        internal LoopType loopType;
+        /// <summary>All loops; -1 loops is endless.</summary>
+        internal float Total { get { return loops < 0 ? float.PositiveInfinity : duration * loops; } }
 
         /// <summary>Sets the value at this eased fraction of the way; the first call takes the start value.</summary>
         internal abstract void Apply(float fraction);
@@ -28,10 +33,12 @@ namespace DG.Tweening
         /// <summary>Moves to the given time; at the end the tween completes: it is killed and calls OnComplete.</summary>
         internal void Goto(float time)
         {
-            elapsed = Math.Min(time, duration);
-            float t = duration > 0f ? elapsed / duration : 1f;
-            Apply(ease == Ease.InOutSine ? -0.5f * ((float)Math.Cos(Math.PI * t) - 1f) : -t * (t - 2f));
-            if (elapsed < duration) return;
+            elapsed = Math.Min(time, Total);
+            int loop = duration > 0f ? (int)Math.Min(elapsed / duration, loops < 0 ? int.MaxValue : loops - 1) : 0;
+            float t = duration > 0f ? (elapsed - loop * duration) / duration : 1f;
+            if (loopType == LoopType.Yoyo && loop % 2 == 1) t = 1f - t;
+            Apply(ease == Ease.Linear ? t : ease == Ease.InOutSine ? -0.5f * ((float)Math.Cos(Math.PI * t) - 1f) : -t * (t - 2f));
+            if (elapsed < Total) return;
             active = false;
             if (onComplete == null) return;
             try { onComplete(); }
@@ -56,6 +63,27 @@ namespace DG.Tweening
         }
     }
 
+    /// <summary>Tweens played one after another; it steps them itself, on its own time.</summary>
+    public sealed class Sequence : Tween
+    {
+        readonly List<KeyValuePair<float, Tween>> children = new List<KeyValuePair<float, Tween>>();
+        internal Sequence() { ease = Ease.Linear; }
+
+        public Sequence Append(Tween t)
+        {
+            DOTween.tweens.Remove(t);
+            children.Add(new KeyValuePair<float, Tween>(duration, t));
+            duration += t.Total;
+            return this;
+        }
+
+        internal override void Apply(float fraction)
+        {
+            foreach (var child in children)
+                if (child.Value.active) child.Value.Goto(Math.Max(0f, fraction * duration - child.Key));
+        }
+    }
+
     /// <summary>Steps the tweens once a frame; destroying it (as a restart does) drops them.</summary>
     sealed class DOTweenComponent : MonoBehaviour
     {
@@ -68,9 +96,22 @@ namespace DG.Tweening
         internal static readonly List<Tween> tweens = new List<Tween>();
         static DOTweenComponent component;
 
-        internal static Tweener To<T>(object target, Func<T> getter, Action<T> setter, T endValue, float duration, Func<T, T, float, T> lerp)
+        static void EnsureComponent()
         {
             if (component == null) component = new GameObject("[DOTween]").AddComponent<DOTweenComponent>();
+        }
+
+        public static Sequence Sequence()
+        {
+            EnsureComponent();
+            var s = new Sequence();
+            tweens.Add(s);
+            return s;
+        }
+
+        internal static Tweener To<T>(object target, Func<T> getter, Action<T> setter, T endValue, float duration, Func<T, T, float, T> lerp)
+        {
+            EnsureComponent();
             var tween = new ValueTweener<T> { target = target, getter = getter, setter = setter, end = endValue, duration = duration, lerp = lerp };
             tweens.Add(tween);
             return tween;
@@ -106,6 +147,17 @@ namespace DG.Tweening
     {
         public static T SetEase<T>(this T t, Ease ease) where T : Tween { t.ease = ease; return t; }
         public static T OnComplete<T>(this T t, TweenCallback action) where T : Tween { t.onComplete = action; return t; }
+        public static T SetLoops<T>(this T t, int loops, LoopType loopType) where T : Tween { t.loops = loops; t.loopType = loopType; return t; }
+    }
+
+    public static class TweenExtensions
+    {
+        /// <summary>Stops the tween where it stands (completing it first when asked).</summary>
+        public static void Kill(this Tween t, bool complete = false)
+        {
+            if (complete && t.active) t.Goto(t.Total);
+            t.active = false;
+        }
     }
 
     public static class ShortcutExtensions

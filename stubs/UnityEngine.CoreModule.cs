@@ -252,7 +252,7 @@ namespace UnityEngine
     }
 
     /// <summary>An image asset; only its name is kept (nothing is drawn).</summary>
-    public class Sprite : Object { }
+    public class Sprite : Object { public Texture2D texture; }
 
     /// <summary>Sets the alpha of a group of UI elements at once; nothing is drawn, the alpha is kept.</summary>
     public class CanvasGroup : Behaviour
@@ -445,6 +445,8 @@ namespace UnityEngine
             enter = -(Vector3.Dot(ray.origin, normal) + distance) / along;
             return enter > 0f;
         }
+        public float GetDistanceToPoint(Vector3 point) { return Vector3.Dot(normal, point) + distance; }
+        public bool GetSide(Vector3 point) { return GetDistanceToPoint(point) > 0f; }
     }
 
     /// <summary>
@@ -457,6 +459,14 @@ namespace UnityEngine
         public float nearClipPlane = 0.3f;
         public float farClipPlane = 1000f;
         public float depth;
+        public int cullingMask = -1;
+        public RenderTexture targetTexture;
+        /// <summary>The camera rendering now: set during the frame's render pass.</summary>
+        public static Camera current { get; internal set; }
+        readonly CommandBuffers<Rendering.CameraEvent> buffers = new CommandBuffers<Rendering.CameraEvent>();
+        public void AddCommandBuffer(Rendering.CameraEvent evt, Rendering.CommandBuffer buffer) { buffers.Add(evt, buffer); }
+        public void RemoveCommandBuffer(Rendering.CameraEvent evt, Rendering.CommandBuffer buffer) { buffers.Remove(evt, buffer); }
+        public Rendering.CommandBuffer[] GetCommandBuffers(Rendering.CameraEvent evt) { return buffers.Get(evt); }
         /// <summary>The enabled camera tagged MainCamera.</summary>
         public static Camera main { get { return allCameras.FirstOrDefault(c => c.tag == "MainCamera"); } }
         public static Camera[] allCameras { get { return FindObjectsOfType<Camera>().Where(c => c.isActiveAndEnabled).OrderBy(c => c.depth).ToArray(); } }
@@ -833,6 +843,7 @@ namespace UnityEngine
             StepCoroutines();
             foreach (var b in Behaviours())
                 if (b.onEnableCalled && b.started && !b.destroyed) Send(b, "LateUpdate");
+            Graphics.Render();
             foreach (var entry in destroyQueue.ToArray())
             {
                 if (entry.Value > Time.time + 1e-4f) continue;
@@ -1007,6 +1018,19 @@ namespace UnityEngine
         {
             foreach (var f in SerializedFields(c.GetType()))
             {
+                var element = f.FieldType.GetElementType();
+                if (f.FieldType.IsArray && typeof(Object).IsAssignableFrom(element) && ReferenceEquals(f.GetValue(c), null))
+                {
+                    // An array binds to the children of the descendant of its name that have its element type.
+                    var holder = (GameObject)FindDescendant(c.transform, f.Name, typeof(GameObject));
+                    if (holder == null) continue;
+                    var items = holder.transform.children.Select(t => element == typeof(GameObject) ? t.gameObject : (Object)t.gameObject.GetComponent(element))
+                        .Where(o => o != null).ToArray();
+                    var array = Array.CreateInstance(element, items.Length);
+                    Array.Copy(items, array, items.Length);
+                    f.SetValue(c, array);
+                    continue;
+                }
                 if (!typeof(Object).IsAssignableFrom(f.FieldType) || !ReferenceEquals(f.GetValue(c), null)) continue;
                 var found = FindDescendant(c.transform, f.Name, f.FieldType);
                 if (found != null) f.SetValue(c, found);

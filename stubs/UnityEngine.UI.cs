@@ -13,7 +13,50 @@ namespace UnityEngine.UI
     public class Graphic : MonoBehaviour
     {
         [SerializeField] Color m_Color = Color.white;
-        public virtual Color color { get { return m_Color; } set { m_Color = value; } }
+        public virtual Color color { get { return m_Color; } set { m_Color = value; SetVerticesDirty(); } }
+        public RectTransform rectTransform { get { return transform as RectTransform ?? gameObject.AddComponent<RectTransform>(); } }
+        public virtual Texture mainTexture { get { return Texture2D.whiteTexture; } }
+        /// <summary>The mesh the graphic last built (the stand-in keeps it in place of drawing it).</summary>
+        public Mesh mesh { get; } = new Mesh();
+        /// <summary>Builds the mesh again now, as the canvas would before its next draw.</summary>
+        public virtual void SetVerticesDirty()
+        {
+            if (gameObject == null) return;
+            var vh = new VertexHelper();
+            OnPopulateMesh(vh);
+            vh.FillMesh(mesh);
+        }
+        public virtual void SetAllDirty() { SetVerticesDirty(); }
+        protected virtual void OnPopulateMesh(VertexHelper vh) { vh.Clear(); }
+        protected virtual void OnRectTransformDimensionsChange() { }
+    }
+
+    public class MaskableGraphic : Graphic { }
+
+    /// <summary>Collects the vertices and triangles of a UI graphic's mesh.</summary>
+    public class VertexHelper
+    {
+        readonly System.Collections.Generic.List<UIVertex> verts = new System.Collections.Generic.List<UIVertex>();
+        readonly System.Collections.Generic.List<int> indices = new System.Collections.Generic.List<int>();
+        public int currentVertCount { get { return verts.Count; } }
+        public void Clear() { verts.Clear(); indices.Clear(); }
+        public void AddVert(UIVertex v) { verts.Add(v); }
+        public void AddTriangle(int a, int b, int c) { indices.Add(a); indices.Add(b); indices.Add(c); }
+        public void AddUIVertexQuad(UIVertex[] quad)
+        {
+            int start = verts.Count;
+            verts.AddRange(quad);
+            AddTriangle(start, start + 1, start + 2);
+            AddTriangle(start + 2, start + 3, start);
+        }
+        public void FillMesh(Mesh m)
+        {
+            m.Clear();
+            m.vertices = verts.Select(v => v.position).ToArray();
+            m.colors = verts.Select(v => v.color).ToArray();
+            m.uv = verts.Select(v => v.uv0).ToArray();
+            m.triangles = indices.ToArray();
+        }
     }
 
     public class Text : Graphic
