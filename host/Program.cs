@@ -96,6 +96,7 @@ static class Program
             case Toggle toggle: return " isOn=" + (toggle.isOn ? "true" : "false");
             case Slider slider: return " value=" + slider.value.ToString(CultureInfo.InvariantCulture);
             case Image image: return image.sprite == null ? "" : " sprite=\"" + image.sprite.name + "\"";
+            case Animation anim: return " anim=\"" + string.Join(",", anim.Cast<AnimationState>().Where(st => st.enabled).Select(st => st.name)) + "\"";
             default: return "";
         }
     }

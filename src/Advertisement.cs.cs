@@ -4,10 +4,44 @@ public class Advertisement : MonoBehaviour
 {
 	private void OnEnable()
 	{
+		material = GetComponent<Renderer>().material;
+		material.mainTextureScale = textureScale;
+		material.mainTextureOffset = textureOffset;
+		time = 0f;
+		dt = 0f;
+		scheduleMotion = Advertisement.Motion.Horizontal;
 	}
 
+	/// <summary>
+	/// The board shows one ad of its texture for two seconds, then scrolls to the next in half a
+	/// second, by one texture scale: across, then up, then across while fading in, and again.
+	/// </summary>
 	private void Update()
 	{
+		time += Time.deltaTime;
+		if (dt == 0f)
+		{
+			if (time < 2f)
+			{
+				return;
+			}
+			currentOffset = textureOffset;
+			nextOffset = currentOffset + (scheduleMotion == Advertisement.Motion.Vertical ? new Vector2(0f, textureScale.y) : new Vector2(textureScale.x, 0f));
+		}
+		dt = Mathf.Min(1f, dt + Time.deltaTime / 0.5f);
+		textureOffset = currentOffset + (nextOffset - currentOffset) * dt;
+		material.mainTextureOffset = textureOffset;
+		if (scheduleMotion == Advertisement.Motion.HorizontalFadeIn)
+		{
+			material.color = new Color(1f, 1f, 1f, dt);
+		}
+		if (dt < 1f)
+		{
+			return;
+		}
+		dt = 0f;
+		time = 0f;
+		scheduleMotion = scheduleMotion == Advertisement.Motion.HorizontalFadeIn ? Advertisement.Motion.Horizontal : scheduleMotion + 1;
 	}
 
 	private Material material;

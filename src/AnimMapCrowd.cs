@@ -25,8 +25,8 @@ public class AnimMapCrowd : MonoBehaviour
 
     void Start()
     {
-        // One shared setting is reused; each centre sets its values and pushes them before the
-        // next centre does.
+        // The setting is cleared, then each centre adds its values as one more entry.
+        setting.Clear();
         foreach (var crowd in crowds)
         {
             // The int overload excludes the maximum, so this gives 130..169.
@@ -41,6 +41,7 @@ public class AnimMapCrowd : MonoBehaviour
     {
         if (Input.GetKeyDown(KeyCode.A))
         {
+            setting.Clear();
             foreach (var crowd in crowds)
             {
                 setting.SetCrowdWave(Random.Range(130, 170), Random.Range(-10f, 20f), Random.Range(0.1f, 0.3f));

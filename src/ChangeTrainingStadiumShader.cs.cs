@@ -4,15 +4,30 @@ public class ChangeTrainingStadiumShader : MonoBehaviour
 {
 	private void Start()
 	{
+		ChangeStadiumShader();
 	}
 
+	/// <summary>
+	/// Puts the material with shadow on this object's field renderer, keeping the old one.
+	/// </summary>
 	private bool ChangeStadiumShader()
 	{
-		return default(bool);
+		_fieldRender = GetComponent<MeshRenderer>();
+		if (_fieldRender == null || _materialWithShadow == null)
+		{
+			return false;
+		}
+		_oldFieldMaterial = _fieldRender.sharedMaterial;
+		_fieldRender.sharedMaterial = _materialWithShadow;
+		return true;
 	}
 
 	private void OnDestroy()
 	{
+		if (_fieldRender != null && _oldFieldMaterial != null)
+		{
+			_fieldRender.sharedMaterial = _oldFieldMaterial;
+		}
 	}
 
 	/// <summary>

@@ -50,9 +50,7 @@ public class CrowdsSettingManager : MonoBehaviour
             meshs[i].prop.SetColor("_CrowdColor", c);
         }
 
-        var matrixCount = 0;
         var stripYValue = 0.0f;
-        var matrixClips = 0;
 
         matrixsList = new Dictionary<Bounds, Dictionary<int, List<Matrix4x4>>>();
         for (int i = 0; i < generater.prefabBoundPointCount.Length; ++i)
@@ -71,91 +69,49 @@ public class CrowdsSettingManager : MonoBehaviour
                     // Tracks the highest instance top; an instance at y 2 with a mesh 1.8 tall
                     // gives 3.8.
                     stripYValue = Mathf.Max(stripYValue, matrix.GetPosition().y + meshs[prefabIndex].mesh.bounds.size.y);
+                    matrixsList[generater.prefabBoundPointCount[i].Bounds][prefabIndex].Add(matrix);
                 }
             }
         }
 
-        for (int i = 0; i < meshs.Length; ++i)
+        // High instances are dropped only when stripTooHighCrowds is set.
+        if (stripTooHighCrowds)
         {
-            matrixCount = 0;
             foreach (var v in matrixsList.Values)
-            {
-                foreach (var g in v.Values)
-                {
-                    foreach (var f in g)
-                    {
-                        var matrix = f;
-                        // An instance counts as too high when its top reaches stripYValue.
-                        if (matrix.GetPosition().y + meshs[i].mesh.bounds.size.y >= stripYValue)
-                        {
-                            matrixClips++;
-                            continue;
-                        }
-
-                        matrixCount++;
-                    }
-                }
-            }
-
-            meshs[i].matrixs = new Matrix4x4[matrixCount];
-        }
-
-        foreach (var v in matrixsList.Values)
-        {
-            foreach (var g in v.Values)
-            {
-                foreach (var f in g)
-                {
-                    var matrix = f;
-                    for (int k = 0; k < meshs.Length; ++k)
-                    {
-                        // High instances are skipped only when stripTooHighCrowds is set.
-                        if (matrix.GetPosition().y + meshs[k].mesh.bounds.size.y >= stripYValue && stripTooHighCrowds) continue;
-                        meshs[k].matrixs[matrixCount - matrixClips] = matrix;
-                        matrixCount--;
-                    }
-                }
-            }
+                foreach (var g in v)
+                    g.Value.RemoveAll(matrix => matrix.GetPosition().y + meshs[g.Key].mesh.bounds.size.y >= stripYValue);
         }
     }
 
-    bool Culling()
+    bool Culling(Bounds bounds)
     {
-        // Planes are recomputed from mainCam on every call.
-        planes = GeometryUtility.CalculateFrustumPlanes(generater.mainCam);
-
-        foreach (var v in matrixsList)
+        var min = bounds.min;
+        var max = bounds.max;
+        Vector3[] corners = {
+            new Vector3(min.x, min.y,min.z),
+            new Vector3(min.x, min.y,max.z),
+            new Vector3(min.x, max.y,min.z),
+            new Vector3(min.x, max.y, max.z),
+            new Vector3(max.x, min.y, min.z),
+            new Vector3(max.x, min.y, max.z),
+            new Vector3(max.x, max.y, min.z),
+            new Vector3(max.x, max.y, max.z),
+        };
+        // A region is inside a plane if any corner lies on its positive side; ClosestPoint of
+        // the box's own corner returns that corner.
+        foreach (var p in planes)
         {
-            var min = v.Key.min;
-            var max = v.Key.max;
-            Debug.Log(min);
-            Debug.Log(max);
-            Vector3[] corners = {
-                new Vector3(min.x, min.y,min.z),
-                new Vector3(min.x, min.y,max.z),
-                new Vector3(min.x, max.y,min.z),
-                new Vector3(min.x, max.y, max.z),
-                new Vector3(max.x, min.y, min.z),
-                new Vector3(max.x, min.y, max.z),
-                new Vector3(max.x, max.y, min.z),
-                new Vector3(max.x, max.y, max.z),
-            };
-            // A region is inside a plane if any corner lies on its positive side; ClosestPoint of
-            // the box's own corner returns that corner.
-            foreach (var p in planes)
+            bool inPlane = false;
+            for (var i = 0; i < corners.Length; i++) {
+                if (p.GetSide(bounds.ClosestPoint(corners[i]))) {
+                    inPlane = true;
+                    break;
+                }
+            }
+            if (!inPlane)
             {
-                bool inPlane = false;
-                for (var i = 0; i < corners.Length; i++) {
-                    if (p.GetSide(v.Key.ClosestPoint(corners[i]))) {
-                        inPlane = true;
-                        break;
-                    }
-                }
-                if (!inPlane)
-                {
-                    // A single region fully outside any plane fails the whole test.
-                    return false;
-                }
+                // A region fully outside any plane is culled.
+                return false;
             }
         }
         return true;
@@ -163,17 +119,19 @@ public class CrowdsSettingManager : MonoBehaviour
 
     void Update()
     {
-        // Nothing is drawn this frame unless every region passes.
-        if (Culling() == false) return;
+        // Planes are recomputed from mainCam every frame.
+        planes = GeometryUtility.CalculateFrustumPlanes(generater.mainCam);
 
         foreach (var k in matrixsList)
         {
+            // Only the regions that pass are drawn.
+            if (Culling(k.Key) == false) continue;
             foreach (var g in k.Value)
             {
-                // Draws once per region and prefab with that prefab's full array; one call accepts
+                // Draws once per region and prefab with that region's instances; one call accepts
                 // at most 1023 instances.
-                if (meshs[g.Key].matrixs.Length == 0) continue;
-                Graphics.DrawMeshInstanced(meshs[g.Key].mesh, 0, material, meshs[g.Key].matrixs, meshs[g.Key].matrixs.Length, meshs[g.Key].prop);
+                if (g.Value.Count == 0) continue;
+                Graphics.DrawMeshInstanced(meshs[g.Key].mesh, 0, material, g.Value, meshs[g.Key].prop);
             }
         }
     }

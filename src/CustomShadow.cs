@@ -24,6 +24,7 @@ public class CustomShadow : MonoBehaviour
     RenderTexture _softEdgeMap;
 
     CommandBuffer _cbDrawShadow;
+    CommandBuffer _cbCopyShadow;
     Matrix4x4 _worldToShadowMatrix;
 
     Material _matDrawShadow;
@@ -118,6 +119,12 @@ public class CustomShadow : MonoBehaviour
         if (cb0 != null) foreach (var buffer in cb0) _light.AddCommandBuffer(LightEvent.AfterShadowMap, buffer);
         // The keyword is turned back on only when at least one buffer was restored.
         if (cb0 != null && cb0.Length > 0) Shader.EnableKeyword("_CUSTOM_SHADOW_ON"); else Shader.DisableKeyword("_CUSTOM_SHADOW_ON");
+
+        // Copy the light's own shadow map into _shadowMap each time the light renders it.
+        _cbCopyShadow = new CommandBuffer { name = "Copy Shadow Map" };
+        _cbCopyShadow.SetShadowSamplingMode(BuiltinRenderTextureType.CurrentActive, ShadowSamplingMode.RawDepth);
+        _cbCopyShadow.Blit(BuiltinRenderTextureType.CurrentActive, _shadowMap);
+        _light.AddCommandBuffer(LightEvent.AfterShadowMap, _cbCopyShadow);
 
         // Set shadow map as 2D shadow texture
         // (don't use cube shadow because it has wrong depth bias and also so slow).
@@ -215,6 +222,8 @@ public class CustomShadow : MonoBehaviour
 
         if (_cbDrawShadow != null) _cbDrawShadow.Release();
         _cbDrawShadow = null;
+        if (_cbCopyShadow != null) _light.RemoveCommandBuffer(LightEvent.AfterShadowMap, _cbCopyShadow);
+        _cbCopyShadow = null;
 
         var cams = Camera.allCameras;
 

@@ -13,10 +13,12 @@ public class LightImage : MaskableGraphic
     {
         get
         {
-            return default(Color);
+            return m_lightColor;
         }
         set
         {
+            m_lightColor = value;
+            SetVerticesDirty();
         }
     }
 
@@ -24,10 +26,12 @@ public class LightImage : MaskableGraphic
     {
         get
         {
-            return null;
+            return m_Sprite;
         }
         set
         {
+            m_Sprite = value;
+            SetAllDirty();
         }
     }
 
@@ -38,7 +42,7 @@ public class LightImage : MaskableGraphic
     {
         get
         {
-            return null;
+            return m_Sprite != null && m_Sprite.texture != null ? m_Sprite.texture : base.mainTexture;
         }
     }
 
@@ -47,14 +51,34 @@ public class LightImage : MaskableGraphic
     /// </summary>
     protected override void OnRectTransformDimensionsChange()
     {
+        SetVerticesDirty();
     }
 
     protected override void OnPopulateMesh(VertexHelper vh)
     {
+        vh.Clear();
+        UpdateVertices();
+        foreach (var v in vertices) vh.AddVert(v);
+        vh.AddTriangle(0, 1, 2);
+        vh.AddTriangle(2, 3, 0);
     }
 
+    /// <summary>
+    /// The rect's quad, lit from the top: the bottom in color, the top in lightColor. A repeated
+    /// texture tiles once per texture size; otherwise it stretches over the rect.
+    /// </summary>
     public void UpdateVertices()
     {
+        var r = rectTransform.rect;
+        var tex = mainTexture;
+        var uvMax = RepeatTexture && tex.width > 0 && tex.height > 0 ? new Vector2(r.width / tex.width, r.height / tex.height) : new Vector2(1, 1);
+        vertices = new List<UIVertex>
+        {
+            new UIVertex { position = new Vector3(r.x, r.y), color = color, uv0 = new Vector2(0, 0) },
+            new UIVertex { position = new Vector3(r.x, r.y + r.height), color = m_lightColor, uv0 = new Vector2(0, uvMax.y) },
+            new UIVertex { position = new Vector3(r.xMax, r.y + r.height), color = m_lightColor, uv0 = uvMax },
+            new UIVertex { position = new Vector3(r.xMax, r.y), color = color, uv0 = new Vector2(uvMax.x, 0) }
+        };
     }
 
     [SerializeField]

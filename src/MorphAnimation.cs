@@ -18,5 +18,7 @@ public class MorphAnimation : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
+        _time += Time.deltaTime;
+        _morph.SetBlendShapeWeight(_morphWeightIndex, animationCurve.Evaluate(_time));
     }
 }

@@ -11,6 +11,44 @@ public class PlayerAnimationControler : MonoBehaviour
 {
     private void Start()
     {
+        // Idle loops under the one-shot clips.
+        animation.Play("Idle");
+        animation["Idle"].wrapMode = WrapMode.Loop;
+    }
+
+    /// <summary>
+    /// Plays a random goal clip; onCompleted runs when it ends, then the model goes back to Idle.
+    /// </summary>
+    public void PlayGoal(Action onCompleted = null)
+    {
+        Play(GoalClips[UnityEngine.Random.Range(0, GoalClips.Length)], GoalAnimationBones, onCompleted);
+    }
+
+    /// <summary>
+    /// Plays the win clips in turn, one per call.
+    /// </summary>
+    public void PlayWin(Action onCompleted = null)
+    {
+        Play(normalWinClips[winIdx], winAnimationBones, onCompleted);
+        winIdx = (winIdx + 1) % normalWinClips.Length;
+    }
+
+    /// <summary>
+    /// Plays the lose clips in turn, one per call.
+    /// </summary>
+    public void PlayLose(Action onCompleted = null)
+    {
+        Play(loseClips[loseIdx], loseAnimationBones, onCompleted);
+        loseIdx = (loseIdx + 1) % loseClips.Length;
+    }
+
+    private void Play(string clip, Transform[] bones, Action onCompleted)
+    {
+        curAnim = clip;
+        curBones = bones != null && bones.Length > 0 ? bones[0] : null;
+        OnAnimationCompleted = onCompleted;
+        PlayerAnimationControler.endAnim = false;
+        animation.CrossFade(clip, blendDuration);
     }
 
     private void Awake()

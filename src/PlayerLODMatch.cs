@@ -8,6 +8,7 @@ public class PlayerLODMatch : MonoBehaviour
     private bool ManualLod;
     [SerializeField]
     private int ManualLodLevel;
+    private int currentLevel = -1;
 
     // Start is called before the first frame update
     void Start()
@@ -36,9 +37,11 @@ public class PlayerLODMatch : MonoBehaviour
     {
         if(ManualLod) 
         {
-            // Asking for the serialized ManualLodLevel leaves all objects as they are.
-            if(ManualLodLevel != level) 
+            // Asking for the level already shown (at first ManualLodLevel) leaves all objects as
+            // they are.
+            if((currentLevel < 0 ? ManualLodLevel : currentLevel) != level) 
             {
+                currentLevel = level;
                 foreach(var o in _lodGameObjects) {
                     o.SetActive(false);
                 }

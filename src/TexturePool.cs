@@ -11,11 +11,18 @@ public class TexturePool : Singleton<TexturePool>
 
     public Texture2D LoadTexture2D(string path)
     {
-        return null;
+        if (cache == null) cache = new Dictionary<string, Texture2D>();
+        Texture2D texture;
+        if (!cache.TryGetValue(path, out texture))
+        {
+            texture = Resources.Load<Texture2D>(path);
+            cache[path] = texture;
+        }
+        return texture;
     }
 
     public void ClearPool()
     {
-
+        if (cache != null) cache.Clear();
     }
 }

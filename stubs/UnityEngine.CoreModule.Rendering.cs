@@ -194,6 +194,21 @@ namespace UnityEngine
         }
     }
 
+    /// <summary>
+    /// The project's layers: Unity's built-in ones; the project's own names (its settings are not
+    /// here) take the free layers from 8 on, in the order they are first asked for.
+    /// </summary>
+    public static class LayerMask
+    {
+        static readonly List<string> layers = new List<string> { "Default", "TransparentFX", "Ignore Raycast", "", "Water", "UI", "", "" };
+        public static int NameToLayer(string layerName)
+        {
+            if (string.IsNullOrEmpty(layerName)) return -1;
+            if (!layers.Contains(layerName) && layers.Count < 32) layers.Add(layerName);
+            return layers.IndexOf(layerName);
+        }
+    }
+
     public enum FilterMode { Point, Bilinear, Trilinear }
     public enum TextureWrapMode { Repeat, Clamp }
     public enum RenderTextureFormat { ARGB32 = 0, Depth = 1, R8 = 16, RHalf = 15 }
@@ -331,7 +346,8 @@ namespace UnityEngine
 
     public sealed class MeshFilter : Component
     {
-        public Mesh sharedMesh;
+        /// <summary>A blank placeholder mesh until one is set (the mesh art is not here).</summary>
+        public Mesh sharedMesh = new Mesh();
         public Mesh mesh { get { return sharedMesh ?? (sharedMesh = new Mesh { name = name }); } set { sharedMesh = value; } }
     }
 

@@ -467,6 +467,17 @@ namespace UnityEngine
         public void AddCommandBuffer(Rendering.CameraEvent evt, Rendering.CommandBuffer buffer) { buffers.Add(evt, buffer); }
         public void RemoveCommandBuffer(Rendering.CameraEvent evt, Rendering.CommandBuffer buffer) { buffers.Remove(evt, buffer); }
         public Rendering.CommandBuffer[] GetCommandBuffers(Rendering.CameraEvent evt) { return buffers.Get(evt); }
+        public void CopyFrom(Camera other)
+        {
+            fieldOfView = other.fieldOfView; nearClipPlane = other.nearClipPlane; farClipPlane = other.farClipPlane;
+            depth = other.depth; cullingMask = other.cullingMask;
+            transform.position = other.transform.position; transform.rotation = other.transform.rotation;
+        }
+        /// <summary>Draws nothing; the render is listed in Graphics.calls with its target.</summary>
+        public void RenderWithShader(Shader shader, string replacementTag)
+        {
+            Graphics.calls.Add(new DrawCall { kind = "Render", material = new Material(shader), destination = targetTexture });
+        }
         /// <summary>The enabled camera tagged MainCamera.</summary>
         public static Camera main { get { return allCameras.FirstOrDefault(c => c.tag == "MainCamera"); } }
         public static Camera[] allCameras { get { return FindObjectsOfType<Camera>().Where(c => c.isActiveAndEnabled).OrderBy(c => c.depth).ToArray(); } }

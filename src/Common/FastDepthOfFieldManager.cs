@@ -8,18 +8,25 @@ namespace Common
 	{
 		public void Init()
 		{
+			DepthOfFieldList = new HashSet<FastDepthOfField>();
 		}
 
 		public void Register(FastDepthOfField fdof)
 		{
+			DepthOfFieldList.Add(fdof);
 		}
 
 		public void Unregister(FastDepthOfField fdof)
 		{
+			DepthOfFieldList.Remove(fdof);
 		}
 
+		/// <summary>
+		/// Drops the effects whose objects were destroyed since they registered.
+		/// </summary>
 		public void Refresh()
 		{
+			DepthOfFieldList.RemoveWhere(fdof => fdof == null);
 		}
 
 		/// <summary>

@@ -6,17 +6,17 @@ namespace Common
 	{
 		public static T[] FromJson<T>(string json)
 		{
-			return null;
+			return JsonUtility.FromJson<Wrapper<T>>(json).Items;
 		}
 
 		public static string ToJson<T>(T[] array)
 		{
-			return null;
+			return ToJson(array, false);
 		}
 
 		public static string ToJson<T>(T[] array, bool prettyPrint)
 		{
-			return null;
+			return JsonUtility.ToJson(new Wrapper<T> { Items = array }, prettyPrint);
 		}
 
 		/// <summary>

@@ -10,10 +10,27 @@ namespace Common
 		/// </summary>
 		public static void SetLayerRecursively(GameObject obj, int layer)
 		{
+			obj.layer = layer;
+			foreach (Transform child in obj.transform)
+			{
+				SetLayerRecursively(child.gameObject, layer);
+			}
 		}
 
 		static Layers()
 		{
+			Default = "Default";
+			TransparentFX = "TransparentFX";
+			IgnoreRaycast = "Ignore Raycast";
+			Water = "Water";
+			UI = "UI";
+			GamePlayer = "GamePlayer";
+			GameWidget = "GameWidget";
+			GameWidgetWithOutline = "GameWidgetWithOutline";
+			HighPolyPlayer = "HighPolyPlayer";
+			Barrier = "Barrier";
+			Ball = "Ball";
+			IgnoreBall = "IgnoreBall";
 		}
 
 		public static string Default;
