@@ -154,8 +154,8 @@ namespace UnityEngine
             float tanY = Mathf.Tan(camera.fieldOfView * 0.5f * Mathf.Deg2Rad), tanX = tanY * camera.aspect;
             return new[]
             {
-                new Plane(Vector3.Cross(u, f + r * tanX), p), new Plane(Vector3.Cross(f - r * tanX, u), p),
-                new Plane(Vector3.Cross(f + u * tanY, r), p), new Plane(Vector3.Cross(r, f - u * tanY), p),
+                new Plane(Vector3.Cross(u, f - r * tanX), p), new Plane(Vector3.Cross(f + r * tanX, u), p),
+                new Plane(Vector3.Cross(f - u * tanY, r), p), new Plane(Vector3.Cross(r, f + u * tanY), p),
                 new Plane(f, p + f * camera.nearClipPlane), new Plane(-f, p + f * camera.farClipPlane)
             };
         }

@@ -1030,11 +1030,12 @@ namespace UnityEngine
             foreach (var f in SerializedFields(c.GetType()))
             {
                 var element = f.FieldType.GetElementType();
-                if (f.FieldType.IsArray && typeof(Object).IsAssignableFrom(element) && ReferenceEquals(f.GetValue(c), null))
+                if (f.FieldType.IsArray && ReferenceEquals(f.GetValue(c), null))
                 {
-                    // An array binds to the children of the descendant of its name that have its element type.
-                    var holder = (GameObject)FindDescendant(c.transform, f.Name, typeof(GameObject));
-                    if (holder == null) continue;
+                    // An array binds to the children of the descendant of its name that have its
+                    // element type; with no such descendant it is empty, as Unity's serializer leaves it.
+                    var holder = typeof(Object).IsAssignableFrom(element) ? (GameObject)FindDescendant(c.transform, f.Name, typeof(GameObject)) : null;
+                    if (holder == null) { f.SetValue(c, Array.CreateInstance(element, 0)); continue; }
                     var items = holder.transform.children.Select(t => element == typeof(GameObject) ? t.gameObject : (Object)t.gameObject.GetComponent(element))
                         .Where(o => o != null).ToArray();
                     var array = Array.CreateInstance(element, items.Length);
