@@ -72,6 +72,11 @@ public class CartoonMainView : MonoBehaviour
         }
 
         InitSettingBar();
+        btnPlay.onClick.AddListener(() =>
+        {
+            SceneEntry.instance.GetGameLogic().StartLevel(GameManager.Instance.m_UserInfo.stage);
+            close();
+        });
 
         RandomPlayerColor();
         CheckColorCount();

@@ -21,9 +21,7 @@ public class Court
     {
         get
         {
-
-            float a = default(float);
-            return a;
+            return goalHalfWidth * 0.5f;
         }
     }
 
@@ -36,26 +34,28 @@ public class Court
     public static float goalHeight;
     public static float goalHalfWidth;
 
+    /// <summary>
+    /// Where the penalty area begins along the pitch's length (x), from the centre.
+    /// </summary>
     public static float penaltyAreaX
     {
         get
         {
-
-            float a = default(float);
-            return a;
+            return pitchHalfW - penaltyAreaH;
         }
     }
 
     public static float penaltyAreaHalfW;
     public static float penaltyAreaH;
 
+    /// <summary>
+    /// The small area reaches as far in front of the goal line as it reaches past each post.
+    /// </summary>
     public static float smallPenaltyAreaX
     {
         get
         {
-
-            float a = default(float);
-            return a;
+            return pitchHalfW - (smallPenaltyAreaHalfW - goalHalfWidth);
         }
     }
 
@@ -65,7 +65,7 @@ public class Court
     {
         get
         {
-            return default(Vector3);
+            return new Vector3(pitchHalfW * 2f, 0f, pitchHalfH * 2f);
         }
     }
 
@@ -73,7 +73,7 @@ public class Court
     {
         get
         {
-            return default(Vector3);
+            return new Vector3(goalDepth, goalHeight, goalHalfWidth * 2f);
         }
     }
 
@@ -81,7 +81,7 @@ public class Court
     {
         get
         {
-            return default(Vector3);
+            return new Vector3(pitchHalfW, 0f, pitchHalfH);
         }
     }
 
@@ -90,9 +90,7 @@ public class Court
     /// </summary>
     public static bool IsPointInCourt(Vector3 pos)
     {
-
-        bool a = default(bool);
-        return a;
+        return Mathf.Abs(pos.x) <= pitchHalfW && Mathf.Abs(pos.z) <= pitchHalfH;
     }
 
     /// <summary>
@@ -100,9 +98,9 @@ public class Court
     /// </summary>
     public static float OutCourtDistance(Vector3 pos)
     {
-
-        float a = default(float);
-        return a;
+        float dx = Mathf.Max(0f, Mathf.Abs(pos.x) - pitchHalfW);
+        float dz = Mathf.Max(0f, Mathf.Abs(pos.z) - pitchHalfH);
+        return Mathf.Sqrt(dx * dx + dz * dz);
     }
 
     /// <summary>
@@ -110,14 +108,16 @@ public class Court
     /// </summary>
     public static Vector3 ClampPointInCourt(Vector3 pos)
     {
-        return default(Vector3);
+        return new Vector3(Mathf.Clamp(pos.x, -pitchHalfW, pitchHalfW), pos.y, Mathf.Clamp(pos.z, -pitchHalfH, pitchHalfH));
     }
 
+    /// <summary>
+    /// Behind either goal line, between the posts, under the bar and inside the net.
+    /// </summary>
     public static bool IsPointInGoal(Vector3 pos)
     {
-
-        bool a = default(bool);
-        return a;
+        float behind = Mathf.Abs(pos.x) - pitchHalfW;
+        return behind >= 0f && behind <= goalDepth && Mathf.Abs(pos.z) <= goalHalfWidth && pos.y <= goalHeight;
     }
 
     /// <summary>
@@ -125,5 +125,14 @@ public class Court
     /// </summary>
     public static void ReadFromLevel(SLLevel.LevelData level)
     {
+        pitchHalfW = level.PitchHalfW;
+        pitchHalfH = level.PitchHalfH;
+        ballRadius = level.BallRadius;
+        goalDepth = level.GoalDepth;
+        goalHeight = level.GoalHeight;
+        goalHalfWidth = level.GoalHalfWidth;
+        penaltyAreaHalfW = level.PenaltyAreaHalfW;
+        penaltyAreaH = level.PenaltyAreaH;
+        smallPenaltyAreaHalfW = level.SmallPenaltyAreaHalfW;
     }
 }

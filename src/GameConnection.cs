@@ -20,13 +20,18 @@ public class GameConnection {
 
   public static GameConnection IgnoreFail {
     get {
-      return null;
+      return ignoreFailConnection;
     }
   }
 
+  /// <summary>
+  /// Made on first use; its send failures are logged.
+  /// </summary>
   public static GameConnection Default {
     get {
-      return null;
+      if (defalutConnection == null)
+        defalutConnection = Create((code) => { Debug.LogError("Send failed: " + code); });
+      return defalutConnection;
     }
   }
 
@@ -35,14 +40,29 @@ public class GameConnection {
   /// MAXSENDTIME, 3.
   /// </summary>
   public static GameConnection Create(System.Action<OpCode> onSendFail, float maxSendTime = MAXSENDTIME) {
-    return null;
+    return new GameConnection { OnSendFail = onSendFail, MaxSendTime = maxSendTime };
   }
 
+  /// <summary>
+  /// Sends now; when the engine can't take it, tries again each second on the game's object,
+  /// MaxSendTime tries in all, then reports the failure.
+  /// </summary>
   public void Send(OpCode code, IMessage message = null) {
+    if (sendStatistics == null)
+      sendStatistics = new Dictionary<OpCode, int>();
+    sendStatistics.TryGetValue(code, out int count);
+    sendStatistics[code] = count + 1;
+    if (!GameConnector.Send(code, message))
+      GameManager.Instance.StartCoroutine(DelaySendMsg(code, message));
   }
 
   IEnumerator DelaySendMsg(OpCode code, IMessage message) {
-    yield break;
+    for (int tries = 1; tries < MaxSendTime; tries++) {
+      yield return new WaitForSeconds(1f);
+      if (GameConnector.Send(code, message))
+        yield break;
+    }
+    OnSendFail(code);
   }
 
   /// <summary>

@@ -42,11 +42,18 @@ public class GameManager : MonoBehaviour
         GameData.Load(true);
         GameData.ReloadLevels();
         GameData.InitRandomCinematics();
+        // The next level to play follows the saved progress (the levels passed).
+        m_UserInfo.stage = GameProgress.Progress + 1;
     }
 
     private void Start()
     {
         Debug.Log("GameManager started");
+        OpenMainView();
+    }
+
+    public void OpenMainView()
+    {
         CartoonMainView mainView = Instantiate(Resources.Load<GameObject>("CartoonMainView")).GetComponent<CartoonMainView>();
         mainView.OnClose += () => Destroy(mainView.gameObject);
     }

@@ -14,17 +14,26 @@ public class GameMsgListener : MonoBehaviour
 
     void OnEnable()
     {
+        receivers = GetComponents<IReceiveGameMessage>();
+        // Kept while disabled unless OnlyListenWhenEnable, so it is added once.
+        GameConnection.RemoveListener(OnReceiveMsg);
+        GameConnection.AddListener(OnReceiveMsg);
     }
 
     void OnReceiveMsg(GameMessage msg)
     {
+        foreach (var receiver in receivers)
+            receiver.ReceiveGameMessage(msg);
     }
 
     void OnDisable()
     {
+        if (OnlyListenWhenEnable)
+            GameConnection.RemoveListener(OnReceiveMsg);
     }
 
     void OnDestroy()
     {
+        GameConnection.RemoveListener(OnReceiveMsg);
     }
 }

@@ -3,7 +3,7 @@ using Google.Protobuf;
 using Google.Protobuf.Collections;
 using PriviRen.Net;
 using UnityEngine;
-using LITJson;
+using LitJson;
 
 /// <summary>
 /// Records level start, retry, win, loss and item-use events for the serialized match, each with
@@ -14,7 +14,7 @@ public class MatchEventLog : MonoBehaviour
     private void Awake()
     {
         this.match.OnRetry += this.AddRetryEvent;
-        ItemManager.OnItemIDOneUse += this.OnItemUse;
+        ItemManager.Instance.OnItemUse += this.OnItemUse;
         this.match.OnMatchStart += this.Match_OnMatchStart;
         this.match.BallDestInput.OnInputBallKick += this.BallDestInput_OnInputBallKick;
         this.match.OnLevelStart += this.Match_OnLevelStart;
@@ -23,13 +23,13 @@ public class MatchEventLog : MonoBehaviour
     }
 
     /// <summary>
-    /// Unsubscribes exactly what Awake added; ItemManager.OnItemIDOneUse is static and would
-    /// otherwise keep this destroyed component reachable.
+    /// Unsubscribes exactly what Awake added; ItemManager lives on and would otherwise keep this
+    /// destroyed component reachable.
     /// </summary>
     private void OnDestroy()
     {
         this.match.OnRetry -= this.AddRetryEvent;
-        ItemManager.OnItemIDOneUse -= this.OnItemUse;
+        ItemManager.Instance.OnItemUse -= this.OnItemUse;
         this.match.OnMatchStart -= this.Match_OnMatchStart;
         this.match.BallDestInput.OnInputBallKick -= this.BallDestInput_OnInputBallKick;
         this.match.OnLevelStart -= this.Match_OnLevelStart;
@@ -87,7 +87,7 @@ public class MatchEventLog : MonoBehaviour
         var id = ((!this.match.PlayVSCPU && !this.match.isTraining)) ? NetworkManager.instance.GameLevel : 0;
 
         string value = GameStateManager.instance.state.ToString();
-        var text = Json.Mapper.ToJson(new AppsFlyerAdd
+        var text = JsonMapper.ToJson(new AppsFlyerAdd
                 {
                     Character_Number = UserManager.instance.SelectCharacterFormation,
                     Shoot_Time = (int) (Time.time - _startTime),

@@ -245,9 +245,12 @@ namespace UnityEngine
     public class TextAsset : Object
     {
         readonly string content;
+        readonly byte[] data;
         public TextAsset() : this("") { }
         public TextAsset(string text) { content = text; }
+        internal TextAsset(byte[] bytes) { data = bytes; content = new StreamReader(new MemoryStream(bytes)).ReadToEnd(); }
         public string text { get { return content; } }
+        public byte[] bytes { get { return data ?? System.Text.Encoding.UTF8.GetBytes(content); } }
         public override string ToString() { return content; }
     }
 
@@ -587,7 +590,7 @@ namespace UnityEngine
             if (prefab != null && (type == typeof(Object) || type == typeof(GameObject)))
                 result = PrefabView.Parse(File.ReadAllLines(prefab));
             else if (file != null && (type == typeof(Object) || type == typeof(TextAsset)))
-                result = new TextAsset(File.ReadAllText(file)) { name = Path.GetFileName(path) };
+                result = new TextAsset(File.ReadAllBytes(file)) { name = Path.GetFileName(path) };
             else if (type == typeof(GameObject) || type == typeof(Object))
                 result = new GameObject(path, true);
             else
@@ -796,8 +799,9 @@ namespace UnityEngine
             if (obj.destroyed) return;
             if (obj is GameObject go)
             {
-                foreach (var child in go.transform.children.ToArray()) DestroyNow(child.gameObject);
+                // As in Unity, a parent's components go before its children's.
                 foreach (var c in go.components.ToArray()) DestroyComponent(c);
+                foreach (var child in go.transform.children.ToArray()) DestroyNow(child.gameObject);
                 go.destroyed = true;
                 var p = go.transform.parentTransform;
                 if (!ReferenceEquals(p, null)) p.children.Remove(go.transform);

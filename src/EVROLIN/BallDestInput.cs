@@ -51,9 +51,19 @@ namespace EVROLIN
 
 		public const int TOUCH_EDGE_GAP = 100;
 
+		/// <summary>
+		/// A touch that moves less than this many pixels is neither a tap nor a swipe.
+		/// </summary>
+		private const float MIN_SWIPE_LENGTH = 30f;
+
 		private int touchedFrameCount;
 
 		private List<Vector2> gestures;
+
+		/// <summary>
+		/// The destinations of the kicks sent.
+		/// </summary>
+		public List<Vector3> points;
 
 		private bool _delayTutorialRuning;
 
@@ -201,6 +211,8 @@ namespace EVROLIN
 
 		public override void OnEnable()
 		{
+			_match = GetComponent<Match>();
+			gestures = new List<Vector2>();
 		}
 
 		private void Start()
@@ -217,14 +229,27 @@ namespace EVROLIN
 
 		public void Init(Nullable<LevelTarget> hinttarget, int levelid)
 		{
+			_hintTarget = hinttarget;
+			_inputStep = INPUT_STATE.INPUT_NONE;
+			Waitinput = false;
+			gestures.Clear();
+			ResetItemState();
 		}
 
 		private void EnterFrame(float deltaT)
 		{
 		}
 
+		/// <summary>
+		/// The engine waits for the kick of the player it names.
+		/// </summary>
 		public void WaitInput(EngineMessages.SlInput input)
 		{
+			CurrentInput = input;
+			LastInputPlayerId = input.PlayerId;
+			Waitinput = true;
+			_inputStep = targetMate ? INPUT_STATE.WAITING_TARGET_MATE : INPUT_STATE.WAITING_INPUT;
+			gestures.Clear();
 		}
 
 		/// <summary>
@@ -240,8 +265,39 @@ namespace EVROLIN
 			yield break;
 		}
 
+		/// <summary>
+		/// Reads the touch: a tap kicks to the touched point of the pitch, a swipe that starts on the
+		/// pitch to the point of the ground under its end; a touch off the pitch kicks nothing.
+		/// </summary>
 		private void UpdateInput()
 		{
+			if (Input.touchCount == 0)
+				return;
+			Touch touch = Input.GetTouch(0);
+			if (touch.phase == TouchPhase.Began)
+				gestures.Clear();
+			gestures.Add(touch.position);
+			if (touch.phase == TouchPhase.Moved && OnSlideCamera != null)
+				OnSlideCamera(touch.deltaPosition.x / Screen.width);
+			if (touch.phase != TouchPhase.Ended)
+				return;
+			float length = (touch.position - gestures[0]).magnitude;
+			if (length > 0f && length < MIN_SWIPE_LENGTH)
+				return;
+			Vector3 groundPoint;
+			if (!GroundPoint(gestures[0], out groundPoint) || !Court.IsPointInCourt(groundPoint))
+				return;
+			if (length == 0f || GroundPoint(touch.position, out groundPoint))
+				HitTest(true, groundPoint, groundPoint);
+		}
+
+		private static bool GroundPoint(Vector2 screenPoint, out Vector3 groundPoint)
+		{
+			Ray ray = Camera.main.ScreenPointToRay(screenPoint);
+			float enter;
+			bool hit = new Plane(Vector3.up, Vector3.zero).Raycast(ray, out enter);
+			groundPoint = ray.GetPoint(enter);
+			return hit;
 		}
 
 		public bool AngleTest(Vector3 hitPoint, Vector3 groudPoint, out Vector3 offset)
@@ -251,8 +307,71 @@ namespace EVROLIN
 			return flag;
 		}
 
+		/// <summary>
+		/// Sends the kick to the ground point as the engine's input, in the item mode set: a forced
+		/// shot goes to the goal's centre, a pass to the mate nearest the point, a sighted kick that
+		/// would pass a post goes in just inside it, a feint is the kicker's own run to the point.
+		/// </summary>
 		public void HitTest(bool shotCast, Vector3 hitPoint, Vector3 groudPoint, bool isFalseTriggering = false)
 		{
+			if (!Waitinput)
+				return;
+			Vector3 kicker = KickerPosition();
+			Vector3 dest = groudPoint;
+			int mate = 0;
+			if (forceShoot)
+			{
+				dest = new Vector3(Court.pitchHalfW, 0f, 0f);
+			}
+			else if (targetMate)
+			{
+				targetMateInfo = null;
+				foreach (PlayerInfo athlete in _match.Athletes)
+					if (athlete.TeamId == 0 && athlete.PlayerId != CurrentInput.PlayerId && (targetMateInfo == null ||
+						(athlete.transform.position - groudPoint).sqrMagnitude < (targetMateInfo.transform.position - groudPoint).sqrMagnitude))
+						targetMateInfo = athlete;
+				if (targetMateInfo == null)
+					return;
+				mate = targetMateInfo.PlayerId;
+				dest = targetMateInfo.transform.position;
+				if (OnMateTargeted != null)
+					OnMateTargeted(mate);
+			}
+			else if (sight && dest.x > kicker.x)
+			{
+				float crossZ = kicker.z + (dest.z - kicker.z) * (Court.pitchHalfW - kicker.x) / (dest.x - kicker.x);
+				float inside = Court.goalHalfWidth - Court.ballRadius;
+				if (Mathf.Abs(crossZ) > inside)
+					dest = new Vector3(Court.pitchHalfW, 0f, Mathf.Clamp(crossZ, -inside, inside));
+			}
+			var input = new EngineMessages.SlInput
+			{
+				InputId = CurrentInput.InputId,
+				PlayerId = CurrentInput.PlayerId,
+				DestX = dest.x,
+				DestZ = dest.z,
+				Feint = feint,
+				ForceShoot = forceShoot,
+				MateId = mate
+			};
+			LastInput = input;
+			LastInputPos = dest;
+			if (points == null)
+				points = new List<Vector3>();
+			points.Add(dest);
+			_inputStep = INPUT_STATE.KICK_BALL;
+			GameConnection.Default.Send(OpCode.CsSlInput, input);
+			if (OnInputBallKick != null)
+				OnInputBallKick(!feint && mate == 0);
+			FinishInput();
+		}
+
+		private Vector3 KickerPosition()
+		{
+			foreach (PlayerInfo athlete in _match.Athletes)
+				if (athlete.PlayerId == CurrentInput.PlayerId)
+					return athlete.transform.position;
+			return Vector3.zero;
 		}
 
 		private void OnZoomInOut(float norOffset)
@@ -261,6 +380,8 @@ namespace EVROLIN
 
 		public void OnUpdate()
 		{
+			if (Waitinput)
+				UpdateInput();
 		}
 
 		private Vector2 GetShootCurve(List<Vector2> ges)
@@ -321,30 +442,47 @@ namespace EVROLIN
 
 		public void FinishInput()
 		{
+			Waitinput = false;
+			ResetItemState();
 		}
 
 		public void ResetItemState()
 		{
+			feint = false;
+			targetMate = false;
+			forceShoot = false;
+			sight = false;
 		}
 
 		public void Feint(bool active)
 		{
+			feint = active;
 		}
 
 		public void TargetMate(bool active)
 		{
+			targetMate = active;
+			if (Waitinput)
+				_inputStep = active ? INPUT_STATE.WAITING_TARGET_MATE : INPUT_STATE.WAITING_INPUT;
 		}
 
 		public void Shoot(bool active)
 		{
+			forceShoot = active;
 		}
 
 		public void Sight(bool active)
 		{
+			sight = active;
 		}
 
+		/// <summary>
+		/// Kicks at the goal's centre without waiting for the player's touch.
+		/// </summary>
 		public void AutoShoot()
 		{
+			forceShoot = true;
+			HitTest(true, Vector3.zero, Vector3.zero);
 		}
 
 		public BallDestInput()

@@ -1,8 +1,5 @@
 using EngineMessages;
-using I2.Loc;
-using SLMacro.DataTable.Server;
 using UnityEngine;
-using UnityLog;
 
 namespace EVROLIN
 {
@@ -11,7 +8,7 @@ namespace EVROLIN
 	/// </summary>
 	public class PlayerInfo : MonoBehaviour
 	{
-		public EngineMessages.PlayerData PlayerData { get; set; }
+		public Common.PlayerData PlayerData { get; set; }
 
 		public int TeamId { get; set; }
 

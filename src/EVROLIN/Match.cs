@@ -1,0 +1,211 @@
+using System;
+using System.Collections.Generic;
+using Common;
+using EngineMessages;
+using Google.FlatBuffers;
+using SLLevel;
+using UnityEngine;
+using Vector3 = UnityEngine.Vector3;
+
+namespace EVROLIN
+{
+	/// <summary>
+	/// The match: it starts the level LevelId on the engine, takes what the engine answers (the
+	/// start, the frames, the waits for input, the end), shows the ball and the athletes where the
+	/// frames put them, and raises the match's events.
+	/// </summary>
+	public class Match : MonoBehaviour
+	{
+		public event Action OnMatchStart;
+
+		public event Action<int> OnLevelStart;
+
+		public event Action<int> OnLevelSucceedEvent;
+
+		public event Action<int> OnLevelFailedEvent;
+
+		public event Action OnRetry;
+
+		[HideInInspector]
+		public int LevelId;
+
+		public Vector3 fieldCenter;
+
+		public bool IsReplay;
+
+		public bool PlayVSCPU;
+
+		public bool isTraining;
+
+		public bool IsFever;
+
+		public int ModularSuccess;
+
+		public int ModularFails;
+
+		public int EnDegreasing;
+
+		public int ContinueTime;
+
+		public int MaxContinueTime;
+
+		public float progress;
+
+		[SerializeField]
+		private GameObject ball;
+
+		[SerializeField]
+		private Transform players;
+
+		private readonly List<PlayerInfo> athletes = new List<PlayerInfo>();
+
+		private Action<GameMessage> gameEventHandler;
+
+		public BallDestInput BallDestInput
+		{
+			get { return GetComponent<BallDestInput>(); }
+		}
+
+		public IList<PlayerInfo> Athletes
+		{
+			get { return athletes; }
+		}
+
+		private void Start()
+		{
+			InitGameEventHandler(ReceiveMessage);
+			if (OnLevelStart != null)
+				OnLevelStart(LevelId);
+			GameConnection.Default.Send(OpCode.StartMatch, new MatchConfig { LevelId = LevelId });
+		}
+
+		private void Update()
+		{
+			BallDestInput.OnUpdate();
+		}
+
+		private void OnDestroy()
+		{
+			if (gameEventHandler != null)
+				GameConnection.RemoveListener(gameEventHandler);
+		}
+
+		/// <summary>
+		/// Takes the engine's messages to the handler.
+		/// </summary>
+		public void InitGameEventHandler(Action<GameMessage> handler)
+		{
+			gameEventHandler = handler;
+			GameConnection.AddListener(handler);
+		}
+
+		/// <summary>
+		/// Plays the level again from its start.
+		/// </summary>
+		public void Retry()
+		{
+			if (OnRetry != null)
+				OnRetry();
+			GameConnection.Default.Send(OpCode.CsSlRetry);
+		}
+
+		/// <summary>
+		/// The match view's item buttons: an item with a count above 0 is used, and its mode set on
+		/// the next kick.
+		/// </summary>
+		public void UseItem(ItemManager.ItemID id)
+		{
+			if (!BallDestInput.Waitinput || !ItemManager.Instance.UseItem(id))
+				return;
+			switch (id)
+			{
+				case ItemManager.ItemID.Feint: BallDestInput.Feint(true); break;
+				case ItemManager.ItemID.TargetMate: BallDestInput.TargetMate(true); break;
+				case ItemManager.ItemID.ForceShoot: BallDestInput.Shoot(true); break;
+				case ItemManager.ItemID.Sight: BallDestInput.Sight(true); break;
+			}
+		}
+
+		private void ReceiveMessage(GameMessage message)
+		{
+			switch (message.OpCode)
+			{
+				case OpCode.MatchCreated:
+					SetupLevel(message.MessageFrame);
+					if (OnMatchStart != null)
+						OnMatchStart();
+					break;
+				case OpCode.ScSlRetry:
+					SetupLevel(message.MessageFrame);
+					break;
+				case OpCode.FrameDetail:
+					ShowFrame(message.MessageFrame);
+					break;
+				case OpCode.ScSlWaitInput:
+					BallDestInput.WaitInput(SlInput.Parser.ParseFrom(message.MessageFrame.Messages[0].Data));
+					break;
+				case OpCode.ScSfxGoalScored:
+					Debug.Log("Goal!");
+					break;
+				case OpCode.ScSlGameOver:
+					progress = 1f;
+					if (OnLevelSucceedEvent != null)
+						OnLevelSucceedEvent(LevelId);
+					break;
+				case OpCode.ScSlFail:
+					if (OnLevelFailedEvent != null)
+						OnLevelFailedEvent(LevelId);
+					break;
+			}
+		}
+
+		/// <summary>
+		/// The pitch from the level's data, one object for each athlete, and the match camera behind
+		/// the ball holder looking at the goal.
+		/// </summary>
+		private void SetupLevel(FrameDetail start)
+		{
+			var level = LevelData.GetRootAsLevelData(new ByteBuffer(start.Messages[0].Data));
+			Court.ReadFromLevel(level);
+			foreach (PlayerInfo athlete in athletes)
+				Destroy(athlete.gameObject);
+			athletes.Clear();
+			int count = level.MatesLength + level.OpponentsLength;
+			for (int i = 0; i < count; i++)
+			{
+				var athlete = new GameObject("athlete" + (i + 1)).AddComponent<PlayerInfo>();
+				athlete.transform.SetParent(players, false);
+				athlete.PlayerId = i + 1;
+				athlete.TeamId = i < level.MatesLength ? 0 : 1;
+				athletes.Add(athlete);
+			}
+			ShowFrame(start);
+			Vector3 holder = ball.transform.position;
+			Vector3 toGoal = (new Vector3(Court.pitchHalfW, 0f, 0f) - holder).normalized;
+			Transform cameraTransform = Camera.main.transform;
+			cameraTransform.position = holder - toGoal * 10f + Vector3.up * 5f;
+			cameraTransform.LookAt(holder + toGoal * 10f);
+			BallDestInput.Init(null, LevelId);
+		}
+
+		/// <summary>
+		/// Puts the ball and the athletes where the frame says.
+		/// </summary>
+		public void ShowFrame(FrameDetail frame)
+		{
+			int[] states = new int[frame.FrameServantStates.Length / sizeof(int)];
+			Buffer.BlockCopy(frame.FrameServantStates, 0, states, 0, frame.FrameServantStates.Length);
+			ball.transform.position = new Vector3(states[0], states[1], states[2]) / 1000f;
+			for (int i = 0; i < athletes.Count && 3 * i + 5 < states.Length; i++)
+				athletes[i].transform.position = new Vector3(states[3 * i + 3], states[3 * i + 4], states[3 * i + 5]) / 1000f;
+		}
+
+		/// <summary>
+		/// A line of the match log.
+		/// </summary>
+		public void Logs(int id, string state, int fever, int enDegreasing, int[] itemUse, string text)
+		{
+			Debug.Log(string.Format("Match log: level {0}, {1}, fever {2}: {3}", id, state, fever, text));
+		}
+	}
+}

@@ -1,0 +1,19 @@
+using System.Collections.Generic;
+
+namespace EngineMessages
+{
+	/// <summary>
+	/// One step of the match engine as the game receives it: the header says which step and what
+	/// kind (ServerMessageType); Messages carries the engine's messages of that step, and
+	/// FrameServantStates the positions of the ball and the athletes (little-endian ints in
+	/// millimetres: x, y, z of the ball, then of each athlete in the start order).
+	/// </summary>
+	public struct FrameDetail
+	{
+		public FrameHeader FrameHeader;
+
+		public List<EngineMessage> Messages;
+
+		public byte[] FrameServantStates;
+	}
+}
