@@ -7,7 +7,7 @@ public class AvatarChanger
 {
     public BaseInfo GetUsedInfo()
     {
-        return null;
+        return getItemById(AvatarSave.GetAvatarID(type));
     }
 
 
@@ -16,17 +16,21 @@ public class AvatarChanger
     /// </summary>
     public void setUsedInfo(int id)
     {
+        AvatarSave.SetAvatar(type, id);
     }
 
     public void addItem<T>(List<T> list) where T : BaseInfo
     {
+        infos.AddRange(list);
+        if (list.Count > 0)
+            type = list[0].GetAvatarType();
     }
 
     public BaseInfo getItemById(int id)
     {
-        return null;
+        return infos.Find(i => i.ItemId == id);
     }
 
     Srv.AvatarParts type;
-    List<BaseInfo> infos;
+    List<BaseInfo> infos = new List<BaseInfo>();
 }

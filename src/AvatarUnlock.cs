@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 
 /// <summary>
 /// Unlock rules and pricing for one kind of cosmetic; subclasses override both.
@@ -10,15 +11,19 @@ public class AvatarUnlock<T> where T : BaseInfo
     /// </summary>
     public virtual bool Unlock(int id, ref T item)
     {
-
-        bool a = default(bool);
-        return a;
+        if (item.Unlocked)
+            return false;
+        item.Unlocked = true;
+        return true;
     }
 
+    /// <summary>
+    /// The price of the next unlock: the entry of unlockPrice at the number already unlocked, 0
+    /// when all are.
+    /// </summary>
     public virtual int getCurrentPrice(List<T> infos, List<int> unlockPrice)
     {
-
-        int a = default(int);
-        return a;
+        int unlocked = infos.Count(i => i.Unlocked);
+        return unlocked < unlockPrice.Count ? unlockPrice[unlocked] : 0;
     }
 }

@@ -59,7 +59,8 @@ public class CartoonLocker : WindowBase
     private int currentUsedBall;
     private int currentUsedSuit;
     
-    private void Start()
+    // The pages are built when the window is made, before WindowManager hands it to OnOpen.
+    private void Awake()
     {
         initNormalPage();
         InitBall();
@@ -124,7 +125,7 @@ public class CartoonLocker : WindowBase
     
     private void UpdateVideoBtn()
     {
-        var availableVideo = true;
+        var availableVideo = GlobalData.CanWatchTreasureAdsCount > 0;
         var availableOrbital = GlobalData.OrbitalUseCount < GlobalData.OrbitalUseMaximum;
 
         videoBtnDisableMask.SetActive(!(availableVideo || availableOrbital));
@@ -156,7 +157,7 @@ public class CartoonLocker : WindowBase
                     // countdown in UpdateCountdown on the next frame.
                     GlobalData.CanWatchTreasureAdsCount = 0;
                     
-                    Unlock<TreasureChestInfo>(treasureChestList,"opentreasure", false);
+                    Unlock<TreasureChestInfo>(treasureChestList,"opentreasure", true);
                 });
             });
     }
@@ -272,18 +273,19 @@ public class CartoonLocker : WindowBase
         {
             go.GetComponent<Image>().sprite = info.TreasureChestIcon;
             go.name = info.ItemId.ToString();
-            go.GetComponentInChildren<Image>().sprite = info.KeyIcon;
+            go.GetChild(0).GetComponent<Image>().sprite = info.KeyIcon;
         });
 
         VPCoin reward = null;
         const string treasureZero = "oo";
         const string treasureCenter = "keyGroup";
         var unlockAndHave = KarmaData.UnlockedTreasureThing;
+        var chestCount = CommonData.List<TreasureChestInfo>().Count();
         int total = KarmaData.totalKey;
         
         // Not enough keys: the first (keycount - total) key toggles are switched off. For example,
         // keycount 3 and total 1 switches off toggles 0 and 1.
-        if(total < TreasureUnlockWindow.keycount && unlockAndHave.Count != treasureChestList.transform.childCount)
+        if(total < TreasureUnlockWindow.keycount && unlockAndHave.Count != chestCount)
         {
             var toggleCount = TreasureUnlockWindow.keycount - total;
             for(int i = 0; i < toggleCount; i ++)
@@ -291,7 +293,7 @@ public class CartoonLocker : WindowBase
                 keyGroup.GetChild(i).GetComponent<Toggle>().isOn = false;
             }
         }
-        else if(total >= TreasureUnlockWindow.keycount && unlockAndHave.Count != treasureChestList.transform.childCount)
+        else if(total >= TreasureUnlockWindow.keycount && unlockAndHave.Count != chestCount)
         {
             // With enough keys and chests still left, a random reward is granted and one chest is
             // unlocked free without spending coins.
@@ -302,7 +304,7 @@ public class CartoonLocker : WindowBase
         }
         // Exactly one of the children "keyGroup" and "oo" is shown, depending on whether every
         // chest is unlocked. Both children must exist or Find returns null.
-        if (unlockAndHave.Count != treasureChestList.transform.childCount)
+        if (unlockAndHave.Count != chestCount)
         {
             treasureChestList.transform.Find(treasureCenter).gameObject.SetActive(true);
             treasureChestList.transform.Find(treasureZero).gameObject.SetActive(false);
@@ -365,11 +367,6 @@ public class CartoonLocker : WindowBase
 
             seq.Play();
         }
-        
-        btnUnlock.onClick.AddListener(() =>
-        {
-            Unlock<BallInfo>(normalList, tag, false);
-        });
     }
 
     private void InitNormalSuitPage()
@@ -565,7 +562,8 @@ public class CartoonLocker : WindowBase
     
     /// <summary>
     /// Unlocks the cheapest locked item of type T, but only if at least one locked item is
-    /// affordable. If nothing is affordable the method returns without changes.
+    /// affordable (or, when free, left). Otherwise the method returns without changes. The
+    /// unlocked item is then shown as the current one.
     /// </summary>
     private void Unlock<T>(Transform list, string eventTag, bool free = false) where T : BaseInfo
     {
@@ -579,7 +577,7 @@ public class CartoonLocker : WindowBase
         var nonAndroidTrans = (trans && Application.platform != RuntimePlatform.Android) ||
                               (eventTag == "opentreasure" && free);
 
-        if (canAfford.Any())
+        if (free ? lockedNotOwned.Any() : canAfford.Any())
         {
             // The cheapest locked item is chosen even when a pricier one was the affordable match.
             // The affordability check only gates entry.
@@ -602,6 +600,7 @@ public class CartoonLocker : WindowBase
                 onCoinCost?.Invoke();
             
             KarmaData.AddUnlock(toUnlock);
+            ChangeCurrentItem<T>(list.Find(toUnlock.ItemId.ToString()), toUnlock.ItemId);
 
             if (trans)
             {
@@ -683,9 +682,9 @@ public class CartoonLocker : WindowBase
                 n.Find("Check").gameObject.SetActive(true);
                 currentSelectBall = n.gameObject;
 
-                // When Unlocks at this state is 0 and three normal suits are unlocked, the window
+                // When nothing is unlocked at this state and three normal suits are, the window
                 // switches to ball mode instead of granting a suit.
-                var has = KarmaData.Unlocks[KarmaData.N_UserState] == 0 &&
+                var has = KarmaData.Unlocks.All(u => u[KarmaData.N_UserState] == 0) &&
                           KarmaData.UnlockedNormalSuitThing == 3;
                 if (has)
                 {
@@ -768,14 +767,13 @@ public class CartoonLocker : WindowBase
             if (puzzleBallRotate)
                 puzzleBallRotate.enabled = false;
             
-            // The part index is the sibling index of the template part, and it selects both the
-            // PuzzleSuit entry and the prefab file name. For example, index 2 with PuzzleSuit[2] =
-            // 5 loads "prefab/suit5/f2".
+            // The part index is the sibling index of the template part, and it selects the prefab
+            // file name in the suit's folder. For example, index 2 of suit 5 loads "prefab/suit5/f2".
             foreach (var part in from trans in KarmaData.BodyParts where trans.name != t.name
                      from Transform partY in t.transform where partY.name == trans.name
                      from Transform partX in trans.transform where partY.transform.childCount == 0
                      let index = partX.GetSiblingIndex()
-                     let partResourcePath = $"prefab/suit{KarmaData.PuzzleSuit[index]}/f{index}"
+                     let partResourcePath = $"prefab/suit{suit?.ItemId}/f{index}"
                      let orgin = Resources.Load<GameObject>(partResourcePath)
                      let go = isFailDead ? Resources.Load<GameObject>(partResourcePath + "f") : orgin
                      select Instantiate(go, partY.transform, false))

@@ -72,6 +72,7 @@ public class CartoonMainView : MonoBehaviour
         }
 
         InitSettingBar();
+        lockerBtn.onClick.AddListener(() => WindowManager.Instance.Open<CartoonLocker>(WindowID.Win_CartoonLocker, null));
 
         RandomPlayerColor();
         CheckColorCount();

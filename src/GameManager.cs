@@ -42,6 +42,7 @@ public class GameManager : MonoBehaviour
         GameData.Load(true);
         GameData.ReloadLevels();
         GameData.InitRandomCinematics();
+        AvatarManager.Instance.Init();
     }
 
     private void Start()

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using Common;
 
 using UnityEngine;
@@ -12,20 +13,21 @@ public class ItemAvatartemManager<T> : Singleton<ItemAvatartemManager<T>> where 
 {
     public IEnumerable<T> getAllItemInfos()
     {
-        return null;
+        return infos;
     }
 
     public BaseInfo GetUsedInfo()
     {
-        return null;
+        return changer.GetUsedInfo();
     }
 
     public BaseInfo getItemInShared(int id)
     {
-        return null;
+        return changer.getItemById(id);
     }
     public void setUsedInfo(int id)
     {
+        changer.setUsedInfo(id);
     }
 
     /// <summary>
@@ -34,6 +36,13 @@ public class ItemAvatartemManager<T> : Singleton<ItemAvatartemManager<T>> where 
     /// </summary>
     public void init(AvatarChanger changer, List<T> infos, List<int> unlocked, List<int> price, AvatarUnlock<T> agent)
     {
+        this.changer = changer;
+        this.infos = infos;
+        unlockPrice = price;
+        unlockAgent = agent;
+        foreach (T info in infos)
+            info.Unlocked = unlocked.Contains(info.ItemId);
+        changer.addItem(infos);
     }
 
     /// <summary>
@@ -41,7 +50,7 @@ public class ItemAvatartemManager<T> : Singleton<ItemAvatartemManager<T>> where 
     /// </summary>
     public List<int> getLockedItems(int rank = 0)
     {
-        return null;
+        return infos.Where(i => !i.Unlocked && i.Rank <= rank).Select(i => i.ItemId).ToList();
     }
 
     /// <summary>
@@ -49,9 +58,10 @@ public class ItemAvatartemManager<T> : Singleton<ItemAvatartemManager<T>> where 
     /// </summary>
     public bool AddUnlockedItem(int id)
     {
-
-        bool a = default(bool);
-        return a;
+        T item = getItemById(id);
+        if (item == null || item.Unlocked || !unlockAgent.Unlock(id, ref item))
+            return false;
+        return AvatarSave.Unlock(id);
     }
 
     /// <summary>
@@ -67,20 +77,21 @@ public class ItemAvatartemManager<T> : Singleton<ItemAvatartemManager<T>> where 
     /// </summary>
     public Sprite GetSpriteById(int id, bool ignoreStatus = false)
     {
-        return null;
+        T item = getItemById(id);
+        if (!ignoreStatus && !item.Unlocked)
+            return Resources.Load<Sprite>(item is SuitInfo ? lockSuitTexture : lockTexture);
+        return item.MiddleImage;
     }
 
     public T getItemById(int id)
     {
-        return null;
+        return infos.Find(i => i.ItemId == id);
     }
 
 
     public int getCurrentPrice()
     {
-
-        int a = default(int);
-        return a;
+        return unlockAgent.getCurrentPrice(infos, unlockPrice);
     }
 
     public void UnlockAll()
@@ -91,7 +102,7 @@ public class ItemAvatartemManager<T> : Singleton<ItemAvatartemManager<T>> where 
     private AvatarChanger changer;
     private AvatarUnlock<T> unlockAgent;
     private List<T> infos;
-    private string lockTexture;
-    private string lockSuitTexture;
+    private string lockTexture = "Texture/lock";
+    private string lockSuitTexture = "Texture/lockSuit";
     private List<int> unlockPrice;
 }

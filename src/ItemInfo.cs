@@ -1,6 +1,7 @@
 using UnityEngine;
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 /// <summary>
 /// Base for every avatar item; each subclass reports its own part type through GetAvatarType.
@@ -11,10 +12,14 @@ public abstract class BaseInfo
     public string Name { get; set; }
     public bool Unlocked { get; set; }
     public int Rank;
+    public int ItemId { get { return Id; } }
+    public int UnlockPrice;
+    public string ResourcePath;
+    public Sprite MiddleImage;
 
     public static Srv.AvatarParts GetTypeById(int id)
     {
-        return default;
+        return CommonData.All().First(i => i.ItemId == id).GetAvatarType();
     }
 
     public abstract Srv.AvatarParts GetAvatarType();
@@ -25,10 +30,13 @@ public class BallInfo : BaseInfo
     //拖尾颜色
     public Color TrailStartColor { get; set; }
     public Color TrailEndColor { get; set; }
+    public bool Decorate;
+    public Sprite Image;
+    public Sprite DarkImage;
 
     public override Srv.AvatarParts GetAvatarType()
     {
-        return default;
+        return Srv.AvatarParts.Ball;
     }
 }
 
@@ -43,13 +51,17 @@ public class PuzzleBallInfo : BallInfo
 {
     public int Progress { get; set; }
     public int ChunksNum { get; set; }
+    public bool Accelerate;
 }
 
 public class SuitInfo : BaseInfo
 {
+    public Sprite image;
+    public int displayType;
+
     public override Srv.AvatarParts GetAvatarType()
     {
-        return default;
+        return Srv.AvatarParts.BodyType;
     }
 }
 
@@ -64,4 +76,7 @@ public class PuzzleSuitInfo : SuitInfo
     public int ChunksNum;
     public List<int> ProgressList;
     public List<int> ExtraProgressList;
+    public int Init_Num;
+    public int Len;
+    public int Cost;
 }

@@ -5,11 +5,13 @@ using System.Collections.Generic;
 /// </summary>
 public class PuzzleBallUnlock : AvatarUnlock<PuzzleBallInfo>
 {
+    /// <summary>
+    /// Unlocking a puzzle ball completes its puzzle: every chunk is collected.
+    /// </summary>
     public override bool Unlock(int id, ref PuzzleBallInfo item)
     {
-
-        bool a = default(bool);
-        return a;
+        item.Progress = item.ChunksNum;
+        return base.Unlock(id, ref item);
     }
 
     /// <summary>
@@ -17,8 +19,6 @@ public class PuzzleBallUnlock : AvatarUnlock<PuzzleBallInfo>
     /// </summary>
     public override int getCurrentPrice(List<PuzzleBallInfo> infos, List<int> unlockPrice)
     {
-
-        int a = default(int);
-        return a;
+        return base.getCurrentPrice(infos, unlockPrice);
     }
 }

@@ -3,10 +3,12 @@
 /// </summary>
 public class PuzzleSuitUnlock : AvatarUnlock<PuzzleSuitInfo>
 {
+    /// <summary>
+    /// Unlocking a puzzle suit completes it: every piece is collected.
+    /// </summary>
     public override bool Unlock(int id, ref PuzzleSuitInfo item)
     {
-
-        bool a = default(bool);
-        return a;
+        item.Progress = item.ChunksNum;
+        return base.Unlock(id, ref item);
     }
 }

@@ -1,7 +1,9 @@
+using System;
 using UnityEngine;
 
 /// <summary>
 /// A rewarded-video offer on a window; RewindType names the rewinds that a failed level offers.
+/// show plays the offer's video and hands on whether it was watched to the end.
 /// </summary>
 public class RewardWithVideo : MonoBehaviour
 {
@@ -10,5 +12,10 @@ public class RewardWithVideo : MonoBehaviour
         HeartLoad,
         TimeReract,
         ReStart
+    }
+
+    public Action<Action<bool>> show
+    {
+        get { return onFinished => Ads.RewardedVideo.Show(name, onFinished); }
     }
 }

@@ -10,6 +10,8 @@ using UnityEngine;
 namespace DG.Tweening
 {
     public delegate void TweenCallback();
+    public delegate T DOGetter<out T>();
+    public delegate void DOSetter<in T>(T pNewValue);
 
     public enum Ease { InOutSine = 4, OutQuad = 6 }
 
@@ -26,7 +28,7 @@ namespace DG.Tweening
         internal abstract void Apply(float fraction);
 
         /// <summary>Moves to the given time; at the end the tween completes: it is killed and calls OnComplete.</summary>
-        internal void Goto(float time)
+        internal virtual void Goto(float time)
         {
             elapsed = Math.Min(time, duration);
             float t = duration > 0f ? elapsed / duration : 1f;
@@ -56,6 +58,38 @@ namespace DG.Tweening
         }
     }
 
+    /// <summary>
+    /// Tweens played one after another (Append) or beside the one appended last (Join); the
+    /// sequence steps them itself, at their place on its own timeline.
+    /// </summary>
+    public sealed class Sequence : Tween
+    {
+        readonly List<KeyValuePair<float, Tween>> children = new List<KeyValuePair<float, Tween>>();
+        float lastStart;
+
+        public Sequence Append(Tween t) { return Add(duration, t); }
+        public Sequence Join(Tween t) { return Add(lastStart, t); }
+        Sequence Add(float start, Tween t)
+        {
+            DOTween.tweens.Remove(t);
+            children.Add(new KeyValuePair<float, Tween>(start, t));
+            lastStart = start;
+            duration = Math.Max(duration, start + t.duration);
+            return this;
+        }
+
+        internal override void Apply(float fraction) { }
+        internal override void Goto(float time)
+        {
+            elapsed = Math.Min(time, duration);
+            foreach (var child in children)
+                if (child.Value.active && elapsed >= child.Key) child.Value.Goto(elapsed - child.Key);
+            if (elapsed < duration) return;
+            active = false;
+            if (onComplete != null) onComplete();
+        }
+    }
+
     /// <summary>Steps the tweens once a frame; destroying it (as a restart does) drops them.</summary>
     sealed class DOTweenComponent : MonoBehaviour
     {
@@ -70,11 +104,24 @@ namespace DG.Tweening
 
         internal static Tweener To<T>(object target, Func<T> getter, Action<T> setter, T endValue, float duration, Func<T, T, float, T> lerp)
         {
-            if (component == null) component = new GameObject("[DOTween]").AddComponent<DOTweenComponent>();
             var tween = new ValueTweener<T> { target = target, getter = getter, setter = setter, end = endValue, duration = duration, lerp = lerp };
+            return Add(tween);
+        }
+
+        static T Add<T>(T tween) where T : Tween
+        {
+            if (component == null) component = new GameObject("[DOTween]").AddComponent<DOTweenComponent>();
             tweens.Add(tween);
             return tween;
         }
+
+        public static Tweener To(DOGetter<Vector2> getter, DOSetter<Vector2> setter, Vector2 endValue, float duration)
+        {
+            return To<Vector2>(null, () => getter(), v => setter(v), endValue, duration, Vector2.Lerp);
+        }
+
+        /// <summary>An empty sequence; it plays at once, as DOTween's sequences do by default.</summary>
+        public static Sequence Sequence() { return Add(new Sequence()); }
 
         /// <summary>Tweens made during a step (in an OnComplete) take their first step in the next frame.</summary>
         internal static void Step()
@@ -108,11 +155,22 @@ namespace DG.Tweening
         public static T OnComplete<T>(this T t, TweenCallback action) where T : Tween { t.onComplete = action; return t; }
     }
 
+    public static class TweenExtensions
+    {
+        /// <summary>Tweens play as soon as they are made, so there is nothing left to start.</summary>
+        public static T Play<T>(this T t) where T : Tween { return t; }
+    }
+
     public static class ShortcutExtensions
     {
         public static Tweener DOScale(this Transform target, Vector3 endValue, float duration)
         {
             return DOTween.To(target, () => target.localScale, v => target.localScale = v, endValue, duration, Vector3.Lerp);
+        }
+
+        public static Tweener DOScale(this Transform target, float endValue, float duration)
+        {
+            return target.DOScale(new Vector3(endValue, endValue, endValue), duration);
         }
 
         public static int DOKill(this Component target, bool complete = false) { return DOTween.Kill(target, complete); }
@@ -123,6 +181,11 @@ namespace DG.Tweening
         public static Tweener DOFade(this CanvasGroup target, float endValue, float duration)
         {
             return DOTween.To(target, () => target.alpha, v => target.alpha = v, endValue, duration, Mathf.Lerp);
+        }
+
+        public static Tweener DOFade(this UnityEngine.UI.Image target, float endValue, float duration)
+        {
+            return DOTween.To(target, () => target.color.a, v => { var c = target.color; c.a = v; target.color = c; }, endValue, duration, Mathf.Lerp);
         }
     }
 }

@@ -52,7 +52,12 @@ namespace UnityEngine.UI
     public class Selectable : MonoBehaviour
     {
         [SerializeField] ColorBlock m_Colors = ColorBlock.defaultColorBlock;
+        [SerializeField] bool m_Interactable = true;
         public ColorBlock colors { get { return m_Colors; } set { m_Colors = value; } }
+        /// <summary>A selectable that is not interactable takes no clicks.</summary>
+        public bool interactable { get { return m_Interactable; } set { m_Interactable = value; } }
+        /// <summary>The Image on the same object, which the selectable tints.</summary>
+        public Image image { get { return GetComponent<Image>(); } }
     }
 
     public class Button : Selectable, IPointerClickHandler
@@ -65,7 +70,7 @@ namespace UnityEngine.UI
 
         public virtual void OnPointerClick(PointerEventData eventData)
         {
-            if (isActiveAndEnabled) m_OnClick.Invoke();
+            if (isActiveAndEnabled && interactable) m_OnClick.Invoke();
         }
     }
 
@@ -76,7 +81,7 @@ namespace UnityEngine.UI
 
         public virtual void OnPointerClick(PointerEventData eventData)
         {
-            if (isActiveAndEnabled) isOn = !isOn;
+            if (isActiveAndEnabled && interactable) isOn = !isOn;
         }
     }
 

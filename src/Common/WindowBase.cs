@@ -1,3 +1,6 @@
+using System.Collections.Generic;
+using Firebase.Analytics;
+
 namespace Common
 {
     /// <summary>
@@ -14,6 +17,17 @@ namespace Common
         public void Close()
         {
             WindowManager.Instance.Close(this);
+        }
+
+        /// <summary>Reports coins spent from this window to analytics.</summary>
+        protected void TrackCoinEvent(int price, string eventTag)
+        {
+            FirebaseIntegration.LogEvent(FirebaseAnalytics.EventSpendVirtualCurrency, new Dictionary<string, object>
+            {
+                { FirebaseAnalytics.ParameterValue, price },
+                { FirebaseAnalytics.ParameterItemName, eventTag },
+                { FirebaseAnalytics.ParameterVirtualCurrencyName, "coin" },
+            });
         }
     }
 }

@@ -28,7 +28,7 @@ namespace EVROLIN
             return Load("CSV/" + type + "_" + planName, startRow);
         }
 
-        static Table Load(string path, int startRow)
+        public static Table Load(string path, int startRow)
         {
             var table = new Table();
             var asset = Resources.Load<TextAsset>(path);

@@ -1,0 +1,7 @@
+/// <summary>
+/// A reward of coins.
+/// </summary>
+public class VPCoin
+{
+    public int amount;
+}
