@@ -341,7 +341,6 @@ public class CartoonLocker : WindowBase
         // (0.35 s), size (0.24 s) and fade (0.35 s) run in parallel.
         var ss = Enumerable.Range(0, normalList.transform.childCount);
         var tuples = from s in ss select new {n = s, t = normalList.GetChild(s)};
-        const string tag = "unlock_locker";
         
         for (var index = 0; index < tuples.Count(); index++)
         {
