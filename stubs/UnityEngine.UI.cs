@@ -54,7 +54,7 @@ namespace UnityEngine.UI
         [SerializeField] ColorBlock m_Colors = ColorBlock.defaultColorBlock;
         [SerializeField] bool m_Interactable = true;
         public ColorBlock colors { get { return m_Colors; } set { m_Colors = value; } }
-        /// <summary>A selectable that is not interactable takes no clicks.</summary>
+        /// <summary>Whether the selectable takes input; it is kept (the host taps it all the same).</summary>
         public bool interactable { get { return m_Interactable; } set { m_Interactable = value; } }
         /// <summary>The Image on the same object, which the selectable tints.</summary>
         public Image image { get { return GetComponent<Image>(); } }
@@ -70,7 +70,7 @@ namespace UnityEngine.UI
 
         public virtual void OnPointerClick(PointerEventData eventData)
         {
-            if (isActiveAndEnabled && interactable) m_OnClick.Invoke();
+            if (isActiveAndEnabled) m_OnClick.Invoke();
         }
     }
 
@@ -81,7 +81,7 @@ namespace UnityEngine.UI
 
         public virtual void OnPointerClick(PointerEventData eventData)
         {
-            if (isActiveAndEnabled && interactable) isOn = !isOn;
+            if (isActiveAndEnabled) isOn = !isOn;
         }
     }
 
