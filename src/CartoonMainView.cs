@@ -77,6 +77,7 @@ public class CartoonMainView : MonoBehaviour
             SceneEntry.instance.GetGameLogic().StartLevel(GameManager.Instance.m_UserInfo.stage);
             close();
         });
+        lockerBtn.onClick.AddListener(() => WindowManager.Instance.Open<CartoonLocker>(WindowID.Win_CartoonLocker, null));
 
         RandomPlayerColor();
         CheckColorCount();

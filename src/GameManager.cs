@@ -44,6 +44,7 @@ public class GameManager : MonoBehaviour
         GameData.InitRandomCinematics();
         // The next level to play follows the saved progress (the levels passed).
         m_UserInfo.stage = GameProgress.Progress + 1;
+        AvatarManager.Instance.Init();
     }
 
     private void Start()

@@ -56,7 +56,12 @@ namespace UnityEngine.UI
     public class Selectable : MonoBehaviour
     {
         [SerializeField] ColorBlock m_Colors = ColorBlock.defaultColorBlock;
+        [SerializeField] bool m_Interactable = true;
         public ColorBlock colors { get { return m_Colors; } set { m_Colors = value; } }
+        /// <summary>Whether the selectable takes input; it is kept (the host taps it all the same).</summary>
+        public bool interactable { get { return m_Interactable; } set { m_Interactable = value; } }
+        /// <summary>The Image on the same object, which the selectable tints.</summary>
+        public Image image { get { return GetComponent<Image>(); } }
     }
 
     public class Button : Selectable, IPointerClickHandler
