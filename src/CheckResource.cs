@@ -27,9 +27,16 @@ public class CheckResource : MonoBehaviour
     {
     }
 
+    /// <summary>
+    /// Logs how many objects of type T are loaded, and their names.
+    /// </summary>
     void PrintMemory<T>() where T : UnityEngine.Object
     {
-
+        T[] objects = Resources.FindObjectsOfTypeAll<T>();
+        string[] names = new string[objects.Length];
+        for (int i = 0; i < objects.Length; i++)
+            names[i] = objects[i].name;
+        Debug.LogFormat("{0}: {1} loaded {2}", typeof(T).Name, objects.Length, string.Join(", ", names));
     }
     
     void ShowObjects()
@@ -44,9 +51,35 @@ public class CheckResource : MonoBehaviour
     
     void OnGUI()
     {
+        if (GUI.Button(new Rect(10, 10, 160, 40), "Memory"))
+        {
+            PrintMemory<Texture>();
+            PrintMemory<GameObject>();
+        }
+        if (GUI.Button(new Rect(10, 60, 160, 40), "Next"))
+            NextTexture();
+        if (GUI.Button(new Rect(10, 110, 160, 40), "Objects"))
+            ShowObjects();
+        if (_curTex != null)
+        {
+            GUI.Label(new Rect(10, 160, 400, 40), string.Format("{0}/{1} {2} {3}x{4}", _index, Resources.FindObjectsOfTypeAll<Texture>().Length, _curTex.name, _curTex.width, _curTex.height));
+            GUI.DrawTexture(new Rect(10, 210, _curTex.width, _curTex.height), _curTex);
+        }
     }
     
+    /// <summary>
+    /// Steps to the next loaded texture, back to the first after the last.
+    /// </summary>
     public void NextTexture()
     {
+        Texture[] textures = Resources.FindObjectsOfTypeAll<Texture>();
+        if (textures.Length == 0)
+        {
+            _index = -1;
+            _curTex = null;
+            return;
+        }
+        _index = (_index + 1) % textures.Length;
+        _curTex = textures[_index];
     }
 }

@@ -42,6 +42,8 @@ public class GameManager : MonoBehaviour
         GameData.Load(true);
         GameData.ReloadLevels();
         GameData.InitRandomCinematics();
+        gameObject.AddComponent<AdManager>();
+        gameObject.AddComponent<BannerSwitch>();
     }
 
     private void Start()

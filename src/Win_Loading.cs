@@ -12,10 +12,18 @@ public class Win_Loading : WindowBase
 
     public override void OnOpen(object parameter)
     {
+        slider = GetComponentInChildren<Slider>();
+        slider.value = 0f;
     }
 
+    /// <summary>
+    /// The slider follows the progress; the window closes once the load is done.
+    /// </summary>
     private void Update()
     {
+        slider.value = loadingProgress.progress;
+        if (loadingProgress.isDone)
+            Close();
     }
 
     [SerializeField]

@@ -238,6 +238,20 @@ namespace UnityEngine
         public Coroutine StartCoroutine(IEnumerator routine) { return Engine.StartCoroutine(this, routine); }
         public void StopCoroutine(Coroutine routine) { Engine.StopCoroutine(this, routine); }
         public void StopCoroutine(IEnumerator routine) { Engine.StopCoroutine(this, routine); }
+        /// <summary>Calls the method by name after time seconds, then every repeatRate seconds.</summary>
+        public void InvokeRepeating(string methodName, float time, float repeatRate) { StartCoroutine(Repeat(methodName, time, repeatRate)); }
+        IEnumerator Repeat(string methodName, float time, float repeatRate)
+        {
+            MethodInfo method = null;
+            for (var t = GetType(); method == null && t != null; t = t.BaseType)
+                method = t.GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly, null, Type.EmptyTypes, null);
+            yield return new WaitForSeconds(time);
+            while (true)
+            {
+                method.Invoke(this, null);
+                yield return new WaitForSeconds(repeatRate);
+            }
+        }
     }
 
     public class ScriptableObject : Object { }
@@ -503,6 +517,13 @@ namespace UnityEngine
                 && (extension == null ? Path.GetExtension(f) != ".prefab" : Path.GetExtension(f) == extension));
         }
 
+        /// <summary>Every loaded asset and scene object of type T, active or not.</summary>
+        public static T[] FindObjectsOfTypeAll<T>() where T : Object
+        {
+            var sceneObjects = Engine.SceneObjects().SelectMany(g => g.components.Cast<Object>().Prepend(g));
+            return loaded.Values.Concat(sceneObjects).Where(o => o).OfType<T>().Distinct().ToArray();
+        }
+
         public static T Load<T>(string path) where T : Object { return (T)Load(path, typeof(T)); }
         public static Object Load(string path) { return Load(path, typeof(Object)); }
         public static Object Load(string path, Type type)
@@ -582,7 +603,7 @@ namespace UnityEngine
     }
 
     /// <summary>The handle the host and the tests drive the stand-in engine with.</summary>
-    public static class EngineHost
+    public static partial class EngineHost
     {
         /// <summary>Runs one frame: Start, Update, coroutines, LateUpdate, then destruction.</summary>
         public static void RunFrame() { Engine.RunFrame(); }
@@ -742,6 +763,10 @@ namespace UnityEngine
             StepCoroutines();
             foreach (var b in Behaviours())
                 if (b.onEnableCalled && b.started && !b.destroyed) Send(b, "LateUpdate");
+            GUI.BeginPass();
+            foreach (var b in Behaviours())
+                if (b.onEnableCalled && b.started && !b.destroyed) Send(b, "OnGUI");
+            GUI.EndPass();
             foreach (var entry in destroyQueue.ToArray())
             {
                 if (entry.Value > Time.time + 1e-4f) continue;

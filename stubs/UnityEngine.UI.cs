@@ -86,6 +86,51 @@ namespace UnityEngine.UI
         public float value { get { return m_Value; } set { m_Value = Mathf.Clamp01(value); } }
     }
 
+    /// <summary>A text field: keeps its text; onEndEdit is called with it when the editing ends.</summary>
+    public class InputField : Selectable
+    {
+        public class SubmitEvent : UnityEvent<string> { }
+
+        [SerializeField] string m_Text = "";
+        [System.NonSerialized] SubmitEvent m_OnEndEdit = new SubmitEvent();
+        public string text { get { return m_Text; } set { m_Text = value ?? ""; } }
+        public SubmitEvent onEndEdit { get { return m_OnEndEdit; } set { m_OnEndEdit = value; } }
+    }
+
+    public class Dropdown : Selectable { }
+
+    /// <summary>
+    /// A scroll view: its content moves inside its viewport. normalizedPosition is (0, 0) at the
+    /// bottom left and (1, 1) at the top left; setting it calls onValueChanged.
+    /// </summary>
+    public class ScrollRect : MonoBehaviour
+    {
+        public class ScrollRectEvent : UnityEvent<Vector2> { }
+
+        public RectTransform content;
+        public RectTransform viewport;
+        public bool horizontal = true;
+        public bool vertical = true;
+        [SerializeField] Vector2 m_NormalizedPosition = new Vector2(0f, 1f);
+        [System.NonSerialized] ScrollRectEvent m_OnValueChanged = new ScrollRectEvent();
+        public ScrollRectEvent onValueChanged { get { return m_OnValueChanged; } set { m_OnValueChanged = value; } }
+        public Vector2 normalizedPosition
+        {
+            get { return m_NormalizedPosition; }
+            set { m_NormalizedPosition = new Vector2(Mathf.Clamp01(value.x), Mathf.Clamp01(value.y)); m_OnValueChanged.Invoke(m_NormalizedPosition); }
+        }
+    }
+
+    /// <summary>Lays children out in a grid of cells; the stand-in keeps the settings and places nothing.</summary>
+    public class GridLayoutGroup : Behaviour
+    {
+        public enum Corner { UpperLeft = 0, UpperRight = 1, LowerLeft = 2, LowerRight = 3 }
+
+        public Vector2 cellSize = new Vector2(100f, 100f);
+        public Vector2 spacing;
+        public Corner startCorner;
+    }
+
     /// <summary>Marks a canvas whose graphics take pointer input; the host's tap stands in for the raycast.</summary>
     public class GraphicRaycaster : MonoBehaviour { }
 }

@@ -13,10 +13,18 @@ namespace EVROLIN
     {
         void Start()
         {
+            _fpsText = GetComponentInChildren<Text>();
+            lastFrameCount = Time.frameCount;
+            lastTime = Time.time;
+            InvokeRepeating("UpdateFPS", 1f, 1f);
         }
 
         void UpdateFPS()
         {
+            float fps = (Time.frameCount - lastFrameCount) / (Time.time - lastTime);
+            lastFrameCount = Time.frameCount;
+            lastTime = Time.time;
+            _fpsText.text = "FPS: " + fps.ToString("F0");
         }
 
         /// <summary>

@@ -22,16 +22,18 @@ namespace Assets.Scripts.Ads
         /// </summary>
         public AppOpenAdClient() : base(AppOpenCallBack)
         {
+            curActivity = new AndroidJavaClass("com.unity3d.player.UnityPlayer").GetStatic<AndroidJavaObject>("currentActivity");
+            androidAppOpenAd = new AndroidJavaObject(AppOpenManager, curActivity, this);
         }
 
         public void FetchAd()
         {
-            
+            androidAppOpenAd.Call("fetchAd");
         }
 
         public void ShowAdIfAvailable()
         {
-           
+            androidAppOpenAd.Call("showAdIfAvailable");
         }
 
         /// <summary>
@@ -40,27 +42,27 @@ namespace Assets.Scripts.Ads
         /// </summary>
         void onAppOpenAdLoaded()
         {
-           
+            OnAdLoaded?.Invoke(this, EventArgs.Empty);
         }
 
         void onAppOpenAdFailedToLoad(string message)
         {
-
+            OnAdFailedToLoad?.Invoke(this, new AdErrorEventArgs { AdError = new AdError(message) });
         }
 
         void onAdDismissedFullScreenContent()
         {
-
+            OnAdDismissedFullScreenContent?.Invoke(this, EventArgs.Empty);
         }
 
         void onAdFailedToShowFullScreenContent(string message)
         {
-
+            OnAdFailedToShowFullScreenContent?.Invoke(this, new AdErrorEventArgs { AdError = new AdError(message) });
         }
 
         void onAdShowedFullScreenContent()
         {
-
+            OnAdShowedFullScreenContent?.Invoke(this, EventArgs.Empty);
         }
         
     }

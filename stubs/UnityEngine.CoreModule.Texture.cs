@@ -1,0 +1,15 @@
+// Stand-in for Unity's texture types (UnityEngine.CoreModule): a texture keeps its name and size;
+// nothing is drawn.
+namespace UnityEngine
+{
+    public class Texture : Object
+    {
+        public virtual int width { get; set; }
+        public virtual int height { get; set; }
+    }
+
+    public class Texture2D : Texture
+    {
+        public Texture2D(int width, int height) { this.width = width; this.height = height; }
+    }
+}
