@@ -1,6 +1,7 @@
 // The example that plays the Unity player's part: it creates the object "GameManager" with the
 // game's GameManager, runs frames, and takes one command a line from standard input:
 //   wait S | frames N | tap NAME | key KEY | show [NAME] | quit
+// With an argument NAME (a debug scene), it instantiates the view src/Resources/NAME.prefab instead.
 using System;
 using System.Globalization;
 using System.Linq;
@@ -10,9 +11,10 @@ using UnityEngine.UI;
 
 static class Program
 {
-    static void Main()
+    static void Main(string[] args)
     {
-        new GameObject("GameManager").AddComponent<GameManager>();
+        if (args.Length > 0) UnityEngine.Object.Instantiate(Resources.Load<GameObject>(args[0]));
+        else new GameObject("GameManager").AddComponent<GameManager>();
         EngineHost.RunFrame();
         string line;
         while ((line = Console.ReadLine()) != null)
@@ -57,6 +59,7 @@ static class Program
         var target = name == null ? null : Find(name);
         var handler = target == null ? null : target.GetComponents<IPointerClickHandler>()
             .FirstOrDefault(h => ((Behaviour)h).isActiveAndEnabled);
+        if (handler == null && target == null && name != null && EngineHost.ClickGUI(name)) return;
         if (handler == null) Console.WriteLine("nothing to tap: " + name);
         else handler.OnPointerClick(new PointerEventData());
     }
@@ -66,6 +69,7 @@ static class Program
         if (name == null)
         {
             foreach (var root in EngineHost.Roots.Where(r => r.activeInHierarchy)) Show(root.transform, 0);
+            foreach (var control in EngineHost.GUIControls) Console.WriteLine("GUI " + control);
             return;
         }
         var target = Find(name);
