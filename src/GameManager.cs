@@ -45,6 +45,8 @@ public class GameManager : MonoBehaviour
         // The next level to play follows the saved progress (the levels passed).
         m_UserInfo.stage = GameProgress.Progress + 1;
         AvatarManager.Instance.Init();
+        gameObject.AddComponent<AdManager>();
+        gameObject.AddComponent<BannerSwitch>();
     }
 
     private void Start()
