@@ -64,6 +64,7 @@ static class Program
         var target = name == null ? null : Find(name);
         var handler = target == null ? null : target.GetComponents<IPointerClickHandler>()
             .FirstOrDefault(h => ((Behaviour)h).isActiveAndEnabled);
+        if (handler == null && target == null && name != null && EngineHost.ClickGUI(name)) return;
         if (handler == null) Console.WriteLine("nothing to tap: " + name);
         else handler.OnPointerClick(new PointerEventData());
     }
@@ -73,6 +74,7 @@ static class Program
         if (name == null)
         {
             foreach (var root in EngineHost.Roots.Where(r => r.activeInHierarchy)) Show(root.transform, 0);
+            foreach (var control in EngineHost.GUIControls) Console.WriteLine("GUI " + control);
             return;
         }
         var target = Find(name);

@@ -72,6 +72,12 @@ public class CartoonMainView : MonoBehaviour
         }
 
         InitSettingBar();
+        btnPlay.onClick.AddListener(() =>
+        {
+            SceneEntry.instance.GetGameLogic().StartLevel(GameManager.Instance.m_UserInfo.stage);
+            close();
+        });
+        lockerBtn.onClick.AddListener(() => WindowManager.Instance.Open<CartoonLocker>(WindowID.Win_CartoonLocker, null));
 
         RandomPlayerColor();
         CheckColorCount();

@@ -10,6 +10,8 @@ using UnityEngine;
 namespace DG.Tweening
 {
     public delegate void TweenCallback();
+    public delegate T DOGetter<out T>();
+    public delegate void DOSetter<in T>(T pNewValue);
 
     public enum Ease { Linear = 1, InOutSine = 4, OutQuad = 6 }
     public enum LoopType { Restart, Yoyo }
@@ -31,7 +33,7 @@ namespace DG.Tweening
         internal abstract void Apply(float fraction);
 
         /// <summary>Moves to the given time; at the end the tween completes: it is killed and calls OnComplete.</summary>
-        internal void Goto(float time)
+        internal virtual void Goto(float time)
         {
             elapsed = Math.Min(time, Total);
             int loop = duration > 0f ? (int)Math.Min(elapsed / duration, loops < 0 ? int.MaxValue : loops - 1) : 0;
@@ -63,24 +65,35 @@ namespace DG.Tweening
         }
     }
 
-    /// <summary>Tweens played one after another; it steps them itself, on its own time.</summary>
+    /// <summary>
+    /// Tweens played one after another (Append) or beside the one appended last (Join); the
+    /// sequence steps them itself, at their place on its own timeline.
+    /// </summary>
     public sealed class Sequence : Tween
     {
         readonly List<KeyValuePair<float, Tween>> children = new List<KeyValuePair<float, Tween>>();
-        internal Sequence() { ease = Ease.Linear; }
+        float lastStart;
 
-        public Sequence Append(Tween t)
+        public Sequence Append(Tween t) { return Add(duration, t); }
+        public Sequence Join(Tween t) { return Add(lastStart, t); }
+        Sequence Add(float start, Tween t)
         {
             DOTween.tweens.Remove(t);
-            children.Add(new KeyValuePair<float, Tween>(duration, t));
-            duration += t.Total;
+            children.Add(new KeyValuePair<float, Tween>(start, t));
+            lastStart = start;
+            duration = Math.Max(duration, start + t.Total);
             return this;
         }
 
-        internal override void Apply(float fraction)
+        internal override void Apply(float fraction) { }
+        internal override void Goto(float time)
         {
+            elapsed = Math.Min(time, duration);
             foreach (var child in children)
-                if (child.Value.active) child.Value.Goto(Math.Max(0f, fraction * duration - child.Key));
+                if (child.Value.active && elapsed >= child.Key) child.Value.Goto(elapsed - child.Key);
+            if (elapsed < duration) return;
+            active = false;
+            if (onComplete != null) onComplete();
         }
     }
 
@@ -96,26 +109,26 @@ namespace DG.Tweening
         internal static readonly List<Tween> tweens = new List<Tween>();
         static DOTweenComponent component;
 
-        static void EnsureComponent()
-        {
-            if (component == null) component = new GameObject("[DOTween]").AddComponent<DOTweenComponent>();
-        }
-
-        public static Sequence Sequence()
-        {
-            EnsureComponent();
-            var s = new Sequence();
-            tweens.Add(s);
-            return s;
-        }
-
         internal static Tweener To<T>(object target, Func<T> getter, Action<T> setter, T endValue, float duration, Func<T, T, float, T> lerp)
         {
-            EnsureComponent();
             var tween = new ValueTweener<T> { target = target, getter = getter, setter = setter, end = endValue, duration = duration, lerp = lerp };
+            return Add(tween);
+        }
+
+        static T Add<T>(T tween) where T : Tween
+        {
+            if (component == null) component = new GameObject("[DOTween]").AddComponent<DOTweenComponent>();
             tweens.Add(tween);
             return tween;
         }
+
+        public static Tweener To(DOGetter<Vector2> getter, DOSetter<Vector2> setter, Vector2 endValue, float duration)
+        {
+            return To<Vector2>(null, () => getter(), v => setter(v), endValue, duration, Vector2.Lerp);
+        }
+
+        /// <summary>An empty sequence; it plays at once, as DOTween's sequences do by default.</summary>
+        public static Sequence Sequence() { return Add(new Sequence()); }
 
         /// <summary>Tweens made during a step (in an OnComplete) take their first step in the next frame.</summary>
         internal static void Step()
@@ -152,6 +165,8 @@ namespace DG.Tweening
 
     public static class TweenExtensions
     {
+        /// <summary>Tweens play as soon as they are made, so there is nothing left to start.</summary>
+        public static T Play<T>(this T t) where T : Tween { return t; }
         /// <summary>Stops the tween where it stands (completing it first when asked).</summary>
         public static void Kill(this Tween t, bool complete = false)
         {
@@ -167,6 +182,11 @@ namespace DG.Tweening
             return DOTween.To(target, () => target.localScale, v => target.localScale = v, endValue, duration, Vector3.Lerp);
         }
 
+        public static Tweener DOScale(this Transform target, float endValue, float duration)
+        {
+            return target.DOScale(new Vector3(endValue, endValue, endValue), duration);
+        }
+
         public static int DOKill(this Component target, bool complete = false) { return DOTween.Kill(target, complete); }
     }
 
@@ -175,6 +195,11 @@ namespace DG.Tweening
         public static Tweener DOFade(this CanvasGroup target, float endValue, float duration)
         {
             return DOTween.To(target, () => target.alpha, v => target.alpha = v, endValue, duration, Mathf.Lerp);
+        }
+
+        public static Tweener DOFade(this UnityEngine.UI.Image target, float endValue, float duration)
+        {
+            return DOTween.To(target, () => target.color.a, v => { var c = target.color; c.a = v; target.color = c; }, endValue, duration, Mathf.Lerp);
         }
     }
 }

@@ -238,6 +238,20 @@ namespace UnityEngine
         public Coroutine StartCoroutine(IEnumerator routine) { return Engine.StartCoroutine(this, routine); }
         public void StopCoroutine(Coroutine routine) { Engine.StopCoroutine(this, routine); }
         public void StopCoroutine(IEnumerator routine) { Engine.StopCoroutine(this, routine); }
+        /// <summary>Calls the method by name after time seconds, then every repeatRate seconds.</summary>
+        public void InvokeRepeating(string methodName, float time, float repeatRate) { StartCoroutine(Repeat(methodName, time, repeatRate)); }
+        IEnumerator Repeat(string methodName, float time, float repeatRate)
+        {
+            MethodInfo method = null;
+            for (var t = GetType(); method == null && t != null; t = t.BaseType)
+                method = t.GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly, null, Type.EmptyTypes, null);
+            yield return new WaitForSeconds(time);
+            while (true)
+            {
+                method.Invoke(this, null);
+                yield return new WaitForSeconds(repeatRate);
+            }
+        }
     }
 
     public class ScriptableObject : Object { }
@@ -245,9 +259,12 @@ namespace UnityEngine
     public class TextAsset : Object
     {
         readonly string content;
+        readonly byte[] data;
         public TextAsset() : this("") { }
         public TextAsset(string text) { content = text; }
+        internal TextAsset(byte[] bytes) { data = bytes; content = new StreamReader(new MemoryStream(bytes)).ReadToEnd(); }
         public string text { get { return content; } }
+        public byte[] bytes { get { return data ?? System.Text.Encoding.UTF8.GetBytes(content); } }
         public override string ToString() { return content; }
     }
 
@@ -596,6 +613,13 @@ namespace UnityEngine
                 && (extension == null ? Path.GetExtension(f) != ".prefab" : Path.GetExtension(f) == extension));
         }
 
+        /// <summary>Every loaded asset and scene object of type T, active or not.</summary>
+        public static T[] FindObjectsOfTypeAll<T>() where T : Object
+        {
+            var sceneObjects = Engine.SceneObjects().SelectMany(g => g.components.Cast<Object>().Prepend(g));
+            return loaded.Values.Concat(sceneObjects).Where(o => o).OfType<T>().Distinct().ToArray();
+        }
+
         public static T Load<T>(string path) where T : Object { return (T)Load(path, typeof(T)); }
         public static Object Load(string path) { return Load(path, typeof(Object)); }
         public static Object Load(string path, Type type)
@@ -608,7 +632,7 @@ namespace UnityEngine
             if (prefab != null && (type == typeof(Object) || type == typeof(GameObject)))
                 result = PrefabView.Parse(File.ReadAllLines(prefab));
             else if (file != null && (type == typeof(Object) || type == typeof(TextAsset)))
-                result = new TextAsset(File.ReadAllText(file)) { name = Path.GetFileName(path) };
+                result = new TextAsset(File.ReadAllBytes(file)) { name = Path.GetFileName(path) };
             else if (type == typeof(GameObject) || type == typeof(Object))
                 result = new GameObject(path, true);
             else
@@ -677,7 +701,7 @@ namespace UnityEngine
     }
 
     /// <summary>The handle the host and the tests drive the stand-in engine with.</summary>
-    public static class EngineHost
+    public static partial class EngineHost
     {
         /// <summary>Runs one frame: Start, Update, coroutines, LateUpdate, then destruction.</summary>
         public static void RunFrame() { Engine.RunFrame(); }
@@ -817,8 +841,9 @@ namespace UnityEngine
             if (obj.destroyed) return;
             if (obj is GameObject go)
             {
-                foreach (var child in go.transform.children.ToArray()) DestroyNow(child.gameObject);
+                // As in Unity, a parent's components go before its children's.
                 foreach (var c in go.components.ToArray()) DestroyComponent(c);
+                foreach (var child in go.transform.children.ToArray()) DestroyNow(child.gameObject);
                 go.destroyed = true;
                 var p = go.transform.parentTransform;
                 if (!ReferenceEquals(p, null)) p.children.Remove(go.transform);
@@ -855,6 +880,10 @@ namespace UnityEngine
             foreach (var b in Behaviours())
                 if (b.onEnableCalled && b.started && !b.destroyed) Send(b, "LateUpdate");
             Graphics.Render();
+            GUI.BeginPass();
+            foreach (var b in Behaviours())
+                if (b.onEnableCalled && b.started && !b.destroyed) Send(b, "OnGUI");
+            GUI.EndPass();
             foreach (var entry in destroyQueue.ToArray())
             {
                 if (entry.Value > Time.time + 1e-4f) continue;
