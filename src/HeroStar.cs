@@ -40,20 +40,69 @@ public class HeroStar : MonoBehaviour
 
     void Awake()
     {
+        anim = GetComponent<Animation>();
     }
 
+    /// <summary>
+    /// Places the star at pos, or at pos from the player when one is given; an extra star vanishes
+    /// unless it is collected within five seconds.
+    /// </summary>
     public void Init(HeroStarManager.GenerateMode mode, int index, Vector3 pos, PlayerInfo player)
     {
+        Mode = mode;
+        Index = index;
+        position = pos;
+        StickToPlayer = player;
+        extra = mode == HeroStarManager.GenerateMode.Extra;
+        Restore();
+        if (extra)
+        {
+            co = StartCoroutine(AutoHide());
+        }
     }
 
     private float dt = 0;
     private Coroutine co;
+    /// <summary>
+    /// Follows the player or the ball it sticks to, and is collected when the ball comes within
+    /// COLLECT_RADIUS.
+    /// </summary>
     private void Update()
     {
+        if (Collected)
+        {
+            return;
+        }
+        dt += Time.deltaTime;
+        if (StickToPlayer != null)
+        {
+            transform.position = StickToPlayer.transform.position + position;
+        }
+        else if (StickToBall && BallTransform != null)
+        {
+            transform.position = BallTransform.position;
+        }
+        if (BallTransform != null && (BallTransform.position - transform.position).magnitude <= COLLECT_RADIUS)
+        {
+            DoCollect();
+        }
     }
 
     public void DoCollect()
     {
+        if (Collected)
+        {
+            return;
+        }
+        Collected = true;
+        lastCollectTime = Time.time;
+        if (co != null)
+        {
+            StopCoroutine(co);
+            co = null;
+        }
+        HeroStarManager.Instance.OnCollect(this);
+        gameObject.SetActive(false);
     }
 
     /// <summary>
@@ -70,7 +119,14 @@ public class HeroStar : MonoBehaviour
             .Animate(BattleField.local.FieldCamera.Cam2D, () => GameObjectPool.Instance.Destory(gameObject));
     }
 
+    /// <summary>
+    /// Back where it was placed, shown and not collected.
+    /// </summary>
     public void Restore()
     {
+        Collected = false;
+        dt = 0;
+        gameObject.SetActive(true);
+        transform.position = StickToPlayer != null ? StickToPlayer.transform.position + position : position;
     }
 }
