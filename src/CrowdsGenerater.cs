@@ -73,7 +73,7 @@ public class CrowdsGenerater : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Each child is a stand: a row of seats along its local x axis, width long and centred on it,
+	/// Each active child is a stand: a row of seats along its local x axis, width long and centred on it,
 	/// one every interval, each a random template in a random colour.
 	/// </summary>
 	private void Generate()
@@ -83,6 +83,10 @@ public class CrowdsGenerater : MonoBehaviour
 		int count = interval > 0f ? Mathf.FloorToInt(width / interval) + 1 : 0;
 		foreach (Transform stand in transform)
 		{
+			if (!stand.gameObject.activeSelf)
+			{
+				continue;
+			}
 			Dictionary<int, List<Matrix4x4>> seats = new Dictionary<int, List<Matrix4x4>>();
 			Bounds bounds = new Bounds(stand.position, Vector3.zero);
 			for (int i = 0; i < count; i++)

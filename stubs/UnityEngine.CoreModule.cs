@@ -647,7 +647,9 @@ namespace UnityEngine
 
     /// <summary>
     /// Reads a view: one object a line, indented two spaces a level, "name: Component, Component";
-    /// a name ending in " (inactive)" starts inactive. Every object gets a RectTransform.
+    /// a name ending in " (inactive)" starts inactive. Every object gets a RectTransform. Besides
+    /// components a line may give tag=, click=, layer=N, and pos=x y z and rot=x y z (local,
+    /// rotation in degrees).
     /// </summary>
     static class PrefabView
     {
@@ -662,6 +664,13 @@ namespace UnityEngine
                 .OrderBy(t => t.FullName == typeName ? 0 : 1).FirstOrDefault();
             types[typeName] = found;
             return found;
+        }
+
+        /// <summary>"x y z", as pos= and rot= give it.</summary>
+        static Vector3 ParseVector(string text)
+        {
+            var v = text.Split(' ').Select(n => float.Parse(n, System.Globalization.CultureInfo.InvariantCulture)).ToArray();
+            return new Vector3(v[0], v[1], v[2]);
         }
 
         internal static GameObject Parse(string[] lines)
@@ -684,6 +693,9 @@ namespace UnityEngine
                     foreach (var typeName in line.Substring(colon + 1).Split(',').Select(s => s.Trim()).Where(s => s.Length > 0))
                     {
                         if (typeName.StartsWith("tag=")) { go.tag = typeName.Substring(4); continue; }
+                        if (typeName.StartsWith("layer=")) { go.layer = int.Parse(typeName.Substring(6)); continue; }
+                        if (typeName.StartsWith("pos=")) { go.transform.localPosition = ParseVector(typeName.Substring(4)); continue; }
+                        if (typeName.StartsWith("rot=")) { go.transform.localEulerAngles = ParseVector(typeName.Substring(4)); continue; }
                         if (typeName.StartsWith("click=")) { go.GetComponent<UI.Button>().persistentCall = typeName.Substring(6); continue; }
                         var type = FindType(typeName);
                         if (type == null) Debug.LogError("Prefab view: no component named " + typeName);
