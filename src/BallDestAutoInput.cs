@@ -4,15 +4,12 @@ using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.EventSystems;
 using Random = UnityEngine.Random;
-using CoreUI;
 using Common;
 using EVROLIN;
 using UnityEngine.Events;
 using System.Collections.Generic;
 using static PublicMethod;
 using DG.Tweening;
-using static Common.EntityFlyController;
-using static Common.InputTools;
 
 public class BallDestAutoInput : MonoBehaviour
 {

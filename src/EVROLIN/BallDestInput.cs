@@ -20,6 +20,12 @@ namespace EVROLIN
 			SLIDE_CAMERA,
 			KICK_BALL
 		}
+		public enum EInputMode
+		{
+			EIM_Free,
+			EIM_Busy
+		}
+
 		[SerializeField]
 		private GameObject[] _slideRange;
 
@@ -479,6 +485,50 @@ namespace EVROLIN
 		/// <summary>
 		/// Kicks at the goal's centre without waiting for the player's touch.
 		/// </summary>
+		/// <summary>
+		/// Free while the engine waits for a kick.
+		/// </summary>
+		public EInputMode eInputMode
+		{
+			get { return Waitinput ? EInputMode.EIM_Free : EInputMode.EIM_Busy; }
+		}
+
+		[HideInInspector]
+		public bool bShaking;
+
+		/// <summary>
+		/// A kick to the ground point without the player's touch.
+		/// </summary>
+		public void OnAutoMove(Vector3 point)
+		{
+			HitTest(true, point, point, false);
+		}
+
+		/// <summary>
+		/// Shakes this object about the position by up to the strength on each axis for a third of a
+		/// second, then puts it back.
+		/// </summary>
+		public void StartShaking(Vector3 position, Vector3 strength, Action onShake, Action onComplete)
+		{
+			StartCoroutine(Shake(position, strength, onShake, onComplete));
+		}
+
+		private IEnumerator Shake(Vector3 position, Vector3 strength, Action onShake, Action onComplete)
+		{
+			bShaking = true;
+			for (int i = 0; i < 10; i++)
+			{
+				transform.position = position + Vector3.Scale(strength, new Vector3(UnityEngine.Random.Range(-1f, 1f), UnityEngine.Random.Range(-1f, 1f), UnityEngine.Random.Range(-1f, 1f)));
+				if (onShake != null)
+					onShake();
+				yield return null;
+			}
+			transform.position = position;
+			bShaking = false;
+			if (onComplete != null)
+				onComplete();
+		}
+
 		public void AutoShoot()
 		{
 			forceShoot = true;

@@ -1,0 +1,10 @@
+namespace EVROLIN
+{
+	public class ColorInfo
+	{
+		public enum EColor
+		{
+			EC_Empty
+		}
+	}
+}
