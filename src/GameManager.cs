@@ -46,6 +46,7 @@ public class GameManager : MonoBehaviour
 
     private void Start()
     {
+        ItemManager.Instance.Init();
         Debug.Log("GameManager started");
         CartoonMainView mainView = Instantiate(Resources.Load<GameObject>("CartoonMainView")).GetComponent<CartoonMainView>();
         mainView.OnClose += () => Destroy(mainView.gameObject);

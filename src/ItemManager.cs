@@ -1,7 +1,6 @@
 using System;
 using Common;
 using EVROLIN;
-using UI;
 using UnityEngine;
 
 public partial class ItemManager : Singleton<ItemManager>
@@ -18,28 +17,36 @@ public partial class ItemManager : Singleton<ItemManager>
     public bool BonusItemAquired { get; set; }
 
     // Public Methods
+    /// <summary>
+    /// Reads each item's count from the save into ItemQuantity.
+    /// </summary>
     public void Init()
     {
+        this.ItemQuantity = new int[(int)ItemManager.ItemID.Count];
+        for (int i = 0; i < this.ItemQuantity.Length; i++)
+        {
+            this.ItemQuantity[i] = ItemSave.GetItemCount((ItemManager.ItemID)i);
+        }
     }
 
     public bool Empty(ItemManager.ItemID item)
     {
-        return false;
+        return this.Count(item) == 0;
     }
 
     public bool Have(ItemManager.ItemID item)
     {
-        return false;
+        return this.Count(item) > 0;
     }
 
     public int Count(ItemManager.ItemID item)
     {
-        return default(int);
+        return ItemSave.GetItemCount(item);
     }
 
     public int GetItemPrice(ItemManager.ItemID id)
     {
-        return default(int);
+        return this.ItemPrice;
     }
 
     /// <summary>
@@ -48,7 +55,7 @@ public partial class ItemManager : Singleton<ItemManager>
     /// </summary>
     public void AddItem(ItemManager.ItemID id, uint quantity)
     {
-        return;
+        this.SetCount(id, this.Count(id) + (int)quantity);
     }
 
     /// <summary>
@@ -58,26 +65,51 @@ public partial class ItemManager : Singleton<ItemManager>
 
     public bool UseItem(ItemManager.ItemID id)
     {
-        return false;
+        int count = this.Count(id);
+        if (count <= 0)
+        {
+            return false;
+        }
+        this.SetCount(id, count - 1);
+        if (this.OnItemUse != null)
+        {
+            this.OnItemUse(id);
+        }
+        return true;
     }
 
     public bool RemainMedalCanBuyItem(ItemManager.ItemID item)
     {
-        return false;
+        return GameProgress.Medal >= this.GetItemPrice(item);
     }
 
     public bool IsItemUnlockLevel(ItemManager.ItemID id)
     {
-        return false;
+        return GameProgress.Progress >= GameData.GetItemUnlockLevel(id);
     }
 
     public bool IsItemAvailable(ItemManager.ItemID id)
     {
-        return false;
+        return this.IsItemUnlockLevel(id) && this.Have(id);
     }
 
     public void ClearItems()
     {
-        return;
+        for (int i = 0; i < (int)ItemManager.ItemID.Count; i++)
+        {
+            this.SetCount((ItemManager.ItemID)i, 0);
+        }
+    }
+
+    /// <summary>
+    /// Saves the count and keeps ItemQuantity in step once Init has filled it.
+    /// </summary>
+    private void SetCount(ItemManager.ItemID id, int count)
+    {
+        ItemSave.SetItemCount(id, count);
+        if (this.ItemQuantity != null)
+        {
+            this.ItemQuantity[(int)id] = count;
+        }
     }
 }

@@ -10,6 +10,9 @@ namespace Common
 
 		public string Id { get; set; }
 
+		// Declared with no body: the entries carry no id to give.
+		partial void PropagateIds();
+
 		public void Arrange(bool reorder = true)
 		{
 			if (reorder)

@@ -11,5 +11,14 @@ namespace Common
 		public SLLevel.PlayerRole Role;
 
 		public Vector2 Position;
+
+		public float X { get { return this.Position.x; } }
+
+		public float Y { get { return this.Position.y; } }
+
+		public override string ToString()
+		{
+			return this.Role + " " + this.Position;
+		}
 	}
 }
