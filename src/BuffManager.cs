@@ -4,21 +4,41 @@ using UnityEngine;
 
 public class BuffManager : Common.Singleton<BuffManager>
 {
+	/// <summary>
+	/// Kept in the synced save's buff record.
+	/// </summary>
 	public int WinCombo
 	{
 		get
 		{
-			return 0;
+			return this._winCombo;
 		}
 		set
 		{
+			this._winCombo = value;
+			BuffManager.Saved.WinCombo = value;
+			SyncDataBase.OnDataSimpleChanged();
 		}
 	}
 
 	public BuffConfig BuffConfig { get; private set; }
 
+	private static Srv.BuffData Saved
+	{
+		get
+		{
+			if (SyncDataBase.Sync.Buff == null)
+				SyncDataBase.Sync.Buff = new Srv.BuffData();
+			return SyncDataBase.Sync.Buff;
+		}
+	}
+
 	public void Init()
 	{
+		this.Buff = new bool[(int)BuffManager.BuffID.Count];
+		this.BuffSet = new List<BuffManager.BuffID>();
+		this._winCombo = BuffManager.Saved.WinCombo;
+		this.CheckUpdate(true);
 	}
 
 	public Sprite GetIcon(int id)
@@ -26,42 +46,69 @@ public class BuffManager : Common.Singleton<BuffManager>
 		return null;
 	}
 
+	/// <summary>
+	/// The buffs held are the current offer's, at most MAX_BUFF_COUNT of them, while it is available.
+	/// </summary>
 	private void CheckUpdate(bool forceUpdate = false)
 	{
+		if (this.Buff == null)
+			this.Init();
+		Array.Clear(this.Buff, 0, this.Buff.Length);
+		this.BuffSet.Clear();
+		if (!this.Available())
+			return;
+		foreach (int id in this.BuffConfig.buffs)
+		{
+			if (this.BuffSet.Count == MAX_BUFF_COUNT)
+				break;
+			this.BuffSet.Add((BuffManager.BuffID)id);
+			this.Buff[id] = true;
+		}
 	}
 
 	public bool Available()
 	{
-		return false;
+		DateTime now = DateTime.Now;
+		return this.BuffConfig != null && now >= this.BuffConfig.startTime && now < this.BuffConfig.endTime && GameProgress.Progress >= this.BuffConfig.levelLimit;
 	}
 
+	/// <summary>
+	/// True when an available offer has not been shown to the player yet.
+	/// </summary>
 	public bool CheckPrompt()
 	{
-		return false;
+		return this.Available() && this.BuffConfig.id > BuffManager.Saved.MaxPromptedId;
 	}
 
 	public void SetPrompted()
 	{
+		if (this.BuffConfig == null)
+			return;
+		BuffManager.Saved.MaxPromptedId = this.BuffConfig.id;
+		SyncDataBase.OnDataSimpleChanged();
 	}
 
 	public bool HasBuff(BuffManager.BuffID id)
 	{
-		return false;
+		this.CheckUpdate();
+		return this.Buff[(int)id];
 	}
 
 	public bool HasAnyBuff()
 	{
-		return false;
+		this.CheckUpdate();
+		return this.BuffSet.Count > 0;
 	}
 
 	public bool AutoForceShootAvailable
 	{
 		get
 		{
-			return false;
+			return this._autoForceShootAvailable;
 		}
 		set
 		{
+			this._autoForceShootAvailable = value;
 		}
 	}
 

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 
 public class BuffPlan
@@ -9,8 +10,12 @@ public class BuffPlan
 	/// </summary>
 	public float? DefaultSightAngle { get; set; }
 
+	/// <summary>
+	/// The config whose window holds now, or null.
+	/// </summary>
 	public BuffConfig GetBuffConfig()
 	{
-		return null;
+		DateTime now = DateTime.Now;
+		return this.BuffConfig == null ? null : this.BuffConfig.Find(c => now >= c.startTime && now < c.endTime);
 	}
 }

@@ -47,6 +47,7 @@ public class GameManager : MonoBehaviour
     private void Start()
     {
         ItemManager.Instance.Init();
+        BuffManager.Instance.Init();
         Debug.Log("GameManager started");
         CartoonMainView mainView = Instantiate(Resources.Load<GameObject>("CartoonMainView")).GetComponent<CartoonMainView>();
         mainView.OnClose += () => Destroy(mainView.gameObject);
