@@ -51,6 +51,8 @@ public class GameManager : MonoBehaviour
 
     private void Start()
     {
+        ItemManager.Instance.Init();
+        BuffManager.Instance.Init();
         Debug.Log("GameManager started");
         OpenMainView();
     }
