@@ -28,6 +28,8 @@ public class EngineManager : MonoBehaviour
 
 	private MatchConfig config;
 
+	private float startTime;
+
 	private void Awake()
 	{
 		Instance = this;
@@ -64,6 +66,7 @@ public class EngineManager : MonoBehaviour
 		byte[] levelBytes = Resources.Load<TextAsset>("Levels/Level" + config.LevelId).bytes;
 		var level = LevelData.GetRootAsLevelData(new ByteBuffer(levelBytes));
 		Engine = new EngineInterface(level.PitchHalfW, level.PitchHalfH, level.GoalHalfWidth);
+		startTime = Time.time;
 		for (int i = 0; i < level.MatesLength; i++)
 			Engine.AddAthlete(0, ToVector(level.Mates(i).Value));
 		for (int i = 0; i < level.OpponentsLength; i++)
@@ -91,14 +94,25 @@ public class EngineManager : MonoBehaviour
 				Send(OpCode.ScSlWaitInput, ServerMessageType.SERVER_FRAME_MSG, new EngineMessage { OpCode = OpCode.ScSlWaitInput, Data = wait.ToByteArray() });
 				break;
 			case EngineEvent.GoalScored:
+				SendFps();
 				Send(OpCode.ScSfxGoalScored, ServerMessageType.SERVER_FRAME_MSG);
 				Send(OpCode.ScSlGameOver, ServerMessageType.SERVER_FRAME_MSG);
 				break;
 			case EngineEvent.Missed:
+				SendFps();
 				Send(OpCode.ScSfxGoalMissed, ServerMessageType.SERVER_FRAME_MSG);
 				Send(OpCode.ScSlFail, ServerMessageType.SERVER_FRAME_MSG);
 				break;
 		}
+	}
+
+	/// <summary>
+	/// The engine's frames since the level's start over the seconds they took.
+	/// </summary>
+	private void SendFps()
+	{
+		var fps = new SLFps { Frames = Engine.Frame, Seconds = Time.time - startTime };
+		Send(OpCode.ScSlFps, ServerMessageType.SERVER_FRAME_MSG, new EngineMessage { OpCode = OpCode.ScSlFps, Data = fps.ToBytes() });
 	}
 
 	private void Send(OpCode code, ServerMessageType type, params EngineMessage[] messages)

@@ -1,6 +1,8 @@
 using System.Collections;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Linq;
+using EVROLIN;
 using Common;
 using EngineMessages;
 using UnityEngine;
@@ -10,24 +12,52 @@ public class LevelChecker : MonoBehaviour
 {
     private void Start()
     {
+        if (!_initialed)
+        {
+            fpses = new Dictionary<int, SLFps>();
+            GameConnection.AddListener(ReceiveMessage);
+            _initialed = true;
+        }
+        output = "";
+        UpdateOutput();
+    }
+
+    private void OnDestroy()
+    {
+        GameConnection.RemoveListener(ReceiveMessage);
     }
 
     private void UpdateOutput()
     {
+        displayText.text = output;
     }
 
     /// <summary>
+    /// Plays each level on the engine in turn: the engine's kicks are shots at the goal's centre;
+    /// each level's result and the frame rate the engine reports are added to the output.
     /// DebuggerHidden keeps the debugger from stepping into this iterator's body.
     /// </summary>
     [DebuggerHidden]
     private IEnumerator CheckLevels()
     {
-        return null;
+        List<int> levels = GetAllLevels();
+        for (int i = 0; i < levels.Count; i++)
+        {
+            currLevel = levels[i];
+            currentTestText.text = "Level " + currLevel;
+            finished = false;
+            GameConnection.Default.Send(OpCode.StartMatch, GetMatchConfig(currLevel));
+            yield return new WaitUntil(() => finished);
+            slider.value = (i + 1) / (float)levels.Count;
+        }
+        currentTestText.text = "Done";
     }
 
     private List<int> GetAllLevels()
     {
-        return null;
+        GameData.Init();
+        GameData.ReloadLevels();
+        return GameData.GetLevels().Select(level => level.Id).ToList();
     }
 
     /// <summary>
@@ -35,15 +65,37 @@ public class LevelChecker : MonoBehaviour
     /// </summary>
     protected MatchConfig GetMatchConfig(int levelId)
     {
-        return null;
+        return new MatchConfig { LevelId = levelId };
     }
 
     protected void ReceiveMessage(Common.GameMessage message)
     {
+        switch (message.OpCode)
+        {
+            case OpCode.MatchCreated:
+                Court.ReadFromLevel(SLLevel.LevelData.GetRootAsLevelData(new Google.FlatBuffers.ByteBuffer(message.MessageFrame.Messages[0].Data)));
+                break;
+            case OpCode.ScSlWaitInput:
+                haveInput = true;
+                SlInput wait = SlInput.Parser.ParseFrom(message.MessageFrame.Messages[0].Data);
+                GameConnection.Default.Send(OpCode.CsSlInput, new SlInput { InputId = wait.InputId, PlayerId = wait.PlayerId, DestX = Court.pitchHalfW });
+                break;
+            case OpCode.ScSlFps:
+                fpses[currLevel] = SLFps.Parse(message.MessageFrame.Messages[0].Data);
+                break;
+            case OpCode.ScSlGameOver:
+            case OpCode.ScSlFail:
+                output += string.Format("Level {0}: {1}, {2:F1} fps\n", currLevel, message.OpCode == OpCode.ScSlGameOver ? "Win" : "Lose", fpses[currLevel].Fps);
+                UpdateOutput();
+                finished = true;
+                break;
+        }
     }
 
     public void StartCheck(bool profile)
     {
+        this.profile = profile;
+        StartCoroutine(CheckLevels());
     }
 
     private bool profile;

@@ -117,4 +117,17 @@ public class DebugToolTests : GameTest
         EngineHost.RunFrames(2);
         Assert.Empty(Object.FindObjectsOfType<Win_Loading>());
     }
+
+    [Fact]
+    public void LevelCheckerPlaysEveryLevelOnTheEngineAndShowsEachResultAndFrameRate()
+    {
+        var checker = Object.Instantiate(Resources.Load<GameObject>("LevelChecker"));
+        EngineHost.RunFrame();
+        Tap("btnCheck");
+        EngineHost.RunSeconds(12f);
+
+        string[] lines = checker.transform.Find("content/displayText").GetComponent<Text>().text.Split('\n', System.StringSplitOptions.RemoveEmptyEntries);
+        Assert.Equal(GameData.GetLevels().Select(l => "Level " + l.Id + ": Win, 30.0 fps"), lines);
+        Assert.Equal(1f, checker.GetComponentInChildren<Slider>().value);
+    }
 }
