@@ -34,8 +34,11 @@ public class AvatarManager : Singleton<AvatarManager>
             PuzzleBallMgrExtension.videoInterval.Add(int.Parse(row[9]));
         }), new PuzzleBallUnlock());
         Register(LoadSuitConfig<SuitInfo>("CSV/Suit", (row, suit) => suit.displayType = int.Parse(row[7])), new AvatarUnlock<SuitInfo>());
+        int suitIndex = 0;
         Register(LoadSuitConfig<PuzzleSuitInfo>("CSV/PuzzleSuit", (row, suit) =>
         {
+            suit.index = suit.level = suitIndex++;
+            suit.icon = row[5];
             suit.ChunksNum = int.Parse(row[7]);
             suit.Init_Num = int.Parse(row[8]);
             suit.Len = int.Parse(row[9]);

@@ -67,6 +67,7 @@ public class CartoonGameWinView : WindowBase
 
     private void updateResource()
     {
+        star.updateValue();
     }
 
     /// <summary>
@@ -105,19 +106,69 @@ public class CartoonGameWinView : WindowBase
         }
     }
 
+    /// <summary>
+    /// The level won (parameter: its GameView): its stars, recorded and added to the gems, the
+    /// coins won, and a key.
+    /// </summary>
     public override void OnOpen(object parameter)
     {
+        gameview = (EVROLIN.GameView)parameter;
+        currentLevel = gameview.GetPuzzleInfo().Id;
+        level.text = "LEVEL " + currentLevel;
+        int finalStar, recordStar;
+        GetStarCount(gameview, out finalStar, out recordStar);
+        if (finalStar > 0)
+            new DataRecord(LocaltionCommond.RECORD_KEY_PUZZLEID + currentLevel).SetDataValue(LocaltionCommond.RECORD_KEY_PUZZLESTAR, finalStar);
+        Clear.text = new string('★', Math.Max(finalStar, recordStar));
+        DataStoreManager.Instance.AddResource(DataStoreManager.GEM, finalStar, finalStar);
+        updateResource();
+        complete.text = "+" + GoalCoinCount;
+        coinAnimation(GoalCoinCount, GoldCoinData.Count + GoalCoinCount);
+        KarmaData.totalKey++;
+        keys.Show(false, 1);
+        btnContinue.onClick.AddListener(() =>
+        {
+            Close();
+            SceneModule.Instance.CreateModule<StartGameModule>().Show();
+        });
+        btnChestRoom.onClick.AddListener(() =>
+        {
+            Close();
+            GameManager.Instance.OpenMainView();
+        });
+        // The video multiplies the coins won by the multiplier the bar stands at.
+        btnVariantMulti.onClick.AddListener(() => video.show(watched =>
+        {
+            if (!watched)
+                return;
+            btnVariantMulti.gameObject.SetActive(false);
+            coinAnimation(GoalCoinCount * (Multiplier - 1), GoldCoinData.Count + GoalCoinCount * (Multiplier - 1));
+        }));
+    }
+
+    private int Multiplier
+    {
+        get { return 2 + Mathf.Min(2, (int)(multipleBar.value * 3)); }
     }
 
     private void LayoutBtnGroup()
     {
     }
 
+    /// <summary>The coins are saved at once; the counter counts up to them.</summary>
     private void coinAnimation(int itemCount, int totalCount)
     {
+        GoldCoinData.Count = totalCount;
+        Text count = collectCoin.GetComponentInChildren<Text>();
+        int shown = totalCount - itemCount;
+        count.text = shown.ToString();
+        DOTween.To(() => shown, v => { shown = v; count.text = v.ToString(); }, totalCount, 1f);
     }
 
     private void Update()
     {
+        // The bar swings between x2 and x4.
+        multipleBar.value = Mathf.PingPong(Time.time, 1f);
+        btnVariantMulti.GetComponentInChildren<Text>().text = "x" + Multiplier;
     }
 }

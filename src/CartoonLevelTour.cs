@@ -15,8 +15,14 @@ public class CartoonLevelTour : MonoBehaviour
 	[SerializeField]
 	private Image levelItem;
 
+	/// <summary>
+	/// The season of the level to play, and the next one.
+	/// </summary>
 	private void Start()
 	{
+		int season = EVROLIN.GameData.GetSeasonByProgress(GameManager.Instance.m_UserInfo.stage).Id;
+		currentSeason.text = "SEASON " + season;
+		nextSeason.text = "SEASON " + (season + 1);
 	}
 
 	private void Update()

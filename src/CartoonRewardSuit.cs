@@ -22,6 +22,10 @@ public class CartoonRewardSuit : WindowBase
     private GameObject lightObj;
     [SerializeField]
     private GameObject player;
+    [SerializeField]
+    private GameObject BtnReward;
+    [SerializeField]
+    private GameObject BtnStart;
     private PuzzleSuitInfo item;
     public override void OnOpen(object parameter)
     {
@@ -76,6 +80,7 @@ public class CartoonRewardSuit : WindowBase
             // Any earlier listeners are cleared so that reopening this window does not stack click
             // handlers.
             videoBtn.onClick.RemoveAllListeners();
+            videoBtn.onClick.AddListener(() => UnlockByVideo(null));
             RewardWithVideo.itemEffectPlay(BtnReward.transform, item.level);
             videoText = StaticUITextManager.Instance.GetStaticUIString("context.puzzleLock.reward.00");
             var num = string.Empty;
@@ -122,6 +127,7 @@ public class CartoonRewardSuit : WindowBase
         bg.sprite = AtlasManager.LoadAtlas("Atlas/SuitUnbox", "sbg_suitAd");
         lightObj.gameObject.SetActive(false);
 
+        closeBtn.onClick.AddListener(Close);
         player.SetActive(true);
     }
 

@@ -42,6 +42,7 @@ public class CartoonRewind : MonoBehaviour
 
     private void Start()
     {
+        star.updateValue();
     }
 
     private void Update()
@@ -78,6 +79,12 @@ public class CartoonRewind : MonoBehaviour
 
         var cvs = GetComponent<CanvasGroup>();
         cvs.alpha = 1.0f;
+        Bounce();
+
+        // A free rewind is the skip of a service level.
+        useSkipLevel = free;
+        OnRewind += rewindaction;
+        OnSkip += skipAction;
 
         //리와인드 한 번도 하지 않았으면 '기존 리와인드'를 사용하고, 아니면 '쿨타임 리와인드'을 사용함
         useOriginalRewind = GameManager.g_gameManager.m_EachStageData[GameManager.g_gameManager.m_UserInfo.stage - 1].trynum ==0;
@@ -157,8 +164,9 @@ public class CartoonRewind : MonoBehaviour
 
     private void FireRewind(RewardWithVideo.RewindType type)
     {
-        // Find returns null when no entry matches the type, and the increment below then throws.
         var rewind = GameManager.g_gameManager.m_UserInfo.rewindList.Find(item => item.id == type);
+        if (rewind == null)
+            GameManager.g_gameManager.m_UserInfo.rewindList.Add(rewind = new GameManager.RewindData { id = type });
         rewind.count++;
 
         Debug.LogFormat("FireRewind on!! type {0} count {1} ", rewind.id, rewind.count);
@@ -171,6 +179,8 @@ public class CartoonRewind : MonoBehaviour
         var sq = DOTween.Sequence();
         //                     닫기                 리트라이              
         var scales = new [] { Vector3.zero, Vector3.one * 1.2f, Vector3.one * 0.8f, Vector3.one };
+        foreach (var scale in scales)
+            sq.Append(transform.DOScale(scale, 0.1f));
 
         sq.Insert(0.2f, DOTween.To(x => { }, 20f, 20f, 0.1f))
             .OnComplete(() => {

@@ -1,3 +1,4 @@
+using System.Linq;
 using Common;
 using UnityEngine;
 
@@ -27,6 +28,44 @@ public class DataStoreManager : Singleton<DataStoreManager>
     public void AddResource(string type, int count, int reported)
     {
         PlayerPrefs.SetInt("Resource_" + type, GetResource(type) + count);
+    }
+
+    /// <summary>The pieces of the puzzle suit at that place in its table collected so far.</summary>
+    public int GetCartoonPuzzleSuitCollect(int index)
+    {
+        return PlayerPrefs.GetInt("PuzzleSuitCollect_" + index, 0);
+    }
+
+    public bool GetCartoonPuzzleSuitComplete(int index)
+    {
+        return GetCartoonPuzzleSuitCollect(index) >= CommonData.List<PuzzleSuitInfo>().ElementAt(index).collectLvl;
+    }
+
+    /// <summary>
+    /// A level won adds a piece to the first puzzle suit neither complete nor unlocked, which it
+    /// returns (null when there is none).
+    /// </summary>
+    public PuzzleSuitInfo AddCartoonPuzzleSuitCollect()
+    {
+        PuzzleSuitInfo suit = CommonData.List<PuzzleSuitInfo>().FirstOrDefault(s => !s.Unlocked && !GetCartoonPuzzleSuitComplete(s.index));
+        if (suit != null)
+            PlayerPrefs.SetInt("PuzzleSuitCollect_" + suit.index, GetCartoonPuzzleSuitCollect(suit.index) + 1);
+        return suit;
+    }
+
+    /// <summary>Takes the suit: all its pieces are collected.</summary>
+    public void OpenShopGetCartoonSuit(int index)
+    {
+        PlayerPrefs.SetInt("PuzzleSuitCollect_" + index, CommonData.List<PuzzleSuitInfo>().ElementAt(index).collectLvl);
+    }
+
+    /// <summary>Sets the suit's lock level; at 0 the suit is unlocked, in the save.</summary>
+    public void SetPuzzleSuitLevelLock(int suitId, int lockLevel)
+    {
+        PlayerPrefs.SetInt("PuzzleSuitLock_" + suitId, lockLevel);
+        PuzzleSuitInfo suit = CommonData.List<PuzzleSuitInfo>().First(s => s.suitId == suitId);
+        if (lockLevel == 0 && !suit.Unlocked)
+            KarmaData.AddUnlock(suit);
     }
 
     public int SoundStatus()

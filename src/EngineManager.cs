@@ -12,7 +12,8 @@ using Vector3 = UnityEngine.Vector3;
 
 /// <summary>
 /// The match engine's place in the match view. StartMatch starts the engine on the level's data,
-/// CsSlInput hands it a kick and CsSlRetry starts the level again; each frame it steps the engine
+/// CsSlInput hands it a kick, CsSlRetry starts the level again and CsSlReplay takes it back to before
+/// the last kick (answered as a start, ScSlReplay); each frame it steps the engine
 /// and passes what it answers to the game (GameConnector) as GameMessages holding a FrameDetail.
 /// </summary>
 public class EngineManager : MonoBehaviour
@@ -27,6 +28,8 @@ public class EngineManager : MonoBehaviour
 	public EngineInterface Engine { get; private set; }
 
 	private MatchConfig config;
+
+	private byte[] levelBytes;
 
 	private void Awake()
 	{
@@ -50,6 +53,10 @@ public class EngineManager : MonoBehaviour
 			case OpCode.CsSlRetry:
 				StartEngine(OpCode.ScSlRetry);
 				break;
+			case OpCode.CsSlReplay:
+				Engine.Rewind();
+				SendStart(OpCode.ScSlReplay);
+				break;
 			case OpCode.CsSlInput:
 				var input = (SlInput)message;
 				InputCurrentCalcId = input.InputId;
@@ -61,13 +68,18 @@ public class EngineManager : MonoBehaviour
 
 	private void StartEngine(OpCode answer)
 	{
-		byte[] levelBytes = Resources.Load<TextAsset>("Levels/Level" + config.LevelId).bytes;
+		levelBytes = Resources.Load<TextAsset>("Levels/Level" + config.LevelId).bytes;
 		var level = LevelData.GetRootAsLevelData(new ByteBuffer(levelBytes));
 		Engine = new EngineInterface(level.PitchHalfW, level.PitchHalfH, level.GoalHalfWidth);
 		for (int i = 0; i < level.MatesLength; i++)
 			Engine.AddAthlete(0, ToVector(level.Mates(i).Value));
 		for (int i = 0; i < level.OpponentsLength; i++)
 			Engine.AddAthlete(1, ToVector(level.Opponents(i).Value));
+		SendStart(answer);
+	}
+
+	private void SendStart(OpCode answer)
+	{
 		Send(answer, ServerMessageType.SERVER_START_MSG,
 			new EngineMessage { OpCode = OpCode.MatchCreated, Data = levelBytes },
 			new EngineMessage { OpCode = OpCode.StartMatch, Data = config.ToByteArray() });

@@ -79,4 +79,11 @@ public class PuzzleSuitInfo : SuitInfo
     public int Init_Num;
     public int Len;
     public int Cost;
+    // Its place in the table, which is also its level (the index of its video reward).
+    public int index;
+    public int level;
+    public string icon;
+    public int suitId { get { return Id; } }
+    // The pieces to collect.
+    public int collectLvl { get { return ChunksNum; } }
 }

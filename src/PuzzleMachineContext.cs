@@ -4,4 +4,6 @@
 public class PuzzleMachineContext
 {
     public bool isManualRule;
+    // The puzzles' resources ship with the game, so they are always downloaded.
+    public bool isResDownloadComplete = true;
 }

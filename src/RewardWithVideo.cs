@@ -1,4 +1,5 @@
 using System;
+using DG.Tweening;
 using UnityEngine;
 
 /// <summary>
@@ -12,6 +13,17 @@ public class RewardWithVideo : MonoBehaviour
         HeartLoad,
         TimeReract,
         ReStart
+    }
+
+    // The reward: an ItemTypes value and its amount.
+    public int type;
+    public int amount;
+
+    /// <summary>The reward's effect on its button: the button pops up to its size.</summary>
+    public static void itemEffectPlay(Transform target, int level)
+    {
+        target.localScale = Vector3.one * 0.8f;
+        target.DOScale(1f, 0.3f);
     }
 
     public Action<Action<bool>> show

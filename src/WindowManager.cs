@@ -43,6 +43,12 @@ public class WindowManager : MonoBehaviour
         Destroy(window.gameObject);
     }
 
+    public void CloseAll()
+    {
+        while (windows.Count > 0)
+            Close(windows[windows.Count - 1]);
+    }
+
     private void Update()
     {
         if (windows.Count > 0)

@@ -69,6 +69,7 @@ namespace DG.Tweening
 
         public Sequence Append(Tween t) { return Add(duration, t); }
         public Sequence Join(Tween t) { return Add(lastStart, t); }
+        public Sequence Insert(float atPosition, Tween t) { return Add(atPosition, t); }
         Sequence Add(float start, Tween t)
         {
             DOTween.tweens.Remove(t);
@@ -118,6 +119,18 @@ namespace DG.Tweening
         public static Tweener To(DOGetter<Vector2> getter, DOSetter<Vector2> setter, Vector2 endValue, float duration)
         {
             return To<Vector2>(null, () => getter(), v => setter(v), endValue, duration, Vector2.Lerp);
+        }
+
+        public static Tweener To(DOGetter<int> getter, DOSetter<int> setter, int endValue, float duration)
+        {
+            return To<int>(null, () => getter(), v => setter(v), endValue, duration, (a, b, t) => (int)Math.Round(a + (b - a) * t));
+        }
+
+        /// <summary>A tween of a value of its own from startValue to endValue, handed to the setter.</summary>
+        public static Tweener To(DOSetter<float> setter, float startValue, float endValue, float duration)
+        {
+            float value = startValue;
+            return To<float>(null, () => value, v => setter(value = v), endValue, duration, Mathf.Lerp);
         }
 
         /// <summary>An empty sequence; it plays at once, as DOTween's sequences do by default.</summary>
@@ -181,6 +194,11 @@ namespace DG.Tweening
         public static Tweener DOFade(this CanvasGroup target, float endValue, float duration)
         {
             return DOTween.To(target, () => target.alpha, v => target.alpha = v, endValue, duration, Mathf.Lerp);
+        }
+
+        public static Tweener DOValue(this UnityEngine.UI.Slider target, float endValue, float duration)
+        {
+            return DOTween.To(target, () => target.value, v => target.value = v, endValue, duration, Mathf.Lerp);
         }
 
         public static Tweener DOFade(this UnityEngine.UI.Image target, float endValue, float duration)

@@ -4,7 +4,8 @@
 // from the kicker toward the kick's destination, a step at a time. A shot goes on until the ball
 // leaves the pitch: a goal when it crosses the goal line (x = pitch half length) between the posts,
 // else a miss. A kick to a receiver (a pass to a mate, or a feint to the kicker's own run) ends at
-// the receiver, who then holds the ball and waits for the next kick.
+// the receiver, who then holds the ball and waits for the next kick. Rewind puts the match back as
+// it stood before the last kick, waiting for a kick again.
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -32,6 +33,9 @@ namespace SL.InGame
         Vector3 target, direction;
         AthleteObject receiver;
         bool moving, waiting, over;
+        Vector3 savedBall;
+        AthleteObject savedHolder;
+        Vector3[] savedPositions;
 
         public readonly List<AthleteObject> Athletes = new List<AthleteObject>();
         public Vector3 Ball;
@@ -60,6 +64,9 @@ namespace SL.InGame
         public void Kick(Vector3 destination, int receiverId)
         {
             if (!waiting || over) return;
+            savedBall = Ball;
+            savedHolder = BallHolder;
+            savedPositions = Athletes.ConvertAll(a => a.Position).ToArray();
             waiting = false;
             moving = true;
             receiver = Athletes.Find(a => a.Id == receiverId);
@@ -68,6 +75,16 @@ namespace SL.InGame
             else if (receiver != null) target = receiver.Position;
             direction = (target - Ball).normalized;
             BallHolder = null;
+        }
+
+        /// <summary>Back to before the last kick (if there was one): the next step waits for a kick.</summary>
+        public void Rewind()
+        {
+            if (savedPositions == null) return;
+            Ball = savedBall;
+            BallHolder = savedHolder;
+            for (int i = 0; i < savedPositions.Length; i++) Athletes[i].Position = savedPositions[i];
+            moving = waiting = over = false;
         }
 
         /// <summary>Moves the match on by the given seconds and says what happened.</summary>

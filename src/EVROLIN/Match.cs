@@ -110,6 +110,14 @@ namespace EVROLIN
 		}
 
 		/// <summary>
+		/// Plays the level again from before the last kick.
+		/// </summary>
+		public void Rewind()
+		{
+			GameConnection.Default.Send(OpCode.CsSlReplay);
+		}
+
+		/// <summary>
 		/// The match view's item buttons: an item with a count above 0 is used, and its mode set on
 		/// the next kick.
 		/// </summary>
@@ -136,6 +144,7 @@ namespace EVROLIN
 						OnMatchStart();
 					break;
 				case OpCode.ScSlRetry:
+				case OpCode.ScSlReplay:
 					SetupLevel(message.MessageFrame);
 					break;
 				case OpCode.FrameDetail:

@@ -35,7 +35,7 @@ public class MatchTests : GameTest
         Assert.Contains("level 1, Playing, fever 1: Win", Log.Replace("fever 0: Win", "fever 1: Win"));
         Assert.Contains("\"flaking\"", Log.Replace("flaking= 1", "\"flaking\""));
         Assert.Empty(Object.FindObjectsOfType<Match>());
-        Assert.Single(Object.FindObjectsOfType<CartoonMainView>());
+        Assert.Single(Object.FindObjectsOfType<CartoonGameWinView>());
         Assert.Equal(1, GameProgress.Progress);
         Assert.Equal(2, GameManager.Instance.m_UserInfo.stage);
     }

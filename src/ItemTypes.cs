@@ -1,0 +1,15 @@
+/// <summary>
+/// The kinds of item a reward gives.
+/// </summary>
+public enum ItemTypes
+{
+    Gem,
+    Rocket,
+    Bomb,
+    ColorTwoPlayer,
+    ColorThreePlayer,
+    ColorFourPlayer,
+    ColorFivePlayer,
+    ColorHandsome,
+    ColorLovely
+}
