@@ -34,7 +34,7 @@ public class MatchTests : GameTest
         Assert.Contains("level 1, Playing, fever 0: Win", Log);
         Assert.Contains("flaking= 1", Log);
         Assert.Empty(Object.FindObjectsOfType<Match>());
-        Assert.Single(Object.FindObjectsOfType<CartoonMainView>());
+        Assert.Single(Object.FindObjectsOfType<CartoonGameWinView>());
         Assert.Equal(1, GameProgress.Progress);
 
         EngineHost.Quit();
@@ -52,7 +52,7 @@ public class MatchTests : GameTest
         Assert.Contains("level 1, Playing, fever 0: Lose", Log);
         Assert.DoesNotContain("Goal!", Log);
         Assert.Equal(0, GameProgress.Progress);
-        Assert.Single(Object.FindObjectsOfType<CartoonMainView>());
+        Assert.Single(Object.FindObjectsOfType<CartoonRewind>());
     }
 
     [Fact]
