@@ -17,7 +17,15 @@ namespace EVROLIN
 
 		public void StartLevel(int levelId)
 		{
+			// The loading window shows while the match view loads and the engine starts the level.
+			var loading = new LoadingSceneProgress();
+			WindowManager.Instance.Open<Win_Loading>(WindowID.Win_Loading, window => window.loadingProgress = loading);
 			Match = Object.Instantiate(Resources.Load<GameObject>("Match")).GetComponentInChildren<Match>();
+			loading.progress = 0.5f;
+			Match.OnMatchStart += () => loading.progress = 1f;
+			Match.OnMatchStart += BannerSwitch.inst.StartWorking;
+			Match.OnLevelSucceedEvent += id => BannerSwitch.inst.StopWorking();
+			Match.OnLevelFailedEvent += id => BannerSwitch.inst.StopWorking();
 			Match.LevelId = levelId;
 			NetworkManager.instance.GameLevel = levelId;
 			GameStateManager.instance.state = GameState.Playing;

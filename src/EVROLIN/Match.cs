@@ -84,8 +84,18 @@ namespace EVROLIN
 			BallDestInput.OnUpdate();
 		}
 
+		private PlayerInfo Scorer()
+		{
+			PlayerInfo scorer = athletes[0];
+			foreach (PlayerInfo a in athletes)
+				if (a.TeamId == 0 && (a.transform.position - ball.transform.position).sqrMagnitude < (scorer.transform.position - ball.transform.position).sqrMagnitude)
+					scorer = a;
+			return scorer;
+		}
+
 		private void OnDestroy()
 		{
+			HeroStarManager.Instance.Clear();
 			if (gameEventHandler != null)
 				GameConnection.RemoveListener(gameEventHandler);
 		}
@@ -155,13 +165,19 @@ namespace EVROLIN
 					break;
 				case OpCode.ScSfxGoalScored:
 					Debug.Log("Goal!");
+					Scorer().GetComponent<PlayerAnimationControler>().PlayGoal();
 					break;
 				case OpCode.ScSlGameOver:
+					HeroStarManager.Instance.Commit();
 					progress = 1f;
 					if (OnLevelSucceedEvent != null)
 						OnLevelSucceedEvent(LevelId);
 					break;
 				case OpCode.ScSlFail:
+					HeroStarManager.Instance.Restore();
+					foreach (PlayerInfo mate in athletes)
+						if (mate.TeamId == 0)
+							mate.GetComponent<PlayerAnimationControler>().PlayLose();
 					if (OnLevelFailedEvent != null)
 						OnLevelFailedEvent(LevelId);
 					break;
@@ -182,8 +198,9 @@ namespace EVROLIN
 			int count = level.MatesLength + level.OpponentsLength;
 			for (int i = 0; i < count; i++)
 			{
-				var athlete = new GameObject("athlete" + (i + 1)).AddComponent<PlayerInfo>();
-				athlete.transform.SetParent(players, false);
+				var athlete = Instantiate(Resources.Load<GameObject>("Athlete"), players, false).GetComponent<PlayerInfo>();
+				athlete.name = "athlete" + (i + 1);
+				athlete.GetComponentInChildren<PlaneShadow>().Init(new Vector3(0.5f, -1f, 0.3f), true);
 				athlete.PlayerId = i + 1;
 				athlete.TeamId = i < level.MatesLength ? 0 : 1;
 				athletes.Add(athlete);
@@ -195,6 +212,11 @@ namespace EVROLIN
 			cameraTransform.position = holder - toGoal * 10f + Vector3.up * 5f;
 			cameraTransform.LookAt(holder + toGoal * 10f);
 			BallDestInput.Init(null, LevelId);
+			GetComponentInChildren<CrowdsGenerater>().Width = 100f;
+			GetComponentInChildren<CrowdsGenerater>().Interval = 2f;
+			HeroStarManager.Instance.PlaceSaved(LevelId, ball.transform);
+			if (HeroStarManager.Instance.Stars.Count == 0)
+				HeroStarManager.Instance.Place(HeroStarManager.GenerateMode.Default, Vector3.up * 2f, athletes[athletes.Count > 1 ? 1 : 0], ball.transform);
 		}
 
 		/// <summary>
