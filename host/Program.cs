@@ -98,6 +98,7 @@ static class Program
             case Toggle toggle: return " isOn=" + (toggle.isOn ? "true" : "false");
             case Slider slider: return " value=" + slider.value.ToString(CultureInfo.InvariantCulture);
             case Image image: return image.sprite == null ? "" : " sprite=\"" + image.sprite.name + "\"";
+            case Camera camera: return " position=" + camera.transform.position + " rotation=" + camera.transform.rotation.eulerAngles;
             default: return "";
         }
     }

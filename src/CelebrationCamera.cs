@@ -26,8 +26,12 @@ public class CelebrationCamera : MonoBehaviour
     private Vector3 relativePosition;
     private int rotationDir;
 
+    /// <summary>
+    /// Off until a celebration makes it active.
+    /// </summary>
     private void Awake()
     {
+        Deactive();
     }
 
     public void Active(EngineMessages.CelebrationType type, UnityEngine.Transform lookAtTarget, UnityEngine.Vector3 curlookAtPos, int rotationDir)
@@ -36,6 +40,7 @@ public class CelebrationCamera : MonoBehaviour
         _LookatAdaptor.SetActive(true);
 
         target = lookAtTarget;
+        _LookatAdaptor.GetComponent<CameraTargetAdaptor>().SetupTarget(vcam, lookAtTarget);
         targetLookAtPos = curlookAtPos;
         celebrationType = type;
         // Value 1 selects one side for Left and Right in LateUpdate; any other value mirrors it.

@@ -15,19 +15,39 @@ public class CineCamera : MonoBehaviour
         ballTransform = ballTrans;
     }
 
+    private bool tracing;
+
+    /// <summary>
+    /// An enabled camera traces the ball until StopTrace.
+    /// </summary>
     void OnEnable()
     {
-
-
+        tracing = true;
     }
 
     void OnDisable()
     {
+        tracing = false;
     }
 
 
     void LateUpdate()
     {
+        if (tracing && ballTransform)
+            transform.LookAt(Target);
+    }
+
+    public void StopTrace()
+    {
+        tracing = false;
+    }
+
+    /// <summary>
+    /// A frame is about to be shown: the camera traces the ball that it moves.
+    /// </summary>
+    public void PlanTraceData(EngineMessages.FrameDetail frame, float time)
+    {
+        tracing = true;
     }
 
     private Vector3 Target

@@ -10,6 +10,7 @@ using UnityEngine;
 namespace DG.Tweening
 {
     public delegate void TweenCallback();
+    public delegate void TweenCallback<in T>(T value);
     public delegate T DOGetter<out T>();
     public delegate void DOSetter<in T>(T pNewValue);
 
@@ -146,6 +147,16 @@ namespace DG.Tweening
                 if (tween.active && Equals(tween.target, targetOrId)) { tween.active = false; count++; }
             tweens.RemoveAll(t => !t.active);
             return count;
+        }
+    }
+
+    /// <summary>Tweens of a value that belongs to no object: each step hands the value to a callback.</summary>
+    public static class DOVirtual
+    {
+        public static Tweener Float(float from, float to, float duration, TweenCallback<float> onVirtualUpdate)
+        {
+            float value = from;
+            return DOTween.To<float>(null, () => value, v => { value = v; onVirtualUpdate(v); }, to, duration, Mathf.Lerp);
         }
     }
 

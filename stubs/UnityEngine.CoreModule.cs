@@ -474,6 +474,8 @@ namespace UnityEngine
         public float nearClipPlane = 0.3f;
         public float farClipPlane = 1000f;
         public float depth;
+        /// <summary>The texture it would draw into; null draws to the screen.</summary>
+        public RenderTexture targetTexture;
         /// <summary>The enabled camera tagged MainCamera.</summary>
         public static Camera main { get { return allCameras.FirstOrDefault(c => c.tag == "MainCamera"); } }
         public static Camera[] allCameras { get { return FindObjectsOfType<Camera>().Where(c => c.isActiveAndEnabled).OrderBy(c => c.depth).ToArray(); } }
@@ -535,6 +537,13 @@ namespace UnityEngine
     {
         public static RuntimePlatform platform { get { return RuntimePlatform.Android; } }
         public static string persistentDataPath { get { return Engine.DataFolder(); } }
+    }
+
+    /// <summary>The quality settings; they are kept, nothing is drawn.</summary>
+    public static class QualitySettings
+    {
+        /// <summary>The multisample anti-aliasing level: 0 (off), 2, 4 or 8.</summary>
+        public static int antiAliasing { get; set; }
     }
 
     /// <summary>Kept in PlayerPrefs.json in the data folder; Save writes it, and the host saves on quit.</summary>
@@ -1032,12 +1041,30 @@ namespace UnityEngine
             foreach (var f in SerializedFields(source.GetType())) f.SetValue(target, Remap(f.GetValue(source), map));
         }
 
+        /// <summary>
+        /// A null field takes the descendant of its name, else (a component's) the nearest ancestor's
+        /// component of its type, as a scene wires a part to its owner; a null array of components
+        /// takes those on the children of the descendant of its name.
+        /// </summary>
         static void BindByName(Component c)
         {
             foreach (var f in SerializedFields(c.GetType()))
             {
-                if (!typeof(Object).IsAssignableFrom(f.FieldType) || !ReferenceEquals(f.GetValue(c), null)) continue;
+                if (!ReferenceEquals(f.GetValue(c), null)) continue;
+                if (f.FieldType.IsArray && typeof(Component).IsAssignableFrom(f.FieldType.GetElementType()))
+                {
+                    var group = FindDescendant(c.transform, f.Name, typeof(GameObject)) as GameObject;
+                    if (group == null) continue;
+                    var parts = group.transform.children.Select(t => t.gameObject.GetComponent(f.FieldType.GetElementType())).Where(p => p != null).ToArray();
+                    var array = Array.CreateInstance(f.FieldType.GetElementType(), parts.Length);
+                    Array.Copy(parts, array, parts.Length);
+                    f.SetValue(c, array);
+                    continue;
+                }
+                if (!typeof(Object).IsAssignableFrom(f.FieldType)) continue;
                 var found = FindDescendant(c.transform, f.Name, f.FieldType);
+                for (var t = c.transform.parentTransform; found == null && typeof(Component).IsAssignableFrom(f.FieldType) && !ReferenceEquals(t, null); t = t.parentTransform)
+                    found = t.gameObject.GetComponent(f.FieldType);
                 if (found != null) f.SetValue(c, found);
             }
         }

@@ -24,8 +24,15 @@ namespace UnityEngine
         public TouchPhase phase;
     }
 
+    /// <summary>The device's gyroscope: the phone is held upright and still, so gravity points down its screen.</summary>
+    public class Gyroscope
+    {
+        public Vector3 gravity { get; internal set; } = new Vector3(0f, -1f, 0f);
+    }
+
     public static class Input
     {
+        public static Gyroscope gyro { get; } = new Gyroscope();
         internal static readonly Queue<Touch> touches = new Queue<Touch>();
         static Touch? touch;
         static Vector3 pointer;

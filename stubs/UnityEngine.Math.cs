@@ -111,6 +111,9 @@ namespace UnityEngine
         public override string ToString() { return string.Format("({0:F2}, {1:F2}, {2:F2})", x, y, z); }
     }
 
+    /// <summary>An axis-aligned box; only the type is used (HideOnNearByCamera keeps a list of them).</summary>
+    public struct Bounds { }
+
     public struct Vector4 : IEquatable<Vector4>
     {
         public float x, y, z, w;

@@ -57,6 +57,9 @@ namespace EVROLIN
 		[SerializeField]
 		private Transform players;
 
+		[SerializeField]
+		private CelebrationCamera celebrationCamera;
+
 		private readonly List<PlayerInfo> athletes = new List<PlayerInfo>();
 
 		private Action<GameMessage> gameEventHandler;
@@ -64,6 +67,11 @@ namespace EVROLIN
 		public BallDestInput BallDestInput
 		{
 			get { return GetComponent<BallDestInput>(); }
+		}
+
+		public GameObject Ball
+		{
+			get { return ball; }
 		}
 
 		public IList<PlayerInfo> Athletes
@@ -82,6 +90,7 @@ namespace EVROLIN
 		private void Update()
 		{
 			BallDestInput.OnUpdate();
+			SoccerLegendCamera.Instance.OnUpdate();
 		}
 
 		private void OnDestroy()
@@ -146,6 +155,9 @@ namespace EVROLIN
 					break;
 				case OpCode.ScSfxGoalScored:
 					Debug.Log("Goal!");
+					// The celebration camera goes to the scorer's side of the pitch (left, facing the goal, is z >= 0).
+					Transform scorer = athletes.Find(a => a.PlayerId == BallDestInput.LastInput.PlayerId).transform;
+					celebrationCamera.Active(scorer.position.z >= 0f ? CelebrationType.Left : CelebrationType.Right, scorer, scorer.position, 1);
 					break;
 				case OpCode.ScSlGameOver:
 					progress = 1f;
@@ -182,9 +194,10 @@ namespace EVROLIN
 			ShowFrame(start);
 			Vector3 holder = ball.transform.position;
 			Vector3 toGoal = (new Vector3(Court.pitchHalfW, 0f, 0f) - holder).normalized;
-			Transform cameraTransform = Camera.main.transform;
-			cameraTransform.position = holder - toGoal * 10f + Vector3.up * 5f;
-			cameraTransform.LookAt(holder + toGoal * 10f);
+			SoccerLegendCamera camera = SoccerLegendCamera.Instance;
+			camera.TargetDirection = Quaternion.LookRotation(-toGoal);
+			camera.SetNormalizeCameraHeight(camera.GetNormalizedHeight());
+			camera.OnUpdate();
 			BallDestInput.Init(null, LevelId);
 		}
 

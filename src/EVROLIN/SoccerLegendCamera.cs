@@ -1,7 +1,6 @@
 using UnityEngine;
 using Cinemachine;
 using System;
-using Ball;
 using DG.Tweening;
 
 namespace EVROLIN
@@ -29,7 +28,7 @@ namespace EVROLIN
         public const float SlowLerpSpeed = 0.01f;
         public const float MediumLerpSpeed = 0.05f;
         public const float FastLerpSpeed = 0.12f;
-        private float _lerpSpeed_;
+        private float _lerpSpeed_ = MediumLerpSpeed;
         public float LerpSpeed {
             get => _lerpSpeed_;
             set => _lerpSpeed_ = value;
@@ -39,7 +38,7 @@ namespace EVROLIN
         public static float DefaultLookAtY;
 
         public Vector3 PlaneOffset;
-        public float PlaneOffsetLerpSpeed;
+        public float PlaneOffsetLerpSpeed = MediumLerpSpeed;
         private Vector3 _targetPlaneOffset;
         public Vector3 TargetPlaneOffset {
             get => _targetPlaneOffset;
@@ -53,21 +52,22 @@ namespace EVROLIN
             // Camera.main needs a camera tagged MainCamera with a CinemachineBrain on it;
             // otherwise the later calls on ControlCamera or the brain fail.
             CinemachineBrain = ControlCamera.GetComponent<CinemachineBrain>();
+            ballDestInput = _match.BallDestInput;
         }
 
         private void OnEnable()
         {
             // Subscribed here and removed in OnDisable, so a disabled camera gets no input events
             // and the static events keep no stale handlers.
-            BallDestInput.OnInputBallKick += OnInputBallKick;
-            BallDestInput.OnSlideCamera += OnSlideCamera;
+            ballDestInput.OnInputBallKick += OnInputBallKick;
+            ballDestInput.OnSlideCamera += OnSlideCamera;
 
         }
 
         private void OnDisable()
         {
-            BallDestInput.OnInputBallKick -= OnInputBallKick;
-            BallDestInput.OnSlideCamera -= OnSlideCamera;
+            ballDestInput.OnInputBallKick -= OnInputBallKick;
+            ballDestInput.OnSlideCamera -= OnSlideCamera;
         }
 
         public void DisableSelf()
@@ -103,24 +103,47 @@ namespace EVROLIN
             return y;
         }
 
+        /// <summary>
+        /// Moves the camera's direction and look-at point toward their targets (by LerpSpeed and
+        /// PlaneOffsetLerpSpeed a frame once a height change has started lerping, else at once),
+        /// its height by the up-and-down speed, then puts the camera lengthPos2Lookat away from the
+        /// look-at point along the direction, looking at it. A hijacked camera is left where it is.
+        /// </summary>
         public void UpdateCamera(float dt)
         {
+            if (_isHijacked) return;
+            Direction = Quaternion.Lerp(Direction, TargetDirection, withLerp ? LerpSpeed : 1f);
+            PlaneOffset = Vector3.Lerp(PlaneOffset, TargetPlaneOffset, withLerp ? PlaneOffsetLerpSpeed : 1f);
+            lengthPos2Lookat = Mathf.Clamp(lengthPos2Lookat + upAndDownSpeed * dt, minLengthPos2LookAt, maxLengthPos2LookAt);
+            _lastLookat = _match.fieldCenter + PlaneOffset;
+            _lastPos = _lastLookat + Direction * Vector3.forward * lengthPos2Lookat + Quaternion.LookRotation(Direction * Vector3.forward) * Vector3.right * PanningValue;
+            ControlCamera.transform.position = _lastPos;
+            ControlCamera.transform.LookAt(_lastLookat + Vector3.up * LookAtY);
         }
 
+        /// <summary>
+        /// Turns the direction to the target direction over the given seconds.
+        /// </summary>
         public void LerpToTargetDirByTime(float time)
         {
-
+            var from = Direction;
+            DOVirtual.Float(0, 1, time, (f) => Direction = Quaternion.Lerp(from, TargetDirection, f));
         }
 
+        /// <summary>
+        /// The look-at point follows the ball of the frame shown, on the pitch.
+        /// </summary>
         public void UpdateFromFrame(float dt)
         {
-
+            var ball = _match.Ball.transform.position;
+            TargetPlaneOffset = new Vector3(ball.x, 0f, ball.z) - _match.fieldCenter;
         }
 
 
         public void OnUpdate()
         {
-
+            UpdateFromFrame(Time.deltaTime);
+            UpdateCamera(Time.deltaTime);
         }
 
         public void SetNormalizeCameraHeight(float norVal)
@@ -135,15 +158,13 @@ namespace EVROLIN
 
         public float GetNormalizedHeight()
         {
-            // Any length above the default of 25 reads as full height (1). At exactly 25 the
-            // result is (25-1)/49, about 0.49.
-            if (LengthPos2Lookat > defaultPos2Lookat) return 1.0f;
+            // The inverse of the 1..50 mapping: the default 25 reads (25-1)/49, about 0.49.
             return Mathf.InverseLerp(minLengthPos2LookAt, maxLengthPos2LookAt, LengthPos2Lookat);
         }
 
         public void StartGoDefaultHeight()
         {
-            StartGoUp(2);
+            StartGoUp(2, Mathf.InverseLerp(minLengthPos2LookAt, maxLengthPos2LookAt, defaultPos2Lookat));
         }
         /// <summary>
         /// Targets above 0.5 keep the current LerpSpeed. Lower targets switch to the fast speed.
@@ -158,7 +179,7 @@ namespace EVROLIN
                 LerpSpeed = FastLerpSpeed;
             }
             withLerp = true;
-            AdjustCameraHeight(targetNorHeight);
+            AdjustCameraHeight(targetNorHeight, time);
         }
         public void StartGoDown(float time , float targetNorHeight = 0.5f)
         {
@@ -166,18 +187,22 @@ namespace EVROLIN
             LerpSpeed = FastLerpSpeed;
 
             withLerp = true;
-            AdjustCameraHeight(targetNorHeight);
+            AdjustCameraHeight(targetNorHeight, time);
         }
 
+        /// <summary>
+        /// The camera goes up (a positive speed) or down by this many units of length a second.
+        /// </summary>
         public void SetUpAndDownSpeed(float val)
         {
+            upAndDownSpeed = val;
         }
 
         private const float oldpos2Lootat = 25;
         bool linerAngle;
         private Vector3 _lastPos, _lastLookat;
 
-        private void AdjustCameraHeight(float norOffset)
+        private void AdjustCameraHeight(float norOffset, float time)
         {
             // norOffset maps linearly onto 1..50 in the same way as SetNormalizeCameraHeight.
             var targetHeight = Mathf.Lerp(minLengthPos2LookAt, maxLengthPos2LookAt, norOffset);
@@ -186,9 +211,9 @@ namespace EVROLIN
             var toCameraTan = CameraTan;
             var totoCameraLookAtY = LookAtY;
             
-            // Runs for 0.8 s. Each update blends the current values toward the targets by f, which
-            // goes from 0 to 1.
-            DOVirtual.Float(0, 1, 0.8f, (f) => {
+            // Runs for the given time. Each update blends the current values toward the targets by
+            // f, which goes from 0 to 1.
+            DOVirtual.Float(0, 1, time, (f) => {
                 CameraTan = CameraTan.LerpTo(toCameraTan, f);
                 LookAtY = LookAtY.LerpTo(totoCameraLookAtY, f);
                 lengthPos2Lookat = lengthPos2Lookat.LerpTo(toPos2LookAtLen, f);
@@ -196,9 +221,13 @@ namespace EVROLIN
             });
         }
 
+        /// <summary>
+        /// A slide across the whole screen's width turns the camera around the look-at point by
+        /// BallDestInput.MaxSlideAngle degrees.
+        /// </summary>
         private void OnSlideCamera(float deltaX)
         {
-            
+            TargetDirection = Quaternion.Euler(0f, deltaX * BallDestInput.MaxSlideAngle, 0f) * TargetDirection;
         }
 
         [SerializeField] float lengthPos2Lookat   = 25;
@@ -217,8 +246,12 @@ namespace EVROLIN
         public float LookAtY = 0;
         public float TargetLookAtY = 0;
 
+        /// <summary>
+        /// After a shot the camera goes up to its full height in a second, to see the goal.
+        /// </summary>
         private void OnInputBallKick(bool a)
         {
+            if (a) StartGoUp(1f);
         }
 
         public void ResetDefaultValue()
