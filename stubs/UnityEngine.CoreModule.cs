@@ -1042,9 +1042,10 @@ namespace UnityEngine
         }
 
         /// <summary>
-        /// A null field takes the descendant of its name, else (a component's) the nearest ancestor's
-        /// component of its type, as a scene wires a part to its owner; a null array of components
-        /// takes those on the children of the descendant of its name.
+        /// A null field takes the descendant of its name, else the object of its name elsewhere in the
+        /// view, else (a component's) the nearest ancestor's component of its type, as a scene wires
+        /// a part to its owner; a null array of components takes those on the children of the
+        /// descendant of its name.
         /// </summary>
         static void BindByName(Component c)
         {
@@ -1062,7 +1063,7 @@ namespace UnityEngine
                     continue;
                 }
                 if (!typeof(Object).IsAssignableFrom(f.FieldType)) continue;
-                var found = FindDescendant(c.transform, f.Name, f.FieldType);
+                var found = FindDescendant(c.transform, f.Name, f.FieldType) ?? FindDescendant(c.transform.root, f.Name, f.FieldType);
                 for (var t = c.transform.parentTransform; found == null && typeof(Component).IsAssignableFrom(f.FieldType) && !ReferenceEquals(t, null); t = t.parentTransform)
                     found = t.gameObject.GetComponent(f.FieldType);
                 if (found != null) f.SetValue(c, found);
