@@ -27,7 +27,7 @@ namespace UnityEngine
     /// <summary>The device's gyroscope: the phone is held upright and still, so gravity points down its screen.</summary>
     public class Gyroscope
     {
-        public Vector3 gravity { get; internal set; } = new Vector3(0f, -1f, 0f);
+        public Vector3 gravity { get { return new Vector3(0f, -1f, 0f); } }
     }
 
     public static class Input
