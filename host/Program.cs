@@ -99,6 +99,7 @@ static class Program
             case Slider slider: return " value=" + slider.value.ToString(CultureInfo.InvariantCulture);
             case Image image: return image.sprite == null ? "" : " sprite=\"" + image.sprite.name + "\"";
             case Camera camera: return " position=" + camera.transform.position + " rotation=" + camera.transform.rotation.eulerAngles;
+            case Animation anim: return " anim=\"" + string.Join(",", anim.Cast<AnimationState>().Where(st => st.enabled).Select(st => st.name)) + "\"";
             default: return "";
         }
     }

@@ -14,7 +14,8 @@ namespace DG.Tweening
     public delegate T DOGetter<out T>();
     public delegate void DOSetter<in T>(T pNewValue);
 
-    public enum Ease { InOutSine = 4, OutQuad = 6 }
+    public enum Ease { Linear = 1, InOutSine = 4, OutQuad = 6 }
+    public enum LoopType { Restart, Yoyo }
 
     public abstract class Tween
     {
@@ -24,6 +25,10 @@ namespace DG.Tweening
         internal Ease ease = Ease.OutQuad;
         internal TweenCallback onComplete;
         internal bool active = true;
+        internal int loops = 1;
+        internal LoopType loopType;
+        /// <summary>All loops; -1 loops is endless.</summary>
+        internal float Total { get { return loops < 0 ? float.PositiveInfinity : duration * loops; } }
 
         /// <summary>Sets the value at this eased fraction of the way; the first call takes the start value.</summary>
         internal abstract void Apply(float fraction);
@@ -31,10 +36,12 @@ namespace DG.Tweening
         /// <summary>Moves to the given time; at the end the tween completes: it is killed and calls OnComplete.</summary>
         internal virtual void Goto(float time)
         {
-            elapsed = Math.Min(time, duration);
-            float t = duration > 0f ? elapsed / duration : 1f;
-            Apply(ease == Ease.InOutSine ? -0.5f * ((float)Math.Cos(Math.PI * t) - 1f) : -t * (t - 2f));
-            if (elapsed < duration) return;
+            elapsed = Math.Min(time, Total);
+            int loop = duration > 0f ? (int)Math.Min(elapsed / duration, loops < 0 ? int.MaxValue : loops - 1) : 0;
+            float t = duration > 0f ? (elapsed - loop * duration) / duration : 1f;
+            if (loopType == LoopType.Yoyo && loop % 2 == 1) t = 1f - t;
+            Apply(ease == Ease.Linear ? t : ease == Ease.InOutSine ? -0.5f * ((float)Math.Cos(Math.PI * t) - 1f) : -t * (t - 2f));
+            if (elapsed < Total) return;
             active = false;
             if (onComplete == null) return;
             try { onComplete(); }
@@ -70,12 +77,13 @@ namespace DG.Tweening
 
         public Sequence Append(Tween t) { return Add(duration, t); }
         public Sequence Join(Tween t) { return Add(lastStart, t); }
+        public Sequence Insert(float atPosition, Tween t) { return Add(atPosition, t); }
         Sequence Add(float start, Tween t)
         {
             DOTween.tweens.Remove(t);
             children.Add(new KeyValuePair<float, Tween>(start, t));
             lastStart = start;
-            duration = Math.Max(duration, start + t.duration);
+            duration = Math.Max(duration, start + t.Total);
             return this;
         }
 
@@ -121,6 +129,18 @@ namespace DG.Tweening
             return To<Vector2>(null, () => getter(), v => setter(v), endValue, duration, Vector2.Lerp);
         }
 
+        public static Tweener To(DOGetter<int> getter, DOSetter<int> setter, int endValue, float duration)
+        {
+            return To<int>(null, () => getter(), v => setter(v), endValue, duration, (a, b, t) => (int)Math.Round(a + (b - a) * t));
+        }
+
+        /// <summary>A tween of a value of its own from startValue to endValue, handed to the setter.</summary>
+        public static Tweener To(DOSetter<float> setter, float startValue, float endValue, float duration)
+        {
+            float value = startValue;
+            return To<float>(null, () => value, v => setter(value = v), endValue, duration, Mathf.Lerp);
+        }
+
         /// <summary>An empty sequence; it plays at once, as DOTween's sequences do by default.</summary>
         public static Sequence Sequence() { return Add(new Sequence()); }
 
@@ -164,12 +184,19 @@ namespace DG.Tweening
     {
         public static T SetEase<T>(this T t, Ease ease) where T : Tween { t.ease = ease; return t; }
         public static T OnComplete<T>(this T t, TweenCallback action) where T : Tween { t.onComplete = action; return t; }
+        public static T SetLoops<T>(this T t, int loops, LoopType loopType) where T : Tween { t.loops = loops; t.loopType = loopType; return t; }
     }
 
     public static class TweenExtensions
     {
         /// <summary>Tweens play as soon as they are made, so there is nothing left to start.</summary>
         public static T Play<T>(this T t) where T : Tween { return t; }
+        /// <summary>Stops the tween where it stands (completing it first when asked).</summary>
+        public static void Kill(this Tween t, bool complete = false)
+        {
+            if (complete && t.active) t.Goto(t.Total);
+            t.active = false;
+        }
     }
 
     public static class ShortcutExtensions
@@ -192,6 +219,11 @@ namespace DG.Tweening
         public static Tweener DOFade(this CanvasGroup target, float endValue, float duration)
         {
             return DOTween.To(target, () => target.alpha, v => target.alpha = v, endValue, duration, Mathf.Lerp);
+        }
+
+        public static Tweener DOValue(this UnityEngine.UI.Slider target, float endValue, float duration)
+        {
+            return DOTween.To(target, () => target.value, v => target.value = v, endValue, duration, Mathf.Lerp);
         }
 
         public static Tweener DOFade(this UnityEngine.UI.Image target, float endValue, float duration)

@@ -269,7 +269,7 @@ namespace UnityEngine
     }
 
     /// <summary>An image asset; only its name is kept (nothing is drawn).</summary>
-    public class Sprite : Object { }
+    public class Sprite : Object { public Texture2D texture; }
 
     /// <summary>Sets the alpha of a group of UI elements at once; nothing is drawn, the alpha is kept.</summary>
     public class CanvasGroup : Behaviour
@@ -462,6 +462,8 @@ namespace UnityEngine
             enter = -(Vector3.Dot(ray.origin, normal) + distance) / along;
             return enter > 0f;
         }
+        public float GetDistanceToPoint(Vector3 point) { return Vector3.Dot(normal, point) + distance; }
+        public bool GetSide(Vector3 point) { return GetDistanceToPoint(point) > 0f; }
     }
 
     /// <summary>
@@ -474,8 +476,25 @@ namespace UnityEngine
         public float nearClipPlane = 0.3f;
         public float farClipPlane = 1000f;
         public float depth;
-        /// <summary>The texture it would draw into; null draws to the screen.</summary>
+        public int cullingMask = -1;
         public RenderTexture targetTexture;
+        /// <summary>The camera rendering now: set during the frame's render pass.</summary>
+        public static Camera current { get; internal set; }
+        readonly CommandBuffers<Rendering.CameraEvent> buffers = new CommandBuffers<Rendering.CameraEvent>();
+        public void AddCommandBuffer(Rendering.CameraEvent evt, Rendering.CommandBuffer buffer) { buffers.Add(evt, buffer); }
+        public void RemoveCommandBuffer(Rendering.CameraEvent evt, Rendering.CommandBuffer buffer) { buffers.Remove(evt, buffer); }
+        public Rendering.CommandBuffer[] GetCommandBuffers(Rendering.CameraEvent evt) { return buffers.Get(evt); }
+        public void CopyFrom(Camera other)
+        {
+            fieldOfView = other.fieldOfView; nearClipPlane = other.nearClipPlane; farClipPlane = other.farClipPlane;
+            depth = other.depth; cullingMask = other.cullingMask;
+            transform.position = other.transform.position; transform.rotation = other.transform.rotation;
+        }
+        /// <summary>Draws nothing; the render is listed in Graphics.calls with its target.</summary>
+        public void RenderWithShader(Shader shader, string replacementTag)
+        {
+            Graphics.calls.Add(new DrawCall { kind = "Render", material = new Material(shader), destination = targetTexture });
+        }
         /// <summary>The enabled camera tagged MainCamera.</summary>
         public static Camera main { get { return allCameras.FirstOrDefault(c => c.tag == "MainCamera"); } }
         public static Camera[] allCameras { get { return FindObjectsOfType<Camera>().Where(c => c.isActiveAndEnabled).OrderBy(c => c.depth).ToArray(); } }
@@ -635,7 +654,9 @@ namespace UnityEngine
 
     /// <summary>
     /// Reads a view: one object a line, indented two spaces a level, "name: Component, Component";
-    /// a name ending in " (inactive)" starts inactive. Every object gets a RectTransform.
+    /// a name ending in " (inactive)" starts inactive. Every object gets a RectTransform. Besides
+    /// components a line may give tag=, click=, layer=N, and pos=x y z and rot=x y z (local,
+    /// rotation in degrees).
     /// </summary>
     static class PrefabView
     {
@@ -650,6 +671,13 @@ namespace UnityEngine
                 .OrderBy(t => t.FullName == typeName ? 0 : 1).FirstOrDefault();
             types[typeName] = found;
             return found;
+        }
+
+        /// <summary>"x y z", as pos= and rot= give it.</summary>
+        static Vector3 ParseVector(string text)
+        {
+            var v = text.Split(' ').Select(n => float.Parse(n, System.Globalization.CultureInfo.InvariantCulture)).ToArray();
+            return new Vector3(v[0], v[1], v[2]);
         }
 
         internal static GameObject Parse(string[] lines)
@@ -672,6 +700,9 @@ namespace UnityEngine
                     foreach (var typeName in line.Substring(colon + 1).Split(',').Select(s => s.Trim()).Where(s => s.Length > 0))
                     {
                         if (typeName.StartsWith("tag=")) { go.tag = typeName.Substring(4); continue; }
+                        if (typeName.StartsWith("layer=")) { go.layer = int.Parse(typeName.Substring(6)); continue; }
+                        if (typeName.StartsWith("pos=")) { go.transform.localPosition = ParseVector(typeName.Substring(4)); continue; }
+                        if (typeName.StartsWith("rot=")) { go.transform.localEulerAngles = ParseVector(typeName.Substring(4)); continue; }
                         if (typeName.StartsWith("click=")) { go.GetComponent<UI.Button>().persistentCall = typeName.Substring(6); continue; }
                         var type = FindType(typeName);
                         if (type == null) Debug.LogError("Prefab view: no component named " + typeName);
@@ -867,6 +898,7 @@ namespace UnityEngine
             StepCoroutines();
             foreach (var b in Behaviours())
                 if (b.onEnableCalled && b.started && !b.destroyed) Send(b, "LateUpdate");
+            Graphics.Render();
             GUI.BeginPass();
             foreach (var b in Behaviours())
                 if (b.onEnableCalled && b.started && !b.destroyed) Send(b, "OnGUI");
@@ -1044,25 +1076,27 @@ namespace UnityEngine
         /// <summary>
         /// A null field takes the descendant of its name, else the object of its name elsewhere in the
         /// view, else (a component's) the nearest ancestor's component of its type, as a scene wires
-        /// a part to its owner; a null array of components takes those on the children of the
-        /// descendant of its name.
+        /// a part to its owner.
         /// </summary>
         static void BindByName(Component c)
         {
             foreach (var f in SerializedFields(c.GetType()))
             {
-                if (!ReferenceEquals(f.GetValue(c), null)) continue;
-                if (f.FieldType.IsArray && typeof(Component).IsAssignableFrom(f.FieldType.GetElementType()))
+                var element = f.FieldType.GetElementType();
+                if (f.FieldType.IsArray && ReferenceEquals(f.GetValue(c), null))
                 {
-                    var group = FindDescendant(c.transform, f.Name, typeof(GameObject)) as GameObject;
-                    if (group == null) continue;
-                    var parts = group.transform.children.Select(t => t.gameObject.GetComponent(f.FieldType.GetElementType())).Where(p => p != null).ToArray();
-                    var array = Array.CreateInstance(f.FieldType.GetElementType(), parts.Length);
-                    Array.Copy(parts, array, parts.Length);
+                    // An array binds to the children of the descendant of its name that have its
+                    // element type; with no such descendant it is empty, as Unity's serializer leaves it.
+                    var holder = typeof(Object).IsAssignableFrom(element) ? (GameObject)FindDescendant(c.transform, f.Name, typeof(GameObject)) : null;
+                    if (holder == null) { f.SetValue(c, Array.CreateInstance(element, 0)); continue; }
+                    var items = holder.transform.children.Select(t => element == typeof(GameObject) ? t.gameObject : (Object)t.gameObject.GetComponent(element))
+                        .Where(o => o != null).ToArray();
+                    var array = Array.CreateInstance(element, items.Length);
+                    Array.Copy(items, array, items.Length);
                     f.SetValue(c, array);
                     continue;
                 }
-                if (!typeof(Object).IsAssignableFrom(f.FieldType)) continue;
+                if (!typeof(Object).IsAssignableFrom(f.FieldType) || !ReferenceEquals(f.GetValue(c), null)) continue;
                 var found = FindDescendant(c.transform, f.Name, f.FieldType) ?? FindDescendant(c.transform.root, f.Name, f.FieldType);
                 for (var t = c.transform.parentTransform; found == null && typeof(Component).IsAssignableFrom(f.FieldType) && !ReferenceEquals(t, null); t = t.parentTransform)
                     found = t.gameObject.GetComponent(f.FieldType);

@@ -20,6 +20,12 @@ namespace EVROLIN
 			SLIDE_CAMERA,
 			KICK_BALL
 		}
+		public enum EInputMode
+		{
+			EIM_Free,
+			EIM_Busy
+		}
+
 		[SerializeField]
 		private GameObject[] _slideRange;
 
@@ -267,24 +273,35 @@ namespace EVROLIN
 
 		/// <summary>
 		/// Reads the touch: a tap kicks to the touched point of the pitch, a swipe that starts on the
-		/// pitch to the point of the ground under its end; a touch off the pitch kicks nothing.
+		/// pitch to the point of the ground under its end; a touch that starts off the pitch kicks
+		/// nothing, it slides the camera.
 		/// </summary>
 		private void UpdateInput()
 		{
 			if (Input.touchCount == 0)
 				return;
 			Touch touch = Input.GetTouch(0);
+			Vector3 groundPoint;
 			if (touch.phase == TouchPhase.Began)
+			{
 				gestures.Clear();
+				if (!GroundPoint(touch.position, out groundPoint) || !Court.IsPointInCourt(groundPoint))
+					_inputStep = INPUT_STATE.SLIDE_CAMERA;
+			}
 			gestures.Add(touch.position);
-			if (touch.phase == TouchPhase.Moved && OnSlideCamera != null)
-				OnSlideCamera(touch.deltaPosition.x / Screen.width);
+			if (_inputStep == INPUT_STATE.SLIDE_CAMERA)
+			{
+				if (touch.phase == TouchPhase.Moved && OnSlideCamera != null)
+					OnSlideCamera(touch.deltaPosition.x / Screen.width);
+				if (touch.phase == TouchPhase.Ended)
+					_inputStep = targetMate ? INPUT_STATE.WAITING_TARGET_MATE : INPUT_STATE.WAITING_INPUT;
+				return;
+			}
 			if (touch.phase != TouchPhase.Ended)
 				return;
 			float length = (touch.position - gestures[0]).magnitude;
 			if (length > 0f && length < MIN_SWIPE_LENGTH)
 				return;
-			Vector3 groundPoint;
 			if (!GroundPoint(gestures[0], out groundPoint) || !Court.IsPointInCourt(groundPoint))
 				return;
 			if (length == 0f || GroundPoint(touch.position, out groundPoint))
@@ -479,6 +496,50 @@ namespace EVROLIN
 		/// <summary>
 		/// Kicks at the goal's centre without waiting for the player's touch.
 		/// </summary>
+		/// <summary>
+		/// Free while the engine waits for a kick.
+		/// </summary>
+		public EInputMode eInputMode
+		{
+			get { return Waitinput ? EInputMode.EIM_Free : EInputMode.EIM_Busy; }
+		}
+
+		[HideInInspector]
+		public bool bShaking;
+
+		/// <summary>
+		/// A kick to the ground point without the player's touch.
+		/// </summary>
+		public void OnAutoMove(Vector3 point)
+		{
+			HitTest(true, point, point, false);
+		}
+
+		/// <summary>
+		/// Shakes this object about the position by up to the strength on each axis for a third of a
+		/// second, then puts it back.
+		/// </summary>
+		public void StartShaking(Vector3 position, Vector3 strength, Action onShake, Action onComplete)
+		{
+			StartCoroutine(Shake(position, strength, onShake, onComplete));
+		}
+
+		private IEnumerator Shake(Vector3 position, Vector3 strength, Action onShake, Action onComplete)
+		{
+			bShaking = true;
+			for (int i = 0; i < 10; i++)
+			{
+				transform.position = position + Vector3.Scale(strength, new Vector3(UnityEngine.Random.Range(-1f, 1f), UnityEngine.Random.Range(-1f, 1f), UnityEngine.Random.Range(-1f, 1f)));
+				if (onShake != null)
+					onShake();
+				yield return null;
+			}
+			transform.position = position;
+			bShaking = false;
+			if (onComplete != null)
+				onComplete();
+		}
+
 		public void AutoShoot()
 		{
 			forceShoot = true;

@@ -93,8 +93,18 @@ namespace EVROLIN
 			SoccerLegendCamera.Instance.OnUpdate();
 		}
 
+		private PlayerInfo Scorer()
+		{
+			PlayerInfo scorer = athletes[0];
+			foreach (PlayerInfo a in athletes)
+				if (a.TeamId == 0 && (a.transform.position - ball.transform.position).sqrMagnitude < (scorer.transform.position - ball.transform.position).sqrMagnitude)
+					scorer = a;
+			return scorer;
+		}
+
 		private void OnDestroy()
 		{
+			HeroStarManager.Instance.Clear();
 			if (gameEventHandler != null)
 				GameConnection.RemoveListener(gameEventHandler);
 		}
@@ -116,6 +126,14 @@ namespace EVROLIN
 			if (OnRetry != null)
 				OnRetry();
 			GameConnection.Default.Send(OpCode.CsSlRetry);
+		}
+
+		/// <summary>
+		/// Plays the level again from before the last kick.
+		/// </summary>
+		public void Rewind()
+		{
+			GameConnection.Default.Send(OpCode.CsSlReplay);
 		}
 
 		/// <summary>
@@ -145,6 +163,7 @@ namespace EVROLIN
 						OnMatchStart();
 					break;
 				case OpCode.ScSlRetry:
+				case OpCode.ScSlReplay:
 					SetupLevel(message.MessageFrame);
 					break;
 				case OpCode.FrameDetail:
@@ -155,16 +174,22 @@ namespace EVROLIN
 					break;
 				case OpCode.ScSfxGoalScored:
 					Debug.Log("Goal!");
+					PlayerInfo scorer = Scorer();
+					scorer.GetComponent<PlayerAnimationControler>().PlayGoal();
 					// The celebration camera goes to the scorer's side of the pitch (left, facing the goal, is z >= 0).
-					Transform scorer = athletes.Find(a => a.PlayerId == BallDestInput.LastInput.PlayerId).transform;
-					celebrationCamera.Active(scorer.position.z >= 0f ? CelebrationType.Left : CelebrationType.Right, scorer, scorer.position, 1);
+					celebrationCamera.Active(scorer.transform.position.z >= 0f ? CelebrationType.Left : CelebrationType.Right, scorer.transform, scorer.transform.position, 1);
 					break;
 				case OpCode.ScSlGameOver:
+					HeroStarManager.Instance.Commit();
 					progress = 1f;
 					if (OnLevelSucceedEvent != null)
 						OnLevelSucceedEvent(LevelId);
 					break;
 				case OpCode.ScSlFail:
+					HeroStarManager.Instance.Restore();
+					foreach (PlayerInfo mate in athletes)
+						if (mate.TeamId == 0)
+							mate.GetComponent<PlayerAnimationControler>().PlayLose();
 					if (OnLevelFailedEvent != null)
 						OnLevelFailedEvent(LevelId);
 					break;
@@ -185,8 +210,9 @@ namespace EVROLIN
 			int count = level.MatesLength + level.OpponentsLength;
 			for (int i = 0; i < count; i++)
 			{
-				var athlete = new GameObject("athlete" + (i + 1)).AddComponent<PlayerInfo>();
-				athlete.transform.SetParent(players, false);
+				var athlete = Instantiate(Resources.Load<GameObject>("Athlete"), players, false).GetComponent<PlayerInfo>();
+				athlete.name = "athlete" + (i + 1);
+				athlete.GetComponentInChildren<PlaneShadow>().Init(new Vector3(0.5f, -1f, 0.3f), true);
 				athlete.PlayerId = i + 1;
 				athlete.TeamId = i < level.MatesLength ? 0 : 1;
 				athletes.Add(athlete);
@@ -195,10 +221,17 @@ namespace EVROLIN
 			Vector3 holder = ball.transform.position;
 			Vector3 toGoal = (new Vector3(Court.pitchHalfW, 0f, 0f) - holder).normalized;
 			SoccerLegendCamera camera = SoccerLegendCamera.Instance;
+			camera.ResetDefaultValue();
+			camera.EnableSelf();
 			camera.TargetDirection = Quaternion.LookRotation(-toGoal);
 			camera.SetNormalizeCameraHeight(camera.GetNormalizedHeight());
 			camera.OnUpdate();
 			BallDestInput.Init(null, LevelId);
+			GetComponentInChildren<CrowdsGenerater>().Width = 100f;
+			GetComponentInChildren<CrowdsGenerater>().Interval = 2f;
+			HeroStarManager.Instance.PlaceSaved(LevelId, ball.transform);
+			if (HeroStarManager.Instance.Stars.Count == 0)
+				HeroStarManager.Instance.Place(HeroStarManager.GenerateMode.Default, Vector3.up * 2f, athletes[athletes.Count > 1 ? 1 : 0], ball.transform);
 		}
 
 		/// <summary>

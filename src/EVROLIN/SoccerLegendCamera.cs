@@ -53,6 +53,7 @@ namespace EVROLIN
             // otherwise the later calls on ControlCamera or the brain fail.
             CinemachineBrain = ControlCamera.GetComponent<CinemachineBrain>();
             ballDestInput = _match.BallDestInput;
+            DefaultCameraTan = CameraTan;
         }
 
         private void OnEnable()
@@ -77,6 +78,8 @@ namespace EVROLIN
         public void EnableSelf(bool needCut = true)
         {
             gameObject.SetActive(true);
+            // A cut puts the camera in its place at once; otherwise it moves there at LerpSpeed.
+            withLerp = !needCut;
             // Needs a CameraFOV component on the main camera. The FOV is reset each time the
             // camera is re-enabled.
             ControlCamera.GetComponent<CameraFOV>().ResetFOVToTarget();

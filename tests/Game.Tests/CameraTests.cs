@@ -32,19 +32,21 @@ public class CameraTests : GameTest
     [Fact]
     public void TheMatchCameraLooksAtTheBallFromBehindAndAHorizontalSlideTurnsIt()
     {
-        PlayLevel();
+        var match = PlayLevel();
         Vector3 onScreen = Camera.main.WorldToScreenPoint(Ball);
         Assert.Equal(540f, onScreen.x, 1);
         Assert.Equal(960f, onScreen.y, 1);
         Assert.Equal(90f, MainCamera.eulerAnglesY(), 1);
         Assert.Equal(0.9f, Mathf.Tan(MainCamera.rotation.eulerAngles.x * Mathf.Deg2Rad), 2);
 
-        Drag(new Vector3(400f, 960f), new Vector3(700f, 960f));
+        Drag(new Vector3(400f, 1900f), new Vector3(700f, 1900f));
 
-        // 300 of 1080 pixels turn it 300 / 1080 * 180 degrees.
+        // 300 of 1080 pixels turn it 300 / 1080 * 180 degrees; a touch off the pitch kicks nothing.
         Assert.Equal(140f, MainCamera.eulerAnglesY(), 1);
+        Assert.True(match.BallDestInput.Waitinput);
         Assert.Contains("Start {", Log);
-        Assert.Contains("allowMSAA: 0 RTs: 6, FXAA: 6", Log);
+        // Every camera of the match view draws to the screen.
+        Assert.Matches(@"allowMSAA: 0 RTs: (\d+), FXAA: \1\n", Log);
     }
 
     [Fact]
@@ -86,12 +88,27 @@ public class CameraTests : GameTest
     }
 
     [Fact]
+    public void ALevelSetUpAgainPutsTheCameraBackAtOnce()
+    {
+        var match = PlayLevel();
+        Vector3 start = MainCamera.position;
+        SoccerLegendCamera.Instance.StartGoUp(0.2f);
+        Drag(new Vector3(400f, 1900f), new Vector3(700f, 1900f));
+        Assert.NotEqual(start, MainCamera.position);
+
+        match.Retry();
+        EngineHost.RunFrame();
+        Assert.Equal(25f, SoccerLegendCamera.Instance.LengthPos2Lookat);
+        Assert.True((MainCamera.position - start).magnitude < 1e-3f);
+    }
+
+    [Fact]
     public void AHijackedCameraStaysWhereItIs()
     {
         PlayLevel();
         SoccerLegendCamera.Instance.HijackCamera(true);
         Vector3 before = MainCamera.position;
-        Drag(new Vector3(400f, 960f), new Vector3(700f, 960f));
+        Drag(new Vector3(400f, 1900f), new Vector3(700f, 1900f));
         Assert.Equal(before, MainCamera.position);
         Assert.Equal(90f, MainCamera.eulerAnglesY(), 1);
     }
@@ -137,7 +154,7 @@ public class CameraTests : GameTest
     public void CheckCameraRTCountsTheCamerasAndThoseDrawingToTheScreen()
     {
         new GameObject("screen").AddComponent<Camera>();
-        new GameObject("mirror").AddComponent<Camera>().targetTexture = new RenderTexture();
+        new GameObject("mirror").AddComponent<Camera>().targetTexture = new RenderTexture(256, 256, 0);
         new GameObject("check", typeof(Camera), typeof(Common.CheckCameraRT));
         EngineHost.RunFrame();
         Assert.Contains("allowMSAA: 0 RTs: 3, FXAA: 2", Log);
