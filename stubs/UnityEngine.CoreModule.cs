@@ -558,6 +558,13 @@ namespace UnityEngine
         public static string persistentDataPath { get { return Engine.DataFolder(); } }
     }
 
+    /// <summary>The quality settings; they are kept, nothing is drawn.</summary>
+    public static class QualitySettings
+    {
+        /// <summary>The multisample anti-aliasing level: 0 (off), 2, 4 or 8.</summary>
+        public static int antiAliasing { get; set; }
+    }
+
     /// <summary>Kept in PlayerPrefs.json in the data folder; Save writes it, and the host saves on quit.</summary>
     public static class PlayerPrefs
     {
@@ -1066,6 +1073,11 @@ namespace UnityEngine
             foreach (var f in SerializedFields(source.GetType())) f.SetValue(target, Remap(f.GetValue(source), map));
         }
 
+        /// <summary>
+        /// A null field takes the descendant of its name, else the object of its name elsewhere in the
+        /// view, else (a component's) the nearest ancestor's component of its type, as a scene wires
+        /// a part to its owner.
+        /// </summary>
         static void BindByName(Component c)
         {
             foreach (var f in SerializedFields(c.GetType()))
@@ -1085,7 +1097,9 @@ namespace UnityEngine
                     continue;
                 }
                 if (!typeof(Object).IsAssignableFrom(f.FieldType) || !ReferenceEquals(f.GetValue(c), null)) continue;
-                var found = FindDescendant(c.transform, f.Name, f.FieldType);
+                var found = FindDescendant(c.transform, f.Name, f.FieldType) ?? FindDescendant(c.transform.root, f.Name, f.FieldType);
+                for (var t = c.transform.parentTransform; found == null && typeof(Component).IsAssignableFrom(f.FieldType) && !ReferenceEquals(t, null); t = t.parentTransform)
+                    found = t.gameObject.GetComponent(f.FieldType);
                 if (found != null) f.SetValue(c, found);
             }
         }

@@ -273,24 +273,35 @@ namespace EVROLIN
 
 		/// <summary>
 		/// Reads the touch: a tap kicks to the touched point of the pitch, a swipe that starts on the
-		/// pitch to the point of the ground under its end; a touch off the pitch kicks nothing.
+		/// pitch to the point of the ground under its end; a touch that starts off the pitch kicks
+		/// nothing, it slides the camera.
 		/// </summary>
 		private void UpdateInput()
 		{
 			if (Input.touchCount == 0)
 				return;
 			Touch touch = Input.GetTouch(0);
+			Vector3 groundPoint;
 			if (touch.phase == TouchPhase.Began)
+			{
 				gestures.Clear();
+				if (!GroundPoint(touch.position, out groundPoint) || !Court.IsPointInCourt(groundPoint))
+					_inputStep = INPUT_STATE.SLIDE_CAMERA;
+			}
 			gestures.Add(touch.position);
-			if (touch.phase == TouchPhase.Moved && OnSlideCamera != null)
-				OnSlideCamera(touch.deltaPosition.x / Screen.width);
+			if (_inputStep == INPUT_STATE.SLIDE_CAMERA)
+			{
+				if (touch.phase == TouchPhase.Moved && OnSlideCamera != null)
+					OnSlideCamera(touch.deltaPosition.x / Screen.width);
+				if (touch.phase == TouchPhase.Ended)
+					_inputStep = targetMate ? INPUT_STATE.WAITING_TARGET_MATE : INPUT_STATE.WAITING_INPUT;
+				return;
+			}
 			if (touch.phase != TouchPhase.Ended)
 				return;
 			float length = (touch.position - gestures[0]).magnitude;
 			if (length > 0f && length < MIN_SWIPE_LENGTH)
 				return;
-			Vector3 groundPoint;
 			if (!GroundPoint(gestures[0], out groundPoint) || !Court.IsPointInCourt(groundPoint))
 				return;
 			if (length == 0f || GroundPoint(touch.position, out groundPoint))
