@@ -97,7 +97,7 @@ public class DebugCineData
 
 	#region Private works
 
-	private static FlatBuffers.Offset<SLLevel.Vector3> ConvertVector3(FlatBuffers.FlatBufferBuilder builder, Vector3 v)
+	private static Google.FlatBuffers.Offset<SLLevel.Vector3> ConvertVector3(Google.FlatBuffers.FlatBufferBuilder builder, Vector3 v)
 	{
 		return SLLevel.Vector3.CreateVector3(builder, v.x, v.y, v.z);
 	}
@@ -107,8 +107,8 @@ public class DebugCineData
 		if (!Enabled)
 			return;
 
-		var builder = new FlatBuffers.FlatBufferBuilder(1024);
-		var targets = new List<FlatBuffers.Offset<SLLevel.LevelTarget>>();
+		var builder = new Google.FlatBuffers.FlatBufferBuilder(1024);
+		var targets = new List<Google.FlatBuffers.Offset<SLLevel.LevelTarget>>();
 		// Ball touches are written first and animations after them, so all touch entries come
 		// before any animation entry in the vector.
 		foreach (var b in BallTouchList)
@@ -151,10 +151,12 @@ public class DebugCineData
 
 		SLLevel.LevelTutorial.FinishLevelTutorialBuffer(builder, offset);
 		var buffer = builder.DataBuffer.ToSizedArray();
+		SendToServer(levelId, buffer);
 	}
 
 	private static void SendToServer(int levelId, byte[] bytes)
 	{
+		GameConnection.Default.Send(OpCode.SSave, new Srv.FailureCine { LevelId = levelId, CineBytes = Google.Protobuf.ByteString.CopyFrom(bytes) });
 	}
 	#endregion Private works
 }

@@ -65,6 +65,10 @@ public class EngineManager : MonoBehaviour
 				// A feint is the kicker's own run with the ball: he receives it where it stops.
 				Engine.Kick(new Vector3(input.DestX, 0f, input.DestZ), input.Feint ? input.PlayerId : input.MateId);
 				break;
+			case OpCode.SSave:
+				var cine = (Srv.FailureCine)message;
+				Debug.Log("EngineManager: saved " + cine.CineBytes.Length + " bytes for level " + cine.LevelId);
+				break;
 		}
 	}
 
@@ -78,14 +82,22 @@ public class EngineManager : MonoBehaviour
 			Engine.AddAthlete(0, ToVector(level.Mates(i).Value));
 		for (int i = 0; i < level.OpponentsLength; i++)
 			Engine.AddAthlete(1, ToVector(level.Opponents(i).Value));
+		config.Players.Clear();
+		config.Players.Add(Engine.Athletes.Select(a => new MatchPlayer { AthletePos = new AthletePos { Pos = Trans(a) } }));
 		SendStart(answer);
 	}
 
 	private void SendStart(OpCode answer)
 	{
 		Send(answer, ServerMessageType.SERVER_START_MSG,
-			new EngineMessage { OpCode = OpCode.MatchCreated, Data = levelBytes },
-			new EngineMessage { OpCode = OpCode.StartMatch, Data = config.ToByteArray() });
+			new EngineMessage { OpCode = EngineMessages.OpCode.MATCH_CREATED, Data = levelBytes },
+			new EngineMessage { OpCode = EngineMessages.OpCode.START_MATCH, Data = config.ToByteArray() });
+	}
+
+	private static PBufTransform Trans(Athlete.AthleteObject a)
+	{
+		var p = a.GetServerPosition().transform;
+		return new PBufTransform { X = p.X, Y = p.Y, Z = p.Z };
 	}
 
 	private static Vector3 ToVector(SLLevel.Vector3 v)
@@ -98,12 +110,17 @@ public class EngineManager : MonoBehaviour
 		if (Engine == null)
 			return;
 		EngineEvent happened = Engine.Step(Time.deltaTime);
-		Send(OpCode.FrameDetail, ServerMessageType.SERVER_FRAME_MSG);
+		// Each frame tells where each athlete stands (CHARACTER_MOVE, RoleId his index).
+		Send(OpCode.FrameDetail, ServerMessageType.SERVER_FRAME_MSG, Engine.Athletes.Select((a, i) => new EngineMessage
+		{
+			OpCode = EngineMessages.OpCode.CHARACTER_MOVE,
+			Data = new PBufChrMove { RoleId = i, Trans = Trans(a) }.ToByteArray()
+		}).ToArray());
 		switch (happened)
 		{
 			case EngineEvent.WaitInput:
 				var wait = new SlInput { InputId = InputCurrentCalcId + 1, PlayerId = Engine.BallHolder.Id };
-				Send(OpCode.ScSlWaitInput, ServerMessageType.SERVER_FRAME_MSG, new EngineMessage { OpCode = OpCode.ScSlWaitInput, Data = wait.ToByteArray() });
+				Send(OpCode.ScSlWaitInput, ServerMessageType.SERVER_FRAME_MSG, new EngineMessage { OpCode = EngineMessages.OpCode.WAIT_INPUT, Data = wait.ToByteArray() });
 				break;
 			case EngineEvent.GoalScored:
 				SendFps();
@@ -124,7 +141,7 @@ public class EngineManager : MonoBehaviour
 	private void SendFps()
 	{
 		var fps = new SLFps { Frames = Engine.Frame, Seconds = Time.time - startTime };
-		Send(OpCode.ScSlFps, ServerMessageType.SERVER_FRAME_MSG, new EngineMessage { OpCode = OpCode.ScSlFps, Data = fps.ToBytes() });
+		Send(OpCode.ScSlFps, ServerMessageType.SERVER_FRAME_MSG, new EngineMessage { OpCode = EngineMessages.OpCode.FPS, Data = fps.ToBytes() });
 	}
 
 	private void Send(OpCode code, ServerMessageType type, params EngineMessage[] messages)

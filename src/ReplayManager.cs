@@ -34,6 +34,7 @@ public class ReplayManager : Common.Singleton<ReplayManager>
         replayClip = new Dictionary<Tuple<MatchConfig, LevelData>, List<FrameDetail>>();
         joinCelebrateFrame = new Dictionary<int, int>();
         _goalFrameMark = 0;
+        saved = false;
     }
 
     public void Reset()
@@ -42,6 +43,7 @@ public class ReplayManager : Common.Singleton<ReplayManager>
         replayClip.Clear();
         joinCelebrateFrame.Clear();
         _goalFrameMark = 0;
+        saved = false;
     }
 
     public void Record(FrameDetail message)
@@ -92,9 +94,9 @@ public class ReplayManager : Common.Singleton<ReplayManager>
 
             for (int j = 0; j < count; j++)
             {
-                OpCode opcode = messages[i].Messages[j].OpCode;
+                EngineMessages.OpCode opcode = messages[i].Messages[j].OpCode;
 
-                if (opcode != OpCode.CHARACTER_MOVE || GameManager.playerNumber != 4)
+                if (opcode != EngineMessages.OpCode.CHARACTER_MOVE || GameManager.playerNumber != 4)
                 {
                     isContinue = true;
                 }
@@ -109,6 +111,14 @@ public class ReplayManager : Common.Singleton<ReplayManager>
                 messages.RemoveAt(i);
             }
         }
+    }
+
+    /// <summary>
+    /// Every frame recorded since the last Init or Reset.
+    /// </summary>
+    public List<FrameDetail> GetBuffer()
+    {
+        return messages;
     }
 
     public List<FrameDetail> GetBuffer(bool twoSteps)

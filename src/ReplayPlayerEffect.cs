@@ -35,6 +35,8 @@ public class ReplayPlayerEffect : MonoBehaviour
     private Vector3[] _currentVertices;
     private Vector3[] _frames;
     private TriangleData[] _triangleDataArray;
+    private float _lastPercentage;
+    private Mesh _mesh;
 
     /// <summary>
     /// Returns without any setup when the player has no SkinnedMeshRenderer. UpdateTransition then
@@ -90,6 +92,17 @@ public class ReplayPlayerEffect : MonoBehaviour
         _fromVertices = fromVertices.ToArray();
         _currentVertices = currentVerticles.ToArray();
         _triangleDataArray = triangleDatas.ToArray();
+
+        // The shards become the clone's mesh, one colour: the skin's for a skin mesh, else the coat's.
+        int[] shardTriangles = new int[_currentVertices.Length];
+        Color[] colors = new Color[_currentVertices.Length];
+        for (int i = 0; i < shardTriangles.Length; i++)
+        {
+            shardTriangles[i] = i;
+            colors[i] = skinMesh ? skinColor : coatColor;
+        }
+        _mesh = new Mesh { vertices = _currentVertices, triangles = shardTriangles, colors = colors };
+        sk.sharedMesh = _mesh;
     }
 
     public void SetupFrames(Vector3[] frames)
@@ -128,10 +141,10 @@ public class ReplayPlayerEffect : MonoBehaviour
             }
         }
 
-        // Scales percentage into the amount taken off each timer; with the defaults the factor is
-        // 0.3 / (0.5 + 0.5) = 0.3. Each call subtracts the whole scaled percentage again, so the
-        // timers run down faster as percentage grows.
-        percentage *= (statePercentage / (ReplayPlayerEffect._maxMovingDuration + ReplayPlayerEffect._maxWaitingDuration));
+        // Scales the percentage gained since the last call into the amount taken off each timer;
+        // with the defaults the factor is 0.3 / (0.5 + 0.5) = 0.3.
+        float step = (percentage - _lastPercentage) * (statePercentage / (ReplayPlayerEffect._maxMovingDuration + ReplayPlayerEffect._maxWaitingDuration));
+        _lastPercentage = percentage;
 
         // A triangle advances at most one state per call.
         for (int i = 0; i < _triangleDataArray.Length; i++)
@@ -141,7 +154,7 @@ public class ReplayPlayerEffect : MonoBehaviour
             {
                 case EGridState.Waiting:
                 {
-                    triangleData.waitingDuration -= percentage;
+                    triangleData.waitingDuration -= step;
                     if (triangleData.waitingDuration <= 0)
                     {
                         triangleData.state = EGridState.Moving;
@@ -150,7 +163,7 @@ public class ReplayPlayerEffect : MonoBehaviour
                 }
                 case EGridState.Moving:
                 {
-                    triangleData.movingDuration -= percentage;
+                    triangleData.movingDuration -= step;
                     if (triangleData.movingDuration <= 0)
                     {
                         triangleData.state = EGridState.Settled;
@@ -189,12 +202,9 @@ public class ReplayPlayerEffect : MonoBehaviour
                 case EGridState.Settled:
                 default:
                 {
-                    _currentVertices[index0].x = _currentVertices[index0].x + _fromVertices[index0].x;
-                    _currentVertices[index0].z = _currentVertices[index0].z + _fromVertices[index0].z;
-                    _currentVertices[index1].x = _currentVertices[index1].x + _fromVertices[index1].x;
-                    _currentVertices[index1].z = _currentVertices[index1].z + _fromVertices[index1].z;
-                    _currentVertices[index2].x = _currentVertices[index2].x + _fromVertices[index2].x;
-                    _currentVertices[index2].z = _currentVertices[index2].z + _fromVertices[index2].z;
+                    _currentVertices[index0] = _fromVertices[index0];
+                    _currentVertices[index1] = _fromVertices[index1];
+                    _currentVertices[index2] = _fromVertices[index2];
                     continue;
                 }
             }
@@ -204,11 +214,8 @@ public class ReplayPlayerEffect : MonoBehaviour
                 int index = index0;
                 Vector3 current = _currentVertices[index];
                 Vector3 from = _fromVertices[index];
-                // Each vertex moves toward its from position by movingPercentage, then is shifted
-                // back by the last recorded position on x and z.
+                // Each vertex moves toward its from position by movingPercentage.
                 Vector3 fromTarget = Vector3.Lerp(current, from, movingPercentage);
-                fromTarget.x -= _frames[_frames.Length - 1].x;
-                fromTarget.z -= _frames[_frames.Length - 1].z;
                 _currentVertices[index] = fromTarget;
             }
 
@@ -218,8 +225,6 @@ public class ReplayPlayerEffect : MonoBehaviour
                 Vector3 current = _currentVertices[index];
                 Vector3 from = _fromVertices[index];
                 Vector3 fromTarget = Vector3.Lerp(current, from, movingPercentage);
-                fromTarget.x -= _frames[_frames.Length - 1].x;
-                fromTarget.z -= _frames[_frames.Length - 1].z;
                 _currentVertices[index] = fromTarget;
             }
 
@@ -229,10 +234,10 @@ public class ReplayPlayerEffect : MonoBehaviour
                 Vector3 current = _currentVertices[index];
                 Vector3 from = _fromVertices[index];
                 Vector3 fromTarget = Vector3.Lerp(current, from, movingPercentage);
-                fromTarget.x -= _frames[_frames.Length - 1].x;
-                fromTarget.z -= _frames[_frames.Length - 1].z;
                 _currentVertices[index] = fromTarget;
             }
         }
+
+        _mesh.vertices = _currentVertices;
     }
 }

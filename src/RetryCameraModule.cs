@@ -38,8 +38,8 @@ public class RetryCameraModule
     List<Vector3> _cameraPosition;
     List<Vector3> _cameraLookAt;
     /// <summary>
-    /// frames must be non-empty. The first frame's second message must parse as a MatchConfig with
-    /// at least three players. The look-at starts midway between players 0 and 2.
+    /// frames must be non-empty. The first frame's second message must parse as a MatchConfig. The
+    /// look-at starts midway between players 0 and 2 (the last player when there are fewer).
     /// </summary>
     public void Start(List<EngineMessages.FrameDetail> frames, float finalAngleDeg)
     {
@@ -56,7 +56,8 @@ public class RetryCameraModule
         EngineMessages.ProtoBufParser.Parse(startFrame.Messages[1].Data, out matchConfig, ref index);
         // Map positions are divided by MapUnit. Height is fixed at _baseHeight.
         Vector3 firstPos = new Vector3(matchConfig.Players[0].AthletePos.Pos.X / Config.MapUnit, _baseHeight, matchConfig.Players[0].AthletePos.Pos.Z / Config.MapUnit);
-        Vector3 secondPos = new Vector3(matchConfig.Players[2].AthletePos.Pos.X / Config.MapUnit, _baseHeight, matchConfig.Players[2].AthletePos.Pos.Z / Config.MapUnit);
+        int second = Math.Min(2, matchConfig.Players.Count - 1);
+        Vector3 secondPos = new Vector3(matchConfig.Players[second].AthletePos.Pos.X / Config.MapUnit, _baseHeight, matchConfig.Players[second].AthletePos.Pos.Z / Config.MapUnit);
         _startLookAt = (firstPos + secondPos) / 2f;
 
         _midLookAt.x = _startLookAt.x;

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using EVROLIN;
 using SL.Share;
+using SL.InGame;
 using Athlete;
 
 /// <summary>
@@ -48,9 +49,8 @@ public class RetryEffectManager
 
                 AthleteObject athleteObject = noOp.upcasting_athlete_objects(match.GetAthleteObject(i));
                 GameObject playerObj = athleteObject.GetGameObj();
-                Utils.DestroyAnimatorComponent(playerObj);
-
                 GameObject playerEffectObj = GameObject.Instantiate(playerObj);
+                Utils.DestroyAnimatorComponent(playerEffectObj);
                 AthleteAttribute currentAthleteAttribute = athleteObject.GetAthleteAttribute();
                 AthletePosition<FPVector> currentPos = athleteObject.GetServerPosition();
                 Vector3 currentPosition = NoOperation.ConvertServerPosToGL(currentPos.transform) - firstReplayPos;
@@ -109,7 +109,7 @@ public class RetryEffectManager
             float moveDistance = _retryCameraModule.GetCameraTargetMoveDistance();
             // Example: move distance 30, 200 messages, FrameMsec 20 and Frame 10 give 30 / 10 / 10
             // * 1000 = 300.
-            int currentFrameForward = (int)(moveDistance / (messages.Count / Config.FrameMsec) / Config.Frame * 1000);
+            int currentFrameForward = (int)(moveDistance / (messages.Count / (float)Config.FrameMsec) / Config.Frame * 1000);
             // Both branches skip forward. Only the branch without server time also syncs forward.
             if (Config.useServerTime)
             {

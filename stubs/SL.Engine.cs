@@ -5,9 +5,84 @@
 // leaves the pitch: a goal when it crosses the goal line (x = pitch half length) between the posts,
 // else a miss. A kick to a receiver (a pass to a mate, or a feint to the kicker's own run) ends at
 // the receiver, who then holds the ball and waits for the next kick. Rewind puts the match back as
-// it stood before the last kick, waiting for a kick again.
+// it stood before the last kick, waiting for a kick again. skipForward moves the engine's clock on
+// (syncForward its synced clock) by the milliseconds given. The engine keeps positions in fixed
+// point (millimetres, Config.MapUnit to a metre) and facings in radians; NoOperation converts them.
 using System.Collections.Generic;
+using SL.Share;
 using UnityEngine;
+
+/// <summary>The engine's settings: frames a second (FrameMsec, Frame), fixed-point units to a metre
+/// (MapUnit), the facing that points along the model's forward (facingAngle, degrees).</summary>
+public static class Config
+{
+    public static int FrameMsec = 30;
+    public static int Frame = 30;
+    public static float MapUnit = 1000f;
+    public static float facingAngle = 90f;
+    public static bool useServerTime = false;
+}
+
+namespace EngineMessages
+{
+    /// <summary>The codes of the engine's messages inside a frame.</summary>
+    public enum OpCode { NONE, MATCH_CREATED, START_MATCH, WAIT_INPUT, FPS, CHARACTER_MOVE }
+}
+
+namespace SL.Share
+{
+    /// <summary>A position in the engine's fixed point (millimetres).</summary>
+    public interface IServerTransform { int X { get; } int Y { get; } int Z { get; } }
+
+    public struct FPVector : IServerTransform
+    {
+        public int X { get; set; }
+        public int Y { get; set; }
+        public int Z { get; set; }
+    }
+
+    public class AthleteTransform<T> : IServerTransform where T : IServerTransform
+    {
+        public T position;
+        public float facing;
+        public int X { get { return position.X; } }
+        public int Y { get { return position.Y; } }
+        public int Z { get { return position.Z; } }
+    }
+
+    public class AthletePosition<T> where T : IServerTransform
+    {
+        public AthleteTransform<T> transform;
+    }
+
+    public class NoOperation
+    {
+        public Athlete.AthleteObject upcasting_athlete_objects(Athlete.AthleteObject athlete) { return athlete; }
+        public static Vector3 ConvertServerPosToGL(IServerTransform t) { return new Vector3(t.X, t.Y, t.Z) / Config.MapUnit; }
+        /// <summary>The engine's facing (radians) in degrees.</summary>
+        public static float slerp(float facing) { return facing * Mathf.Rad2Deg; }
+    }
+
+    /// <summary>Where the skin colours are kept, by name.</summary>
+    public static class U3DResPath { public const string c_skin_path = "Skin/"; }
+
+    /// <summary>The skin colour table: ARGB bytes by skin path.</summary>
+    public static class AthleteSkinData
+    {
+        public class SkinColorData { public class SkinColorAttribute { public byte R, G, B, A = 255; } }
+        public static readonly Dictionary<string, SkinColorData.SkinColorAttribute> skinColors = new Dictionary<string, SkinColorData.SkinColorAttribute>
+        {
+            { U3DResPath.c_skin_path + "0", new SkinColorData.SkinColorAttribute { R = 241, G = 194, B = 125 } },
+            { U3DResPath.c_skin_path + "1", new SkinColorData.SkinColorAttribute { R = 198, G = 134, B = 66 } },
+            { U3DResPath.c_skin_path + "2", new SkinColorData.SkinColorAttribute { R = 141, G = 85, B = 36 } },
+        };
+    }
+
+    public static class SLPublicFunc
+    {
+        public static Color ARGB2Color(byte r, byte g, byte b, byte a) { return new Color(r / 255f, g / 255f, b / 255f, a / 255f); }
+    }
+}
 
 namespace Athlete
 {
@@ -16,6 +91,25 @@ namespace Athlete
         public int Id;
         public int TeamId;
         public Vector3 Position;
+        public float Facing;
+        public string SkinColor = "0";
+        /// <summary>The athlete's object in the view, set by the game.</summary>
+        public GameObject GameObj;
+
+        public Vector3 GetSynchPosition() { return Position; }
+        public GameObject GetGameObj() { return GameObj; }
+        public AthleteAttribute GetAthleteAttribute() { return new AthleteAttribute { skin_color = SkinColor }; }
+        public AthletePosition<FPVector> GetServerPosition()
+        {
+            var p = new FPVector { X = Mathf.RoundToInt(Position.x * Config.MapUnit), Y = Mathf.RoundToInt(Position.y * Config.MapUnit), Z = Mathf.RoundToInt(Position.z * Config.MapUnit) };
+            return new AthletePosition<FPVector> { transform = new AthleteTransform<FPVector> { position = p, facing = Facing } };
+        }
+    }
+
+    public class AthleteAttribute
+    {
+        public string skin_color;
+        public AthleteAttribute GetComponentAttributes() { return this; }
     }
 }
 
@@ -41,9 +135,18 @@ namespace SL.InGame
         public Vector3 Ball;
         public AthleteObject BallHolder;
         public int Frame;
+        public int SyncFrame;
+
+        /// <summary>The engine last started.</summary>
+        public static EngineInterface Current { get; private set; }
+
+        public static void skipForward(int msec) { Current.Frame += msec * Config.FrameMsec / 1000; }
+
+        public static void syncForward(int msec) { Current.SyncFrame += msec * Config.FrameMsec / 1000; }
 
         public EngineInterface(float pitchHalfLength, float pitchHalfWidth, float goalHalfWidth)
         {
+            Current = this;
             this.pitchHalfLength = pitchHalfLength;
             this.pitchHalfWidth = pitchHalfWidth;
             this.goalHalfWidth = goalHalfWidth;
@@ -71,7 +174,7 @@ namespace SL.InGame
             moving = true;
             receiver = Athletes.Find(a => a.Id == receiverId);
             target = new Vector3(destination.x, 0f, destination.z);
-            if (receiver == BallHolder) BallHolder.Position = target;
+            if (receiver == BallHolder) { BallHolder.Facing = Mathf.Atan2(target.z - Ball.z, target.x - Ball.x); BallHolder.Position = target; }
             else if (receiver != null) target = receiver.Position;
             direction = (target - Ball).normalized;
             BallHolder = null;

@@ -366,6 +366,8 @@ namespace EVROLIN
 				points = new List<Vector3>();
 			points.Add(dest);
 			_inputStep = INPUT_STATE.KICK_BALL;
+			if (DebugCineData.Enabled)
+				DebugCineData.BallTouchList.Add(new DebugCineData.BallTouch { tick = DebugCineData.TotalTick, position = dest });
 			GameConnection.Default.Send(OpCode.CsSlInput, input);
 			if (OnInputBallKick != null)
 				OnInputBallKick(!feint && mate == 0);

@@ -15,6 +15,8 @@ namespace EVROLIN
 	{
 		public Match Match { get; private set; }
 
+		public WorkContext workcontext = new WorkContext();
+
 		public void StartLevel(int levelId)
 		{
 			// The loading window shows while the match view loads and the engine starts the level.
@@ -76,6 +78,22 @@ namespace EVROLIN
 		private void Rewind(RewardWithVideo.RewindType type)
 		{
 			GameManager.Instance.m_EachStageData[Match.LevelId - 1].trynum++;
+			Match.StartCoroutine(RetryEffect(type));
+		}
+
+		/// <summary>
+		/// The rewind effect over the frames of the try, then the level plays again.
+		/// </summary>
+		private IEnumerator RetryEffect(RewardWithVideo.RewindType type)
+		{
+			var effect = new RetryEffectManager();
+			effect.Start(ReplayManager.Instance.GetBuffer(), Match);
+			while (effect.IsRunning())
+			{
+				effect.Update(Time.deltaTime);
+				yield return null;
+			}
+			effect.Clear();
 			if (type == RewardWithVideo.RewindType.ReStart)
 				Match.Retry();
 			else

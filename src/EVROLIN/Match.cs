@@ -1,8 +1,11 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
+using Athlete;
 using Common;
 using EngineMessages;
 using Google.FlatBuffers;
+using SL.InGame;
 using SLLevel;
 using UnityEngine;
 using Vector3 = UnityEngine.Vector3;
@@ -51,6 +54,30 @@ namespace EVROLIN
 
 		public float progress;
 
+		public bool ShowBall = true;
+
+		public bool UseServantIcon;
+
+		public bool FadeEffect = true;
+
+		/// <summary>The object (player) the view plays for.</summary>
+		public int objectId;
+
+		/// <summary>The view's clock: the time shown and a frame's step.</summary>
+		public Timeline timeline = new Timeline();
+
+		/// <summary>The time of the last frame shown, and how far the view is behind it.</summary>
+		public double CPTime;
+
+		public float CPTimeDelta;
+
+		public MatchPropCalculator currentMatchPhase = new MatchPropCalculator();
+
+		/// <summary>The frames Play hands back, one a frame; null once they are all shown.</summary>
+		private LinkedList<FrameDetail> playBuffer;
+
+		private LevelData level;
+
 		[SerializeField]
 		private GameObject ball;
 
@@ -71,8 +98,19 @@ namespace EVROLIN
 			get { return athletes; }
 		}
 
+		public class Timeline
+		{
+			public float CurrentTime;
+
+			public float TimeDelta = 1f / 30f;
+		}
+
 		private void Start()
 		{
+			// A replay view plays the frames it is given and starts no level.
+			if (IsReplay)
+				return;
+			GlobalGameData.loadedLevelNum = LevelId;
 			InitGameEventHandler(ReceiveMessage);
 			if (OnLevelStart != null)
 				OnLevelStart(LevelId);
@@ -81,7 +119,71 @@ namespace EVROLIN
 
 		private void Update()
 		{
+			if (playBuffer != null && playBuffer.Count > 0)
+			{
+				FrameDetail frame = playBuffer.First.Value;
+				playBuffer.RemoveFirst();
+				gameEventHandler(new GameMessage { OpCode = OpCode.FrameDetail, MessageFrame = frame });
+			}
+			else if (playBuffer != null)
+				StopViewFrame();
 			BallDestInput.OnUpdate();
+		}
+
+		/// <summary>
+		/// Hands the frames back to the game-event handler, one a frame, as the engine's frames.
+		/// </summary>
+		public void Play(LinkedList<FrameDetail> frames)
+		{
+			playBuffer = frames;
+		}
+
+		public void StopViewFrame()
+		{
+			playBuffer = null;
+		}
+
+		/// <summary>
+		/// The view's clock back to 0, and the frames still to play dropped on request.
+		/// </summary>
+		public void ClearGameBuffer(bool clearFrameBuffer)
+		{
+			timeline.CurrentTime = 0f;
+			if (clearFrameBuffer && playBuffer != null)
+				playBuffer.Clear();
+		}
+
+		/// <summary>
+		/// The engine's athlete i, which knows its object in this view.
+		/// </summary>
+		public AthleteObject GetAthleteObject(int i)
+		{
+			return EngineInterface.Current.Athletes[i];
+		}
+
+		public int GetAthleteObjectNum()
+		{
+			return athletes.Count;
+		}
+
+		/// <summary>
+		/// The goal's clip (from the try's start to the goal) plays on the view, then the level is won.
+		/// </summary>
+		private IEnumerator ReplayGoal()
+		{
+			ReplayManager.Instance.SaveClip(null, level);
+			var frames = new LinkedList<FrameDetail>();
+			IEnumerator<FrameDetail> clip = ReplayManager.Instance.Replay();
+			while (clip.MoveNext())
+				frames.AddLast(clip.Current);
+			Debug.Log("Replay: " + frames.Count + " frames");
+			IsReplay = true;
+			Play(frames);
+			while (playBuffer != null)
+				yield return null;
+			IsReplay = false;
+			if (OnLevelSucceedEvent != null)
+				OnLevelSucceedEvent(LevelId);
 		}
 
 		private PlayerInfo Scorer()
@@ -150,14 +252,22 @@ namespace EVROLIN
 			{
 				case OpCode.MatchCreated:
 					SetupLevel(message.MessageFrame);
+					DebugCineData.Init();
 					if (OnMatchStart != null)
 						OnMatchStart();
 					break;
 				case OpCode.ScSlRetry:
+					DebugCineData.Reset();
+					SetupLevel(message.MessageFrame);
+					break;
 				case OpCode.ScSlReplay:
 					SetupLevel(message.MessageFrame);
 					break;
 				case OpCode.FrameDetail:
+					if (!IsReplay)
+						ReplayManager.Instance.Record(message.MessageFrame);
+					if (DebugCineData.Enabled)
+						DebugCineData.TotalTick++;
 					ShowFrame(message.MessageFrame);
 					break;
 				case OpCode.ScSlWaitInput:
@@ -165,16 +275,20 @@ namespace EVROLIN
 					break;
 				case OpCode.ScSfxGoalScored:
 					Debug.Log("Goal!");
+					ReplayManager.Instance.MarkGoalTime();
 					Scorer().GetComponent<PlayerAnimationControler>().PlayGoal();
 					break;
 				case OpCode.ScSlGameOver:
 					HeroStarManager.Instance.Commit();
 					progress = 1f;
-					if (OnLevelSucceedEvent != null)
-						OnLevelSucceedEvent(LevelId);
+					currentMatchPhase.Phase = MatchPropCalculator.MatchPhase.Succeeded;
+					DebugCineData.Save(LevelId);
+					StartCoroutine(ReplayGoal());
 					break;
 				case OpCode.ScSlFail:
 					HeroStarManager.Instance.Restore();
+					currentMatchPhase.Phase = MatchPropCalculator.MatchPhase.Failed;
+					DebugCineData.Save(LevelId);
 					foreach (PlayerInfo mate in athletes)
 						if (mate.TeamId == 0)
 							mate.GetComponent<PlayerAnimationControler>().PlayLose();
@@ -190,7 +304,11 @@ namespace EVROLIN
 		/// </summary>
 		private void SetupLevel(FrameDetail start)
 		{
-			var level = LevelData.GetRootAsLevelData(new ByteBuffer(start.Messages[0].Data));
+			level = LevelData.GetRootAsLevelData(new ByteBuffer(start.Messages[0].Data));
+			currentMatchPhase.Phase = MatchPropCalculator.MatchPhase.Playing;
+			// The recording of this try starts with its start frame.
+			ReplayManager.Instance.Reset();
+			ReplayManager.Instance.Record(start);
 			Court.ReadFromLevel(level);
 			foreach (PlayerInfo athlete in athletes)
 				Destroy(athlete.gameObject);
@@ -203,6 +321,7 @@ namespace EVROLIN
 				athlete.GetComponentInChildren<PlaneShadow>().Init(new Vector3(0.5f, -1f, 0.3f), true);
 				athlete.PlayerId = i + 1;
 				athlete.TeamId = i < level.MatesLength ? 0 : 1;
+				EngineInterface.Current.Athletes[i].GameObj = athlete.gameObject;
 				athletes.Add(athlete);
 			}
 			ShowFrame(start);
@@ -211,6 +330,8 @@ namespace EVROLIN
 			Transform cameraTransform = Camera.main.transform;
 			cameraTransform.position = holder - toGoal * 10f + Vector3.up * 5f;
 			cameraTransform.LookAt(holder + toGoal * 10f);
+			CameraInstance.fullViewCamPosition = cameraTransform.position;
+			CameraInstance.fullViewCamRotation = cameraTransform.rotation;
 			BallDestInput.Init(null, LevelId);
 			GetComponentInChildren<CrowdsGenerater>().Width = 100f;
 			GetComponentInChildren<CrowdsGenerater>().Interval = 2f;
@@ -227,8 +348,18 @@ namespace EVROLIN
 			int[] states = new int[frame.FrameServantStates.Length / sizeof(int)];
 			Buffer.BlockCopy(frame.FrameServantStates, 0, states, 0, frame.FrameServantStates.Length);
 			ball.transform.position = new Vector3(states[0], states[1], states[2]) / 1000f;
+			ball.SetActive(ShowBall);
 			for (int i = 0; i < athletes.Count && 3 * i + 5 < states.Length; i++)
 				athletes[i].transform.position = new Vector3(states[3 * i + 3], states[3 * i + 4], states[3 * i + 5]) / 1000f;
+		}
+
+		/// <summary>
+		/// Shows the frame as the view's frame at the time given.
+		/// </summary>
+		public void ShowFrame(FrameDetail frame, float time, bool fade)
+		{
+			ShowFrame(frame);
+			CPTime = time;
 		}
 
 		/// <summary>

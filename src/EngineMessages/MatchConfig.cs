@@ -1,4 +1,5 @@
 using pb = global::Google.Protobuf;
+using pbc = global::Google.Protobuf.Collections;
 using pbr = global::Google.Protobuf.Reflection;
 #pragma warning disable 0612, 1591, 3021
 #region Designer generated code
@@ -46,6 +47,16 @@ namespace EngineMessages {
       set { isReplay_ = value; }
     }
 
+    /// <summary>Field number for the "players" field.</summary>
+    public const int PlayersFieldNumber = 3;
+    private static readonly pb::FieldCodec<global::EngineMessages.MatchPlayer> _repeated_players_codec
+        = pb::FieldCodec.ForMessage(26, global::EngineMessages.MatchPlayer.Parser);
+    private readonly pbc::RepeatedField<global::EngineMessages.MatchPlayer> players_ = new pbc::RepeatedField<global::EngineMessages.MatchPlayer>();
+    /// <summary>The match's athletes in the start order, where they start.</summary>
+    public pbc::RepeatedField<global::EngineMessages.MatchPlayer> Players {
+      get { return players_; }
+    }
+
     public override bool Equals(object other) {
       return Equals(other as MatchConfig);
     }
@@ -59,6 +70,7 @@ namespace EngineMessages {
       }
       if (LevelId != other.LevelId) return false;
       if (IsReplay != other.IsReplay) return false;
+      if(!players_.Equals(other.players_)) return false;
       return true;
     }
 
@@ -66,6 +78,7 @@ namespace EngineMessages {
       int hash = 1;
       if (LevelId != 0) hash ^= LevelId.GetHashCode();
       if (IsReplay != false) hash ^= IsReplay.GetHashCode();
+      hash ^= players_.GetHashCode();
       return hash;
     }
 
@@ -82,6 +95,7 @@ namespace EngineMessages {
         output.WriteRawTag(16);
         output.WriteBool(IsReplay);
       }
+      players_.WriteTo(output, _repeated_players_codec);
     }
 
     public int CalculateSize() {
@@ -92,6 +106,7 @@ namespace EngineMessages {
       if (IsReplay != false) {
         size += 1 + 1;
       }
+      size += players_.CalculateSize(_repeated_players_codec);
       return size;
     }
 
@@ -105,6 +120,7 @@ namespace EngineMessages {
       if (other.IsReplay != false) {
         IsReplay = other.IsReplay;
       }
+      players_.Add(other.players_);
     }
 
     public void MergeFrom(pb::CodedInputStream input) {
@@ -120,6 +136,10 @@ namespace EngineMessages {
           }
           case 16: {
             IsReplay = input.ReadBool();
+            break;
+          }
+          case 26: {
+            players_.AddEntriesFrom(input, _repeated_players_codec);
             break;
           }
         }

@@ -6,6 +6,7 @@ namespace EngineMessages {
     /// <summary>File descriptor for MatchConfig.proto</summary>
     public static pbr::FileDescriptor Descriptor { get; } = global::MessageDescriptorBuilder.Build("MatchConfig.proto",
         new pbr::FileDescriptor[] { },
-        typeof(global::EngineMessages.MatchConfig));
+        typeof(global::EngineMessages.MatchConfig), typeof(global::EngineMessages.PBufTransform),
+        typeof(global::EngineMessages.AthletePos), typeof(global::EngineMessages.MatchPlayer));
   }
 }

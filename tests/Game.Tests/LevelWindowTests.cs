@@ -13,12 +13,12 @@ public class LevelWindowTests : GameTest
 
     static string TextOf(string name) { return Find(name).GetComponent<Text>().text; }
 
-    /// <summary>Plays the level m_UserInfo.stage from the main view and kicks toward the point; the match ends 1 s later.</summary>
+    /// <summary>Plays the level m_UserInfo.stage from the main view and kicks toward the point; a goal's replay and the match's end (1 s) follow.</summary>
     static void Kick(Vector3 to)
     {
         Vector3 from = Camera.main.WorldToScreenPoint(Ball), dest = Camera.main.WorldToScreenPoint(to);
         EngineHost.RunFrames(EngineHost.Drag(from.x, from.y, dest.x, dest.y));
-        EngineHost.RunSeconds(3f);
+        EngineHost.RunSeconds(4.5f);
     }
 
     void Play(Vector3 to)
@@ -97,7 +97,7 @@ public class LevelWindowTests : GameTest
         Assert.Equal(Vector3.one, Object.FindObjectsOfType<CartoonRewind>().Single().transform.localScale);
         Assert.Null(Find("countdownObj"));
         Tap("rewind");
-        EngineHost.RunFrames(2);
+        EngineHost.RunSeconds(1.2f);
 
         Assert.Contains("FireRewind on!! type HeartLoad count 1 ", Log);
         Assert.Empty(Object.FindObjectsOfType<CartoonRewind>());
@@ -113,6 +113,7 @@ public class LevelWindowTests : GameTest
     {
         Play(WideOfThePost);
         Tap("retry");
+        EngineHost.RunSeconds(1.2f);
         Assert.Contains("FireRewind on!! type ReStart count 1 ", Log);
         Assert.Contains("Retry", Log);
         Kick(WideOfThePost);

@@ -28,7 +28,7 @@ public class MatchTests : GameTest
     {
         PlayLevel();
         Drag(OnScreen(Ball), OnScreen(GoalCentre - Vector3.right));
-        EngineHost.RunSeconds(2f);
+        EngineHost.RunSeconds(3.5f);
 
         Assert.Contains("Goal!", Log);
         Assert.Contains("level 1, Playing, fever 0: Win", Log);
