@@ -177,6 +177,8 @@ namespace EVROLIN
 			while (clip.MoveNext())
 				frames.AddLast(clip.Current);
 			Debug.Log("Replay: " + frames.Count + " frames");
+			// The view shows the clip alone: the engine's own frames no longer reach it.
+			GameConnection.RemoveListener(gameEventHandler);
 			IsReplay = true;
 			Play(frames);
 			while (playBuffer != null)
