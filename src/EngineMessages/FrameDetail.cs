@@ -15,5 +15,15 @@ namespace EngineMessages
 		public List<EngineMessage> Messages;
 
 		public byte[] FrameServantStates;
+
+		// A frame is a value (callers hold it as Nullable<FrameDetail>); compared, its fields are. A
+		// frame compared with null is never null.
+		public static bool operator ==(FrameDetail a, FrameDetail b) { return a.Equals(b); }
+
+		public static bool operator !=(FrameDetail a, FrameDetail b) { return !a.Equals(b); }
+
+		public override bool Equals(object other) { return base.Equals(other); }
+
+		public override int GetHashCode() { return base.GetHashCode(); }
 	}
 }
