@@ -1,6 +1,6 @@
 // The example that plays the Unity player's part: it creates the object "GameManager" with the
 // game's GameManager (or the debug scene's view named on the command line), runs frames, and takes one command a line from standard input:
-//   wait S | frames N | tap NAME | key KEY | touch X Y | drag X1 Y1 X2 Y2 | show [NAME] | quit
+//   wait S | frames N | tap NAME | choose NAME OPTION | key KEY | touch X Y | drag X1 Y1 X2 Y2 | show [NAME] | quit
 using System;
 using System.Globalization;
 using System.Linq;
@@ -28,6 +28,7 @@ static class Program
                 case "wait": EngineHost.RunSeconds(float.Parse(argument, CultureInfo.InvariantCulture)); break;
                 case "frames": EngineHost.RunFrames(int.Parse(argument)); break;
                 case "tap": Tap(argument); EngineHost.RunFrame(); break;
+                case "choose": Choose(words[1], string.Join(" ", words.Skip(2))); EngineHost.RunFrame(); break;
                 case "key": EngineHost.PressKey(Enum.Parse<KeyCode>(argument, true)); EngineHost.RunFrame(); break;
                 case "touch": EngineHost.RunFrames(EngineHost.Touch(Number(words[1]), Number(words[2]))); break;
                 case "drag": EngineHost.RunFrames(EngineHost.Drag(Number(words[1]), Number(words[2]), Number(words[3]), Number(words[4]))); break;
@@ -69,6 +70,16 @@ static class Program
         else handler.OnPointerClick(new PointerEventData());
     }
 
+    /// <summary>Picks the option of that text in the active Dropdown on the object with that name or path.</summary>
+    static void Choose(string name, string option)
+    {
+        var target = Find(name);
+        var dropdown = target == null ? null : target.GetComponent<Dropdown>();
+        int index = dropdown == null ? -1 : dropdown.options.FindIndex(o => o.text == option);
+        if (index < 0) Console.WriteLine("nothing to choose: " + name + " " + option);
+        else dropdown.value = index;
+    }
+
     static void Show(string name)
     {
         if (name == null)
@@ -96,6 +107,7 @@ static class Program
         {
             case Text text: return " text=\"" + text.text + "\"";
             case Toggle toggle: return " isOn=" + (toggle.isOn ? "true" : "false");
+            case Dropdown dropdown: return " options=\"" + string.Join(",", dropdown.options.Select(o => o.text)) + "\" value=" + dropdown.value;
             case Slider slider: return " value=" + slider.value.ToString(CultureInfo.InvariantCulture);
             case Image image: return image.sprite == null ? "" : " sprite=\"" + image.sprite.name + "\"";
             case Camera camera: return " position=" + camera.transform.position + " rotation=" + camera.transform.rotation.eulerAngles;

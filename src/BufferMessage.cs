@@ -1,12 +1,16 @@
 using EngineMessages;
 using UnityEngine.Rendering;
 
-struct BufferMessage
+class BufferMessage
 {
     public OpCode Opcode;
-    public object Message;
+    public Common.GameMessage Message;
     public int FrameCount;
-    public BufferMessage(OpCode opcode, object message)
+    public bool IsHandled;
+    public BufferMessage()
+    {
+    }
+    public BufferMessage(OpCode opcode, Common.GameMessage message)
     {
         this.Opcode = opcode;
         this.Message = message;

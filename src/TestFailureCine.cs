@@ -2,14 +2,12 @@ using UnityEngine;
 using Vector3 = UnityEngine.Vector3;
 using System;
 using System.IO;
-using Numpad;
 using UnityEngine.UI;
 using System.Collections;
 using System.Collections.Generic;
 using Common;
 using DG.Tweening;
 using Google.Protobuf;
-using Google.Protobuf.StressTest;
 using EngineMessages;
 
 using SLLevel;
@@ -85,7 +83,7 @@ public class TestFailureCine : MonoBehaviour
     private int viewStep = 0;
     private Dictionary<OpCode, Type> messageCodeToType;
     private List<Vector2> traceList;
-    protected LinkedList<FrameDetail> _frameBuffer;
+    protected LinkedList<FrameDetail> _frameBuffer = new LinkedList<FrameDetail>();
     private const float FrameDt = 0.01f;
     protected float gameTime = 0;
 
@@ -95,8 +93,8 @@ public class TestFailureCine : MonoBehaviour
 
     public const int REQUEST_DATA_MAX = 2;
     public const int BUFFER_MAX_COUNT = 40;
-    private List<BufferMessage> gameMsgBuffer;
-    private List<BufferMessage> lateGameMsgBuffer;
+    private List<BufferMessage> gameMsgBuffer = new List<BufferMessage>();
+    private List<BufferMessage> lateGameMsgBuffer = new List<BufferMessage>();
 
     #endregion
 
@@ -164,15 +162,15 @@ public class TestFailureCine : MonoBehaviour
         match.Play(fb);
     }
     /// <summary>
-    /// This only runs after OnReplaySelected has loaded a file. It plays the entry at the current
-    /// dropdown index, with the start frame first.
+    /// This only runs after OnReplaySelected has loaded a file. It plays the file's first entry,
+    /// with the start frame first.
     /// </summary>
     private void OnPlayLocal ()
     {
         if (localData != null)
         {
-            localData = (CineData)(localData?.LocalData[_replayList.value].Data);
-            if (localData == null) return;
+            CineData? cine = (CineData)(localData?.LocalData[0].Data);
+            if (cine == null) return;
 
             match.ClearGameBuffer(false);
             match.GetComponent<CanvasGroup>().alpha = 1;
@@ -181,9 +179,9 @@ public class TestFailureCine : MonoBehaviour
             playerReadyFd.FrameHeader = new FrameHeader();
             playerReadyFd.FrameHeader.MsgId = (int)ServerMessageType.SERVER_START_MSG;
             fb.AddLast(playerReadyFd);
-            foreach (var frame in localData.Value.Frames)
+            foreach (var frame in cine.Value.Frames)
             {
-                FrameHeader header = (localData?.LocalData[_replayList.value].FrameHeader);
+                FrameHeader header = new FrameHeader();
                 header.FrameId = frame.Frm;
                 header.MsgId = frame.FuncId;
                 header.ObjId = (short)frame.Param.ObjId;
@@ -445,6 +443,7 @@ public class TestFailureCine : MonoBehaviour
                 break;
             case 1:
                 match.timeline.CurrentTime += Game.DeltaTime;
+                gameTime += Game.DeltaTime;
                 // Each frame shown uses 0.01 s of gameTime. For example, 0.035 shows 4 frames and
                 // leaves -0.005.
                 while (gameTime > 0)

@@ -211,6 +211,11 @@ namespace DG.Tweening
             return target.DOScale(new Vector3(endValue, endValue, endValue), duration);
         }
 
+        public static Tweener DOMove(this Transform target, Vector3 endValue, float duration)
+        {
+            return DOTween.To(target, () => target.position, v => target.position = v, endValue, duration, Vector3.Lerp);
+        }
+
         public static int DOKill(this Component target, bool complete = false) { return DOTween.Kill(target, complete); }
     }
 

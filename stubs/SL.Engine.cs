@@ -8,6 +8,8 @@
 // it stood before the last kick, waiting for a kick again. skipForward moves the engine's clock on
 // (syncForward its synced clock) by the milliseconds given. The engine keeps positions in fixed
 // point (millimetres, Config.MapUnit to a metre) and facings in radians; NoOperation converts them.
+// Its frames' state blocks are fixed-size values (HG.Common.CompatibleTypes.Int4), read one after
+// another with BytesToStruct.
 using System.Collections.Generic;
 using SL.Share;
 using UnityEngine;
@@ -27,6 +29,28 @@ namespace EngineMessages
 {
     /// <summary>The codes of the engine's messages inside a frame.</summary>
     public enum OpCode { NONE, MATCH_CREATED, START_MATCH, WAIT_INPUT, FPS, CHARACTER_MOVE }
+
+    public static class StructBytes
+    {
+        /// <summary>The value of T at pos in the bytes (little-endian); pos moves past it.</summary>
+        public static T BytesToStruct<T>(this byte[] bytes, ref uint pos) where T : struct
+        {
+            T value = System.Runtime.InteropServices.MemoryMarshal.Read<T>(new System.ReadOnlySpan<byte>(bytes, (int)pos, bytes.Length - (int)pos));
+            pos += (uint)System.Runtime.CompilerServices.Unsafe.SizeOf<T>();
+            return value;
+        }
+    }
+}
+
+namespace HG.Common.CompatibleTypes
+{
+    /// <summary>A 4-byte int as the engine's state blocks carry it.</summary>
+    public struct Int4
+    {
+        public int Value;
+
+        public static explicit operator int(Int4 v) { return v.Value; }
+    }
 }
 
 namespace SL.Share

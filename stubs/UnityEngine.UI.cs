@@ -171,7 +171,38 @@ namespace UnityEngine.UI
         public SubmitEvent onEndEdit { get { return m_OnEndEdit; } set { m_OnEndEdit = value; } }
     }
 
-    public class Dropdown : Selectable { }
+    /// <summary>
+    /// A drop-down list of options: value is the chosen one's index; choosing another calls
+    /// onValueChanged with it.
+    /// </summary>
+    public class Dropdown : Selectable
+    {
+        public class OptionData
+        {
+            public string text;
+            public OptionData(string text) { this.text = text; }
+        }
+
+        public class DropdownEvent : UnityEvent<int> { }
+
+        [SerializeField] int m_Value;
+        [System.NonSerialized] System.Collections.Generic.List<OptionData> m_Options = new System.Collections.Generic.List<OptionData>();
+        [System.NonSerialized] DropdownEvent m_OnValueChanged = new DropdownEvent();
+        public System.Collections.Generic.List<OptionData> options { get { return m_Options; } }
+        public DropdownEvent onValueChanged { get { return m_OnValueChanged; } }
+        public int value
+        {
+            get { return m_Value; }
+            set
+            {
+                if (value == m_Value || m_Options.Count == 0) return;
+                m_Value = Mathf.Clamp(value, 0, m_Options.Count - 1);
+                m_OnValueChanged.Invoke(m_Value);
+            }
+        }
+        public void ClearOptions() { m_Options.Clear(); m_Value = 0; }
+        public void AddOptions(System.Collections.Generic.List<OptionData> options) { m_Options.AddRange(options); }
+    }
 
     /// <summary>
     /// A scroll view: its content moves inside its viewport. normalizedPosition is (0, 0) at the

@@ -17,5 +17,11 @@ namespace Common
         public OpCode OpCode;
 
         public EngineMessages.FrameDetail MessageFrame;
+
+        public void Deconstruct(out OpCode opCode, out EngineMessages.FrameDetail messageFrame)
+        {
+            opCode = OpCode;
+            messageFrame = MessageFrame;
+        }
     }
 }

@@ -147,9 +147,14 @@ namespace EVROLIN
 			playBuffer = frames;
 		}
 
+		/// <summary>
+		/// Ends the play once its frames are all handed back (a viewer that has shown all it was
+		/// handed stops the play before its end only when nothing is left).
+		/// </summary>
 		public void StopViewFrame()
 		{
-			playBuffer = null;
+			if (playBuffer != null && playBuffer.Count == 0)
+				playBuffer = null;
 		}
 
 		/// <summary>

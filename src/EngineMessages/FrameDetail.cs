@@ -16,6 +16,20 @@ namespace EngineMessages
 
 		public byte[] FrameServantStates;
 
+		/// <summary>The kind of the frame (a ServerMessageType), as the recorded frames name it.</summary>
+		public int FuncId;
+
+		public List<byte[]> FrameCollisionInfo;
+
+		public List<int> FrameAngerMana;
+
+		public List<int> FrameHPOwner;
+
+		/// <summary>The players' inputs of the frame (an InputData).</summary>
+		public byte[] FrameInput;
+
+		public PlayerFrameHeader PlayerFrameHeader;
+
 		// A frame is a value (callers hold it as Nullable<FrameDetail>); compared, its fields are. A
 		// frame compared with null is never null.
 		public static bool operator ==(FrameDetail a, FrameDetail b) { return a.Equals(b); }
