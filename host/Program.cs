@@ -1,5 +1,6 @@
 // The example that plays the Unity player's part: it creates the object "GameManager" with the
-// game's GameManager (or the debug scene's view named on the command line), runs frames, and takes one command a line from standard input:
+// game's GameManager (or the debug scene's view named on the command line), runs frames, and takes
+// one command a line from standard input:
 //   wait S | frames N | tap NAME | choose NAME OPTION | key KEY | touch X Y | drag X1 Y1 X2 Y2 | show [NAME] | quit
 using System;
 using System.Globalization;
