@@ -6,18 +6,8 @@ using Xunit;
 
 public class CameraTests : GameTest
 {
-    Match PlayLevel()
-    {
-        StartGame();
-        EngineHost.RunFrame();
-        Tap("btnPlay");
-        EngineHost.RunFrames(3);
-        return Object.FindObjectsOfType<Match>().Single();
-    }
-
     static Transform MainCamera { get { return Camera.main.transform; } }
 
-    static Vector3 Ball { get { return Find("ball").transform.position; } }
 
     static void Drag(Vector3 from, Vector3 to)
     {

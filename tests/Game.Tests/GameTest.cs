@@ -35,6 +35,19 @@ public abstract class GameTest : IDisposable
         return manager;
     }
 
+    /// <summary>Starts the game as the host does and plays the next level from the main view's Play button.</summary>
+    protected EVROLIN.Match PlayLevel()
+    {
+        StartGame();
+        EngineHost.RunFrame();
+        Tap("btnPlay");
+        EngineHost.RunFrames(3);
+        return UnityEngine.Object.FindObjectsOfType<EVROLIN.Match>().Single();
+    }
+
+    /// <summary>Where the match's ball is.</summary>
+    protected static Vector3 Ball { get { return Find("ball").transform.position; } }
+
     /// <summary>The active object of that name, or null.</summary>
     protected static GameObject Find(string name)
     {

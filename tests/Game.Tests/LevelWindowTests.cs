@@ -9,7 +9,6 @@ public class LevelWindowTests : GameTest
     static readonly Vector3 GoalCentre = new Vector3(52.5f, 0f, 0f);
     static readonly Vector3 WideOfThePost = new Vector3(52.5f, 0f, 20f);
 
-    static Vector3 Ball { get { return GameObject.Find("ball").transform.position; } }
 
     static string TextOf(string name) { return Find(name).GetComponent<Text>().text; }
 
@@ -23,10 +22,7 @@ public class LevelWindowTests : GameTest
 
     void Play(Vector3 to)
     {
-        StartGame();
-        EngineHost.RunFrame();
-        Tap("btnPlay");
-        EngineHost.RunFrames(3);
+        PlayLevel();
         Kick(to);
     }
 
@@ -87,10 +83,7 @@ public class LevelWindowTests : GameTest
     [Fact]
     public void ALossOpensTheFailPopupWhoseRewindGoesBackToTheLastKick()
     {
-        StartGame();
-        EngineHost.RunFrame();
-        Tap("btnPlay");
-        EngineHost.RunFrames(3);
+        PlayLevel();
         Vector3 kicker = Ball;
         Kick(WideOfThePost);
 

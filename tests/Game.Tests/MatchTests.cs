@@ -8,20 +8,10 @@ public class MatchTests : GameTest
 {
     static readonly Vector3 GoalCentre = new Vector3(52.5f, 0f, 0f);
 
-    Match PlayLevel()
-    {
-        StartGame();
-        EngineHost.RunFrame();
-        Tap("btnPlay");
-        EngineHost.RunFrames(3);
-        return Object.FindObjectsOfType<Match>().Single();
-    }
-
     static Vector3 OnScreen(Vector3 world) { return Camera.main.WorldToScreenPoint(world); }
 
     static void Drag(Vector3 from, Vector3 to) { EngineHost.RunFrames(EngineHost.Drag(from.x, from.y, to.x, to.y)); }
 
-    static Vector3 Ball { get { return Find("ball").transform.position; } }
 
     [Fact]
     public void ASwipeFromTheBallIntoTheGoalWinsAndTheNextPlayIsTheNextLevel()

@@ -10,16 +10,6 @@ public class ReplayTests : GameTest
     static readonly Vector3 GoalCentre = new Vector3(52.5f, 0f, 0f);
     static readonly Vector3 WideOfThePost = new Vector3(52.5f, 0f, 20f);
 
-    static Vector3 Ball { get { return Find("ball").transform.position; } }
-
-    Match PlayLevel()
-    {
-        StartGame();
-        EngineHost.RunFrame();
-        Tap("btnPlay");
-        EngineHost.RunFrames(3);
-        return Object.FindObjectsOfType<Match>().Single();
-    }
 
     static void Kick(Vector3 to)
     {
