@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using System.Linq;
 using Common;
@@ -156,19 +155,17 @@ public class EngineManager : MonoBehaviour
 	}
 
 	/// <summary>
-	/// The ball's then each athlete's position, in millimetres.
+	/// The ball's then each athlete's position, in the engine's fixed point (Config.MapUnit).
 	/// </summary>
 	private byte[] States()
 	{
 		var ints = new List<int>();
 		foreach (Vector3 p in new[] { Engine.Ball }.Concat(Engine.Athletes.Select(a => a.Position)))
 		{
-			ints.Add(Mathf.RoundToInt(p.x * 1000f));
-			ints.Add(Mathf.RoundToInt(p.y * 1000f));
-			ints.Add(Mathf.RoundToInt(p.z * 1000f));
+			ints.Add(Mathf.RoundToInt(p.x * Config.MapUnit));
+			ints.Add(Mathf.RoundToInt(p.y * Config.MapUnit));
+			ints.Add(Mathf.RoundToInt(p.z * Config.MapUnit));
 		}
-		var bytes = new byte[ints.Count * sizeof(int)];
-		Buffer.BlockCopy(ints.ToArray(), 0, bytes, 0, bytes.Length);
-		return bytes;
+		return BaseMessageHandler.ProtoMessageToByte(ints.ToArray());
 	}
 }

@@ -26,8 +26,6 @@ namespace EVROLIN
 			loading.progress = 0.5f;
 			Match.OnMatchStart += () => loading.progress = 1f;
 			Match.OnMatchStart += BannerSwitch.inst.StartWorking;
-			Match.OnLevelSucceedEvent += id => BannerSwitch.inst.StopWorking();
-			Match.OnLevelFailedEvent += id => BannerSwitch.inst.StopWorking();
 			Match.LevelId = levelId;
 			NetworkManager.instance.GameLevel = levelId;
 			GameStateManager.instance.state = GameState.Playing;
@@ -39,6 +37,7 @@ namespace EVROLIN
 
 		private void OnLevelSucceed(int levelId)
 		{
+			BannerSwitch.inst.StopWorking();
 			GameProgress.Progress = levelId;
 			GameManager.Instance.m_UserInfo.stage = levelId + 1;
 			Match.StartCoroutine(CloseMatch(Match.transform.root.gameObject, levelId));
@@ -58,6 +57,7 @@ namespace EVROLIN
 
 		private void OnLevelFailed(int levelId)
 		{
+			BannerSwitch.inst.StopWorking();
 			Match.StartCoroutine(OpenRewind());
 		}
 

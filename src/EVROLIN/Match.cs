@@ -356,8 +356,9 @@ namespace EVROLIN
 			CameraInstance.fullViewCamPosition = cameraTransform.position;
 			CameraInstance.fullViewCamRotation = cameraTransform.rotation;
 			BallDestInput.Init(null, LevelId);
-			GetComponentInChildren<CrowdsGenerater>().Width = 100f;
-			GetComponentInChildren<CrowdsGenerater>().Interval = 2f;
+			CrowdsGenerater crowd = GetComponentInChildren<CrowdsGenerater>();
+			crowd.Width = 100f;
+			crowd.Interval = 2f;
 			HeroStarManager.Instance.PlaceSaved(LevelId, ball.transform);
 			if (HeroStarManager.Instance.Stars.Count == 0)
 				HeroStarManager.Instance.Place(HeroStarManager.GenerateMode.Default, Vector3.up * 2f, athletes[athletes.Count > 1 ? 1 : 0], ball.transform);
@@ -370,10 +371,10 @@ namespace EVROLIN
 		{
 			int[] states = new int[frame.FrameServantStates.Length / sizeof(int)];
 			Buffer.BlockCopy(frame.FrameServantStates, 0, states, 0, frame.FrameServantStates.Length);
-			ball.transform.position = new Vector3(states[0], states[1], states[2]) / 1000f;
+			ball.transform.position = new Vector3(states[0], states[1], states[2]) / Config.MapUnit;
 			ball.SetActive(ShowBall);
 			for (int i = 0; i < athletes.Count && 3 * i + 5 < states.Length; i++)
-				athletes[i].transform.position = new Vector3(states[3 * i + 3], states[3 * i + 4], states[3 * i + 5]) / 1000f;
+				athletes[i].transform.position = new Vector3(states[3 * i + 3], states[3 * i + 4], states[3 * i + 5]) / Config.MapUnit;
 		}
 
 		/// <summary>
