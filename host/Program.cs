@@ -1,7 +1,8 @@
 // The example that plays the Unity player's part: it creates the object "GameManager" with the
 // game's GameManager (or the debug scene's view named on the command line), runs frames, and takes
 // one command a line from standard input:
-//   wait S | frames N | tap NAME | choose NAME OPTION | key KEY | touch X Y | drag X1 Y1 X2 Y2 | show [NAME] | quit
+//   wait S | frames N | tap NAME | choose NAME OPTION | type NAME [TEXT] | key KEY | touch X Y |
+//   drag X1 Y1 X2 Y2 | show [NAME] | quit
 using System;
 using System.Globalization;
 using System.Linq;
@@ -30,6 +31,7 @@ static class Program
                 case "frames": EngineHost.RunFrames(int.Parse(argument)); break;
                 case "tap": Tap(argument); EngineHost.RunFrame(); break;
                 case "choose": Choose(words[1], string.Join(" ", words.Skip(2))); EngineHost.RunFrame(); break;
+                case "type": Type(words[1], string.Join(" ", words.Skip(2))); EngineHost.RunFrame(); break;
                 case "key": EngineHost.PressKey(Enum.Parse<KeyCode>(argument, true)); EngineHost.RunFrame(); break;
                 case "touch": EngineHost.RunFrames(EngineHost.Touch(Number(words[1]), Number(words[2]))); break;
                 case "drag": EngineHost.RunFrames(EngineHost.Drag(Number(words[1]), Number(words[2]), Number(words[3]), Number(words[4]))); break;
@@ -79,6 +81,19 @@ static class Program
         int index = dropdown == null ? -1 : dropdown.options.FindIndex(o => o.text == option);
         if (index < 0) Console.WriteLine("nothing to choose: " + name + " " + option);
         else dropdown.value = index;
+    }
+
+    /// <summary>Puts the text into the active InputField on the object with that name or path and ends the edit.</summary>
+    static void Type(string name, string text)
+    {
+        var target = Find(name);
+        var field = target == null ? null : target.GetComponent<InputField>();
+        if (field == null) Console.WriteLine("nothing to type in: " + name);
+        else
+        {
+            field.text = text;
+            field.onEndEdit.Invoke(text);
+        }
     }
 
     static void Show(string name)

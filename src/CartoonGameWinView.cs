@@ -167,7 +167,9 @@ public class CartoonGameWinView : WindowBase
 
     private void Update()
     {
-        // The bar swings between x2 and x4.
+        // The bar swings between x2 and x4 until the multiplier is spent.
+        if (!btnVariantMulti.gameObject.activeSelf)
+            return;
         multipleBar.value = Mathf.PingPong(Time.time, 1f);
         btnVariantMulti.GetComponentInChildren<Text>().text = "x" + Multiplier;
     }

@@ -16,6 +16,7 @@ public class OutlineEffect : MonoBehaviour
         {
             TempCam = new GameObject("OutlineTempCam").AddComponent<Camera>();
             TempCam.enabled = false;
+            TempCam.transform.SetParent(transform);
         }
     }
 

@@ -60,44 +60,32 @@ public class DebugToolTests : GameTest
         Assert.Equal("0.12346", label.GetComponent<TextMesh>().text);
     }
 
-    LevelReview OpenReview()
-    {
-        var review = new GameObject("review");
-        review.SetActive(false);
-        var component = review.AddComponent<LevelReview>();
-        foreach (var name in new[] { "_like", "_diss", "_commentBtn" })
-            new GameObject(name, typeof(Button)).transform.SetParent(review.transform);
-        new GameObject("_comment", typeof(InputField)).transform.SetParent(review.transform);
-        var copy = Object.Instantiate(review).GetComponent<LevelReview>();
-        copy.gameObject.SetActive(true);
-        EngineHost.RunFrame();
-        return copy;
-    }
-
     [Fact]
-    public void LevelReviewKeepsTheLikeAndTheCommentOfTheLevelAndAsksOnce()
+    public void TheMatchViewsLevelReviewKeepsTheLikeAndTheCommentOfTheLevelAndAsksOnce()
     {
-        StartGame();
-        GameManager.Instance.m_UserInfo.stage = 7;
-        var review = OpenReview();
+        PlayLevel();
         Assert.NotNull(Find("_like"));
         Assert.Null(Find("_comment"));
 
+        // An empty comment is not kept.
         Tap("_commentBtn");
         Assert.Null(Find("_commentBtn"));
-        review._comment.text = "Too hard";
-        review._comment.onEndEdit.Invoke(review._comment.text);
-        Assert.Equal("Too hard", PlayerPrefs.GetString("LevelReview_Comment_7"));
+        var comment = Find("_comment").GetComponent<InputField>();
+        comment.onEndEdit.Invoke("");
+        Assert.False(PlayerPrefs.HasKey("LevelReview_Comment_1"));
+        Tap("_commentBtn");
+        comment.onEndEdit.Invoke("Too hard");
+        Assert.Equal("Too hard", PlayerPrefs.GetString("LevelReview_Comment_1"));
         Assert.Null(Find("_comment"));
 
         Tap("_diss");
-        Assert.Equal(-1, PlayerPrefs.GetInt("LevelReview_Like_7"));
+        Assert.Equal(-1, PlayerPrefs.GetInt("LevelReview_Like_1"));
         Assert.Null(Find("_like"));
         Assert.Null(Find("_diss"));
-        Assert.Contains("Level 7 review: dislike", Log);
+        Assert.Contains("Level 1 review: dislike", Log);
 
-        Object.Destroy(review.gameObject);
-        OpenReview();
+        EngineHost.Quit();
+        PlayLevel();
         Assert.Null(Find("_like"));
     }
 

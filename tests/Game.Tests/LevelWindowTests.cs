@@ -44,6 +44,8 @@ public class LevelWindowTests : GameTest
         EngineHost.RunFrames(3);
         Assert.Empty(Object.FindObjectsOfType<CartoonGameWinView>());
         Assert.Equal(2, Object.FindObjectsOfType<Match>().Single().LevelId);
+        // The first match's outline camera went with its view.
+        Assert.Single(Object.FindObjectsOfType<Camera>(), c => c.name == "OutlineTempCam");
 
         EngineHost.Quit();
         StartGame();
@@ -58,6 +60,10 @@ public class LevelWindowTests : GameTest
         int multiplier = int.Parse(TextOf("multiple").Substring(1));
         Tap("btnVariantMulti");
         Assert.Equal(50 * multiplier, GoldCoinData.Count);
+        // The window stays open with the multiplier spent: its counter counts up and nothing throws.
+        EngineHost.RunSeconds(1.5f);
+        Assert.Equal((50 * multiplier).ToString(), TextOf("coins"));
+        Assert.DoesNotContain("Exception", Log);
         Tap("btnChestRoom");
 
         Assert.Empty(Object.FindObjectsOfType<CartoonGameWinView>());
