@@ -3,20 +3,21 @@ using System.Collections.Generic;
 
 namespace Common {
     /// <summary>
-    /// Base for the typed events below. listeners is the live list, and InvokeList is a buffer that
-    /// each Invoke reuses to hold a snapshot.
+    /// Base for the typed events below. listeners is the live list; each Invoke copies it into a
+    /// snapshot of its own.
     /// </summary>
     public class EventBase
     {
         protected List<MulticastDelegate> listeners = new List<MulticastDelegate>();
 
-        protected List<MulticastDelegate> InvokeList = new List<MulticastDelegate>();
-
         /// <summary>
         /// Duplicates are kept, so a callback added twice runs twice per Invoke.
         /// </summary>
         protected void AddListener(MulticastDelegate listener) {
-            this.listeners.Add(listener);
+            lock (this)
+            {
+                this.listeners.Add(listener);
+            }
         }
 
         /// <summary>
@@ -24,7 +25,10 @@ namespace Common {
         /// duplicates.
         /// </summary>
         protected void RemoveListener(MulticastDelegate listener) {
-            this.listeners.RemoveAll(t => DelegateHelper.DelegateEqual(t, listener));
+            lock (this)
+            {
+                this.listeners.RemoveAll(t => DelegateHelper.DelegateEqual(t, listener));
+            }
         }
 
         /// <summary>
@@ -52,7 +56,7 @@ namespace Common {
 
         public void Invoke()
         {
-            var invokeList = InvokeList;
+            var invokeList = new List<MulticastDelegate>();
             // Copy under the lock and call outside it, so a callback can add or remove listeners
             // without altering the current pass.
             lock (this)
@@ -106,7 +110,7 @@ namespace Common {
         /// </summary>
         public void Invoke(T value)
         {
-            var invokeList = InvokeList;
+            var invokeList = new List<MulticastDelegate>();
             lock (this)
             {
                 invokeList.Clear();
@@ -150,7 +154,7 @@ namespace Common {
 
         public void Invoke(T1 value1, T2 value2)
         {
-            var invokeList = InvokeList;
+            var invokeList = new List<MulticastDelegate>();
             lock (this)
             {
                 invokeList.Clear();
@@ -192,7 +196,7 @@ namespace Common {
 
         public void Invoke(T1 value1, T2 value2, T3 value3)
         {
-            var invokeList = InvokeList;
+            var invokeList = new List<MulticastDelegate>();
             lock (this)
             {
                 invokeList.Clear();
@@ -234,7 +238,7 @@ namespace Common {
 
         public void Invoke(T1 value1, T2 value2, T3 value3, T4 value4)
         {
-            var invokeList = InvokeList;
+            var invokeList = new List<MulticastDelegate>();
             lock (this)
             {
                 invokeList.Clear();

@@ -35,4 +35,19 @@ public class CommonEventTests
         e.Invoke();
         Assert.Equal(0, count);
     }
+
+    [Fact]
+    public void ACallbackThatRemovesItselfAndInvokesAgainLeavesTheOuterPassWhole()
+    {
+        var calls = new List<string>();
+        var e = new Common.Event();
+        System.Action once = null;
+        once = () => { calls.Add("once"); e -= once; e.Invoke(); };
+        e += once;
+        e += () => calls.Add("always");
+
+        e.Invoke();
+
+        Assert.Equal(new[] { "once", "always", "always" }, calls);
+    }
 }
