@@ -36,7 +36,7 @@ public class BallDestAutoInput : MonoBehaviour
 	//轮流点击
 	private void Update()
 	{
-		if (autoIncrement && destInput != null && destInput.eInputMode == EVROLIN.BallDestInput.EInputMode.EIM_Free)
+		if (autoIncrement && targetPoints.Count != 0 && destInput != null && destInput.eInputMode == EVROLIN.BallDestInput.EInputMode.EIM_Free)
 		{
 			if (targetPoints.Count == 0)
 			{
@@ -122,7 +122,7 @@ public class BallDestAutoInput : MonoBehaviour
 
 	private void TryNextTarget()
 	{
-		if (destInput != null && destInput.eInputMode == EVROLIN.BallDestInput.EInputMode.EIM_Free)
+		if (targetPoints.Count != 0 && destInput != null && destInput.eInputMode == EVROLIN.BallDestInput.EInputMode.EIM_Free)
 		{
 			destInput.OnAutoMove(targetPoints[hitIndex % targetPoints.Count]);
 			++hitIndex;
