@@ -88,8 +88,9 @@ namespace EVROLIN
             MySeasonClub = GetClubById(season.GetClubId(choice));
             var teamSet = PlayerPrefs.GetString($"{PlanIndex}-{DisplacedSeasonClubId}", null);
             // Puts the ids already stored under the displaced club before the displaced club id,
-            // joined by commas. This only happens when a displaced club id is set.
-            DisplacedSeasonClubId = DisplacedSeasonClubId == null ? null : (!string.IsNullOrEmpty(teamSet) ? teamSet + "," : "") + DisplacedSeasonClubId;
+            // joined by commas, keeping the id itself for the key below. This only happens when a
+            // displaced club id is set.
+            teamSet = DisplacedSeasonClubId == null ? null : (!string.IsNullOrEmpty(teamSet) ? teamSet + "," : "") + DisplacedSeasonClubId;
 
             if (PlanIndex == 0 && PlayerPrefs.GetInt("Player.Menu.UnlockFutureSeason", 0) == 0)
             {
