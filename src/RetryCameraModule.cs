@@ -292,8 +292,8 @@ public class RetryCameraModule
         return result;
     }
     /// <summary>
-    /// Only lookAt, distance and the two angles are filled in. position and forward keep their
-    /// default of zero.
+    /// The camera looks at lookAt from distance away: forward is turned horizontalAngleDeg from +x
+    /// toward +z and tilted down by verticalAngleRad.
     /// </summary>
     private CameraFrame Sample(float percent)
     {
@@ -306,6 +306,10 @@ public class RetryCameraModule
         cameraState.distance = GetValue(_distanceFrames, percent) + 50;
         cameraState.horizontalAngleDeg = this.GetValue(_horizontalAngleDegFrames, percent);
         cameraState.verticalAngleRad = GetValue(_verticalAngleRadFrames, percent, _cubicRotate);
+        float horizontalRad = cameraState.horizontalAngleDeg * Mathf.Deg2Rad;
+        float flat = Mathf.Cos(cameraState.verticalAngleRad);
+        cameraState.forward = new Vector3(Mathf.Cos(horizontalRad) * flat, -Mathf.Sin(cameraState.verticalAngleRad), Mathf.Sin(horizontalRad) * flat);
+        cameraState.position = cameraState.lookAt - cameraState.forward * cameraState.distance;
 
         return cameraState;
     }

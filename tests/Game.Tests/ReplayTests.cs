@@ -41,7 +41,7 @@ public class ReplayTests : GameTest
         EngineHost.RunFrames(3);
         Kick(GoalCentre);
         EngineHost.RunSeconds(4f);
-        Assert.Equal(2, Regex.Matches(Log, "Replay: \\d+ frames").Count);
+        Assert.Equal(2, Regex.Matches(Log, "Replay: [1-9]\\d* frames").Count);
         Assert.Contains("level 2, Playing, fever 0: Win", Log);
     }
 
@@ -59,24 +59,38 @@ public class ReplayTests : GameTest
         body.sharedMesh = new Mesh { vertices = triangle, normals = new[] { Vector3.up, Vector3.up, Vector3.up }, triangles = new[] { 0, 1, 2 } };
         Vector3 path = Find("athlete2").transform.position - Find("athlete1").transform.position;
 
-        Tap("retry");
-        EngineHost.RunFrames(9);
-        GameObject clone = Find("RetryEffectRoot").transform.Find("athlete2(Clone)").gameObject;
-        Assert.NotNull(athlete.GetComponent<Animator>());
-        Assert.Null(clone.GetComponent<Animator>());
-        Assert.NotEqual(60f, Camera.main.fieldOfView);
-        Mesh shards = clone.GetComponentInChildren<SkinnedMeshRenderer>().sharedMesh;
-        Assert.Equal(new Color(241 / 255f, 194 / 255f, 125 / 255f, 1f), shards.colors[0]);
-        // The shard (shrunk 0.3 toward its centre and sunk 0.3 under its face) is carried along the
-        // path, and once its wait is over it moves back toward its place.
-        Vector3 centre = (triangle[0] + triangle[1] + triangle[2]) / 3f;
-        Vector3 from = triangle[0] - 0.3f * (triangle[0] - centre).normalized - 0.3f * Vector3.up;
-        Assert.Equal(from.y, shards.vertices[0].y, 4);
-        Assert.InRange(shards.vertices[0].x, Mathf.Min(from.x, path.x + from.x) - 0.001f, Mathf.Max(from.x, path.x + from.x) + 0.001f);
-        Assert.NotEqual(from.x, shards.vertices[0].x);
-        Assert.DoesNotContain("Retry {", Log);
+        // With no wait each shard starts back at once, and rests in its place before the effect's end.
+        ReplayPlayerEffect._maxWaitingDuration = 0f;
+        try
+        {
+            Tap("retry");
+            EngineHost.RunFrames(9);
+            GameObject clone = Find("RetryEffectRoot").transform.Find("athlete2(Clone)").gameObject;
+            Assert.NotNull(athlete.GetComponent<Animator>());
+            Assert.Null(clone.GetComponent<Animator>());
+            Assert.NotEqual(60f, Camera.main.fieldOfView);
+            // The camera stands the sweep's distance (its field of view) back from its look-at, 1 m up.
+            Transform camera = Camera.main.transform;
+            Assert.Equal(1f, (camera.position + camera.forward * Camera.main.fieldOfView).y, 3);
+            Mesh shards = clone.GetComponentInChildren<SkinnedMeshRenderer>().sharedMesh;
+            Assert.Equal(new Color(241 / 255f, 194 / 255f, 125 / 255f, 1f), shards.colors[0]);
+            // The shard (shrunk 0.3 toward its centre and sunk 0.3 under its face) is carried along the
+            // path, and once its wait is over it moves back toward its place.
+            Vector3 centre = (triangle[0] + triangle[1] + triangle[2]) / 3f;
+            Vector3 from = triangle[0] - 0.3f * (triangle[0] - centre).normalized - 0.3f * Vector3.up;
+            Assert.Equal(from.y, shards.vertices[0].y, 4);
+            Assert.InRange(shards.vertices[0].x, Mathf.Min(from.x, path.x + from.x) - 0.001f, Mathf.Max(from.x, path.x + from.x) + 0.001f);
+            Assert.NotEqual(from.x, shards.vertices[0].x);
+            Assert.DoesNotContain("Retry {", Log);
+            EngineHost.RunFrames(17);
+            Assert.Equal(from, shards.vertices[0]);
 
-        EngineHost.RunSeconds(1f);
+            EngineHost.RunSeconds(1f);
+        }
+        finally
+        {
+            ReplayPlayerEffect._maxWaitingDuration = 0.5f;
+        }
         Assert.Null(Find("RetryEffectRoot"));
         Assert.Null(Find("athlete2(Clone)"));
         Assert.Equal(60f, Camera.main.fieldOfView);
