@@ -254,7 +254,7 @@ public class TestFailureCine : MonoBehaviour
         {
             // A replay with zero frames gives an offset of -1.
             currentCineOffset = cineData.Value.Frames.Count - 1;
-            StartCine(-1, localData.Value);
+            StartCine(-1, cineData.Value);
         }
     }
 
@@ -273,7 +273,7 @@ public class TestFailureCine : MonoBehaviour
         fb.AddLast(playerReadyFd);
         foreach (var frame in cineData.Frames)
         {
-            FrameHeader header = (localData?.LocalData[_replayList.value].FrameHeader);
+            FrameHeader header = new FrameHeader();
             header.FrameId = frame.Frm;
             header.MsgId = frame.FuncId;
             // The cast keeps only the low 16 bits of ObjId.
@@ -479,11 +479,10 @@ public class TestFailureCine : MonoBehaviour
                 break;
             case 2:
                 // Finds the first trace point the trail is not already within 0.1 of, and tweens
-                // the trail there over 0.6 s. Point 0 is never skipped. Nothing moves once the
-                // timeline reaches 5 s.
+                // the trail there over 0.6 s. Nothing moves once the timeline reaches 5 s.
                 for (int i = 0; i < traceList.Count && match.timeline.CurrentTime < 5.0f;)
                 {
-                    if (i != 0 && Vector2.Distance(trail.transform.position, traceList[i]) < 0.1f)
+                    if (Vector2.Distance(trail.transform.position, traceList[i]) < 0.1f)
                     {
                         i++;
                         continue;
