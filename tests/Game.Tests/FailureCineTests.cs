@@ -39,7 +39,9 @@ public class FailureCineTests : GameTest
     [Fact]
     public void PlayingAChosenFileShowsItsFramesOnTheMatchView()
     {
-        var list = OpenViewer(("right.json", Cine(20)), ("left.json", Cine(-10)));
+        // right.json's entry gives its header and ends on a start message: each frame keeps its own kind.
+        string right = Cine(20).Replace("]}}]}", ",{\"Frm\":21,\"FuncId\":0,\"Param\":{\"ObjId\":0,\"PlayerId\":1},\"ServantStates\":[0,0,0]}]},\"FrameHeader\":{\"MsgId\":1}}]}");
+        var list = OpenViewer(("right.json", right), ("left.json", Cine(-10)));
         Assert.Equal(new[] { "left.json", "right.json" }, list.options.Select(o => o.text).OrderBy(t => t));
 
         // The second option first, so that each choice changes the dropdown's value.
