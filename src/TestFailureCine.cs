@@ -221,7 +221,7 @@ public class TestFailureCine : MonoBehaviour
     }
 
     /// <summary>
-    /// A read or parse failure is swallowed, and localData keeps whatever it held before.
+    /// A read or parse failure is logged and unloads what was loaded before.
     /// </summary>
     public void OnReplaySelected()
     {
@@ -230,8 +230,10 @@ public class TestFailureCine : MonoBehaviour
         {
             localData = LitJson.JsonMapper.ToObject<CineData>(File.ReadAllText(selectedReplay));
         }
-        catch (Exception)
+        catch (Exception e)
         {
+            localData = null;
+            Debug.LogError("Replay " + Path.GetFileName(selectedReplay) + " not loaded: " + e.Message);
         }
     }
     /// <summary>

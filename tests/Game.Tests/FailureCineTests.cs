@@ -58,7 +58,7 @@ public class FailureCineTests : GameTest
     }
 
     [Fact]
-    public void AFileThatIsNotJsonIsRefusedAndTheFileLoadedBeforeStillPlays()
+    public void AFileThatIsNotJsonIsRefusedWithItsErrorAndTheFileLoadedBeforeIsUnloaded()
     {
         var list = OpenViewer(("bad.json", "{\"LocalData\": ["), ("good.json", Cine(12)));
 
@@ -69,6 +69,11 @@ public class FailureCineTests : GameTest
 
         Choose(list, "good.json");
         Choose(list, "bad.json");
+        Tap("playLocalCine");
+        EngineHost.RunSeconds(1f);
+        Assert.Equal(0f, Ball.x);
+
+        Choose(list, "good.json");
         Tap("playLocalCine");
         EngineHost.RunSeconds(1f);
         Assert.Equal(12f, Ball.x, 3);
