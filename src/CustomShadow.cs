@@ -24,7 +24,6 @@ public class CustomShadow : MonoBehaviour
     RenderTexture _softEdgeMap;
 
     CommandBuffer _cbDrawShadow;
-    CommandBuffer _cbCopyShadow;
     Matrix4x4 _worldToShadowMatrix;
 
     Material _matDrawShadow;
@@ -77,9 +76,10 @@ public class CustomShadow : MonoBehaviour
         _lightPosition = transform.position;
 
         var range = 1000.0f;
-        // Half-width of the spot cone at the far end; spotAngle 30 gives 1000 * tan(15°) ≈ 268.
+        // Half-width of the spot cone at the far end; spotAngle 30 gives 1000 * tan(15°) ≈ 268,
+        // so the box is twice that wide and high.
         var height = range * Mathf.Tan(_light.spotAngle * Mathf.Deg2Rad * 0.5f);
-        var size = new Vector3(height, height, range);
+        var size = new Vector3(height * 2, height * 2, range);
 
         // Centred halfway along forward, so the box spans z 0..1000 in light space.
         _lightBox = new Bounds(Vector3.forward * range * 0.5f, size);
@@ -92,17 +92,18 @@ public class CustomShadow : MonoBehaviour
     {
         // Calculate view/project matrix.
         var pos = _lightPosition;
-        var rot = _light.transform.localRotation;
+        var rot = _light.transform.rotation;
         // The negative z scale mirrors the camera convention where view space looks down -z.
         var mtxV = Matrix4x4.TRS(pos, rot, new Vector3(1, 1, -1)).inverse;
-        var mtxP = Matrix4x4.Ortho(_lightBox.min.x, _lightBox.max.x, _lightBox.min.y, _lightBox.max.y, -_lightBox.max.z, -_lightBox.min.z);
+        var mtxP = Matrix4x4.Ortho(_lightBox.min.x, _lightBox.max.x, _lightBox.min.y, _lightBox.max.y, _lightBox.min.z, _lightBox.max.z);
 
         // Retrieve global states before updating them.
         var mtxV0 = Shader.GetGlobalMatrix("_UnityShadowToCustomShader_V");
         var mtxP0 = Shader.GetGlobalMatrix("_UnityShadowToCustomShader_P");
-        // Buffers are captured only while the keyword is on, so the restore below puts back
+        // The keyword and the light's buffers are both captured, so the restore below puts back
         // exactly what was there.
-        var cb0 = Shader.IsKeywordEnabled("_CUSTOM_SHADOW_ON") ? _light.GetCommandBuffers(LightEvent.AfterShadowMap) : null;
+        var keyword0 = Shader.IsKeywordEnabled("_CUSTOM_SHADOW_ON");
+        var cb0 = _light.GetCommandBuffers(LightEvent.AfterShadowMap);
 
         // Set temporary states to global variables.
         Shader.SetGlobalMatrix("_UnityShadowToCustomShader_V", mtxV);
@@ -110,21 +111,22 @@ public class CustomShadow : MonoBehaviour
         Shader.DisableKeyword("_CUSTOM_SHADOW_ON");
         _light.RemoveAllCommandBuffers();
 
+        // Copy the light's own shadow map into _shadowMap while the main camera renders once, so
+        // the edge passes below read a written map.
+        var cbCopyShadow = new CommandBuffer { name = "Copy Shadow Map" };
+        cbCopyShadow.SetShadowSamplingMode(BuiltinRenderTextureType.CurrentActive, ShadowSamplingMode.RawDepth);
+        cbCopyShadow.Blit(BuiltinRenderTextureType.CurrentActive, _shadowMap);
+        _light.AddCommandBuffer(LightEvent.AfterShadowMap, cbCopyShadow);
+        Camera.main.Render();
+
         // Drop temporary states.
         _light.RemoveAllCommandBuffers();
 
         // Restore original states.
         Shader.SetGlobalMatrix("_UnityShadowToCustomShader_V", mtxV0);
         Shader.SetGlobalMatrix("_UnityShadowToCustomShader_P", mtxP0);
-        if (cb0 != null) foreach (var buffer in cb0) _light.AddCommandBuffer(LightEvent.AfterShadowMap, buffer);
-        // The keyword is turned back on only when at least one buffer was restored.
-        if (cb0 != null && cb0.Length > 0) Shader.EnableKeyword("_CUSTOM_SHADOW_ON"); else Shader.DisableKeyword("_CUSTOM_SHADOW_ON");
-
-        // Copy the light's own shadow map into _shadowMap each time the light renders it.
-        _cbCopyShadow = new CommandBuffer { name = "Copy Shadow Map" };
-        _cbCopyShadow.SetShadowSamplingMode(BuiltinRenderTextureType.CurrentActive, ShadowSamplingMode.RawDepth);
-        _cbCopyShadow.Blit(BuiltinRenderTextureType.CurrentActive, _shadowMap);
-        _light.AddCommandBuffer(LightEvent.AfterShadowMap, _cbCopyShadow);
+        foreach (var buffer in cb0) _light.AddCommandBuffer(LightEvent.AfterShadowMap, buffer);
+        if (keyword0) Shader.EnableKeyword("_CUSTOM_SHADOW_ON"); else Shader.DisableKeyword("_CUSTOM_SHADOW_ON");
 
         // Set shadow map as 2D shadow texture
         // (don't use cube shadow because it has wrong depth bias and also so slow).
@@ -222,8 +224,6 @@ public class CustomShadow : MonoBehaviour
 
         if (_cbDrawShadow != null) _cbDrawShadow.Release();
         _cbDrawShadow = null;
-        if (_cbCopyShadow != null) _light.RemoveCommandBuffer(LightEvent.AfterShadowMap, _cbCopyShadow);
-        _cbCopyShadow = null;
 
         var cams = Camera.allCameras;
 

@@ -495,6 +495,12 @@ namespace UnityEngine
         {
             Graphics.calls.Add(new DrawCall { kind = "Render", material = new Material(shader), destination = targetTexture });
         }
+        /// <summary>Draws nothing: the camera's scripts get OnPreRender, and the render is listed in Graphics.calls with its target.</summary>
+        public void Render()
+        {
+            foreach (var b in GetComponents<MonoBehaviour>()) if (b.isActiveAndEnabled) Engine.Send(b, "OnPreRender");
+            Graphics.calls.Add(new DrawCall { kind = "Render", destination = targetTexture });
+        }
         /// <summary>The enabled camera tagged MainCamera.</summary>
         public static Camera main { get { return allCameras.FirstOrDefault(c => c.tag == "MainCamera"); } }
         public static Camera[] allCameras { get { return FindObjectsOfType<Camera>().Where(c => c.isActiveAndEnabled).OrderBy(c => c.depth).ToArray(); } }
