@@ -32,6 +32,7 @@ public class CustomShadow : MonoBehaviour
 
     void OnValidate()
     {
+            if (_light == null) return;
             _light.enabled = false;
 
             GenerateShadow();
@@ -52,6 +53,11 @@ public class CustomShadow : MonoBehaviour
     void GenerateShadow()
     {
         var mapSize = 1 << _mapSize;
+        // Each enable and validation makes new ones, so the old ones go first (at once, as
+        // validation also runs in edit mode).
+        if (_shadowMap != null) DestroyImmediate(_shadowMap);
+        if (_softEdgeMap != null) DestroyImmediate(_softEdgeMap);
+        if (_matDrawShadow != null) DestroyImmediate(_matDrawShadow);
         _shadowMap = new RenderTexture(mapSize, mapSize, 24, RenderTextureFormat.RHalf);
         _shadowMap.hideFlags = HideFlags.DontSave;
         _shadowMap.filterMode = FilterMode.Bilinear;
@@ -68,6 +74,11 @@ public class CustomShadow : MonoBehaviour
 
         _matDrawShadow = new Material(Shader.Find("Hidden/Custom/Shadow"));
 
+        // The cameras drop the buffer that draws the old maps; it is built again for the new ones
+        // and added once to each camera that renders this object.
+        if (_cbDrawShadow != null)
+            foreach (var cam in _renderedCameras) if (cam != null) cam.RemoveCommandBuffer(CameraEvent.AfterLighting, _cbDrawShadow);
+        _cbDrawShadow = null;
         _renderedCameras.Clear();
     }
 
@@ -175,7 +186,8 @@ public class CustomShadow : MonoBehaviour
 
     void CreateDrawShadowCommands()
     {
-        // Built once; OnDisable nulls it, so the next enable builds it again.
+        // Built once; OnDisable and GenerateShadow null it, so the next enable or validation builds
+        // it again.
         if (_cbDrawShadow != null) return;
 
         _cbDrawShadow = new CommandBuffer { name = "Render Soft Shadow" };
