@@ -120,9 +120,9 @@ public class CartoonMainView : MonoBehaviour
 
     void Update()
     {
-        // GetKey is true on every frame the key is held, so close() and OnClose can fire many
-        // times while Escape is down.
-        if (Input.GetKey(KeyCode.Escape))
+        // GetKeyDown is true only on the frame the key goes down, so close() and OnClose fire once
+        // a press however long Escape is held.
+        if (Input.GetKeyDown(KeyCode.Escape))
         {
             close();
         }

@@ -111,4 +111,22 @@ public class MainViewTests : GameTest
 
         Assert.Empty(Object.FindObjectsOfType<CartoonMainView>());
     }
+
+    [Fact]
+    public void HeldEscapeClosesOncePerPress()
+    {
+        OpenMainView();
+        var view = Object.Instantiate(Resources.Load<GameObject>("CartoonMainView")).GetComponent<CartoonMainView>();
+        int closes = 0;
+        view.OnClose += () => closes++;
+
+        for (int i = 0; i < 3; i++)
+        {
+            EngineHost.PressKey(KeyCode.Escape);
+            EngineHost.RunFrame();
+        }
+
+        Assert.Equal(new[] { view }, Object.FindObjectsOfType<CartoonMainView>());
+        Assert.Equal(1, closes);
+    }
 }
