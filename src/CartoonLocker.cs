@@ -65,11 +65,12 @@ public class CartoonLocker : WindowBase
         initNormalPage();
         InitBall();
         initTreasureChestPage();
-        initPuzzlePage();
         UpdateVideoBtn();
 
         InitNormalSuitPage();
         InitPuzzleSuitPage();
+        // btnPuzzleUnlock sits on the puzzle ball page, which sets it up last.
+        initPuzzlePage();
         
         updateBtnAppearance(btnUnlock);
         updateBtnAppearance(btnUnlockSuit);
@@ -221,6 +222,8 @@ public class CartoonLocker : WindowBase
         var items = from u in KarmaData.Unlocks select u[userState];
         var lockedNotOwned = from i in CommonData.List<T>() where !items.Contains(i.ItemId) select i;
         var canAfford = from l in lockedNotOwned where GlobalData.Coins >= l.UnlockPrice select l;
+        // The button is set up afresh, so a page setting up a shared button replaces its listener.
+        btn.onClick.RemoveAllListeners();
         
         // The label moves to y 190 when something is left to unlock and to y 134 when everything
         // is owned.

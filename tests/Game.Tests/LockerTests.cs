@@ -130,12 +130,14 @@ public class LockerTests : GameTest
     [Fact]
     public void PuzzleUnlockCompletesTheCheapestPuzzleBall()
     {
-        OpenLocker(coins: 100);
+        OpenLocker(coins: 200);
 
         Tap("btnPuzzleUnlock");
 
         var ball = ItemAvatartemManager<PuzzleBallInfo>.Instance.getItemById(301);
         Assert.True(ball.Unlocked);
+        Assert.False(Unlocked<PuzzleSuitInfo>(501));
+        Assert.Equal(120, GoldCoinData.Count);
         Assert.Equal(ball.ChunksNum, ball.Progress);
         Assert.Equal(3, ItemAvatartemManager<PuzzleBallInfo>.Instance.getVideoInterval());
     }
