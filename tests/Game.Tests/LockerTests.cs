@@ -167,6 +167,13 @@ public class LockerTests : GameTest
         Assert.Contains(GoldCoinData.Count, new[] { 100, 150, 200 });
         Assert.Contains("Treasure reward: " + GoldCoinData.Count + " coins", Log);
         Assert.True(Find("keyGroup").transform.GetChild(0).GetComponent<Toggle>().isOn);
+
+        // The next chest costs more than any reward: the keys open it all the same.
+        Tap("btnClose");
+        GoldCoinData.Count = 0;
+        KarmaData.totalKey = 3;
+        Tap("lockerBtn");
+        Assert.True(Unlocked<TreasureChestInfo>(202));
     }
 
     [Fact]
