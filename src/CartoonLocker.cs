@@ -154,6 +154,8 @@ public class CartoonLocker : WindowBase
             {
                 video.show.Invoke((success) =>
                 {
+                    if (!success)
+                        return;
                     // The ad allowance is zeroed before the unlock, which starts the recover
                     // countdown in UpdateCountdown on the next frame.
                     GlobalData.CanWatchTreasureAdsCount = 0;
