@@ -47,6 +47,7 @@ public class CartoonRewardSuit : WindowBase
             // button handler stops that coroutine before switching to the start-game module.
             Coroutine timeCostCo = StartCoroutine(OnCollect(false));
             videoText = StaticUITextManager.Instance.GetStaticUIString("context.cartoonBtn.start");
+            videoBtn.onClick.RemoveAllListeners();
             videoBtn.onClick.AddListener(() =>
             {
                 // Starting the game is blocked until resource download has finished, and the
@@ -127,6 +128,7 @@ public class CartoonRewardSuit : WindowBase
         bg.sprite = AtlasManager.LoadAtlas("Atlas/SuitUnbox", "sbg_suitAd");
         lightObj.gameObject.SetActive(false);
 
+        closeBtn.onClick.RemoveAllListeners();
         closeBtn.onClick.AddListener(Close);
         player.SetActive(true);
     }
