@@ -89,7 +89,7 @@ public class CartoonLocker : WindowBase
 
     /// <summary>
     /// Runs every frame. While no treasure ad is available it counts the recover timer down, and
-    /// once the timer runs out it grants one watch and resets the timer.
+    /// once the timer runs out it grants one watch, resets the timer and sets the video button up.
     /// </summary>
     private void UpdateCountdown()
     {
@@ -100,6 +100,7 @@ public class CartoonLocker : WindowBase
         {
             GlobalData.WatchRecoverRemainSeconds = GlobalData.WatchAdsRecoverSecondsThreshold;
             GlobalData.CanWatchTreasureAdsCount ++;
+            UpdateVideoBtn();
             
             canWait = false;
         }
@@ -161,6 +162,7 @@ public class CartoonLocker : WindowBase
                     GlobalData.CanWatchTreasureAdsCount = 0;
                     
                     Unlock<TreasureChestInfo>(treasureChestList,"opentreasure", true);
+                    UpdateVideoBtn();
                 });
             });
     }

@@ -215,11 +215,15 @@ public class LockerTests : GameTest
         Assert.Equal(0, GlobalData.CanWatchTreasureAdsCount);
         EngineHost.RunFrame();
         Assert.Equal("00:01", GlobalManager.Instance.counter.text);
+        Tap("btnVideo");
+        Assert.False(Unlocked<TreasureChestInfo>(202));
 
         EngineHost.RunSeconds(2.1f);
         Assert.Equal(1, GlobalData.CanWatchTreasureAdsCount);
         Assert.Equal("", GlobalManager.Instance.counter.text);
         Assert.Equal(GlobalData.WatchAdsRecoverSecondsThreshold, GlobalData.WatchRecoverRemainSeconds);
+        Tap("btnVideo");
+        Assert.True(Unlocked<TreasureChestInfo>(202));
     }
 
     [Fact]
