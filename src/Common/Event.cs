@@ -61,7 +61,6 @@ namespace Common {
             // without altering the current pass.
             lock (this)
             {
-                invokeList.Clear();
                 invokeList.AddRange(listeners);
             }
 
@@ -113,7 +112,6 @@ namespace Common {
             var invokeList = new List<MulticastDelegate>();
             lock (this)
             {
-                invokeList.Clear();
                 invokeList.AddRange(listeners);
             }
 
@@ -157,7 +155,6 @@ namespace Common {
             var invokeList = new List<MulticastDelegate>();
             lock (this)
             {
-                invokeList.Clear();
                 invokeList.AddRange(listeners);
             }
 
@@ -199,7 +196,6 @@ namespace Common {
             var invokeList = new List<MulticastDelegate>();
             lock (this)
             {
-                invokeList.Clear();
                 invokeList.AddRange(listeners);
             }
 
@@ -241,7 +237,6 @@ namespace Common {
             var invokeList = new List<MulticastDelegate>();
             lock (this)
             {
-                invokeList.Clear();
                 invokeList.AddRange(listeners);
             }
 
