@@ -66,7 +66,7 @@ public class BannerSwitch : MonoBehaviour
                 {
                     // Example: samples averaging 0.033 s (about 30 fps) pass the 0.03 threshold
                     // and show banners, while 0.016 s (about 60 fps) hides them.
-                    float average = (float)recordFpses.Average();
+                    float average = recordFpses.Average();
 
                     Debug.LogFormat("<color=yellow>{0} average</color>", average);
 
