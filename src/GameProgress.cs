@@ -155,8 +155,7 @@ public class GameProgress : SyncDataBase
 					return;
 				}
 			}
-			string str = "starting club changed! id=" + value;
-			MyDebug.LogError(Color.red, str);
+			MyDebug.LogError(Color.red, "starting club changed! id=" + value);
 		}
     }
 }
