@@ -51,7 +51,7 @@ public class CelebrationCamera : MonoBehaviour
                 endPosition = target.position + new Vector3(-8.0f, 10.0f, -2.0f);
                 // Starts slightly above the end point so the first frames ease down toward it.
                 gameObject.GetComponent<UnityEngine.Camera>().transform.position = endPosition + new Vector3(0.0f, 4.0f, 0.0f);
-                // Stored in the target's local space but not read again in the shown code.
+                // Stored in the target's local space but not read again.
                 relativePosition = target.InverseTransformPoint(endPosition);
 
                 break;

@@ -2,7 +2,7 @@ using UnityEngine;
 
 /// <summary>
 /// Holds a debug helper that assigns scene-object hide flags; the flag masks below are not applied
-/// by the shown methods.
+/// by its methods.
 /// </summary>
 public class CheckResource : MonoBehaviour
 {
