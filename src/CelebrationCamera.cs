@@ -45,7 +45,7 @@ public class CelebrationCamera : MonoBehaviour
         celebrationType = type;
         // Value 1 selects one side for Left and Right in LateUpdate; any other value mirrors it.
         this.rotationDir = rotationDir;
-        switch ((CelebrationType)celebrationType)
+        switch (celebrationType)
         {
             case CelebrationType.Left:
                 endPosition = target.position + new Vector3(-8.0f, 10.0f, -2.0f);
@@ -87,7 +87,7 @@ public class CelebrationCamera : MonoBehaviour
                 _LookatAdaptor.transform.position = lookatTarget.transform.position + lookatTarget.Position;
             }
 
-            switch ((CelebrationType)celebrationType)
+            switch (celebrationType)
             {
                 // 왼쪽으로 P0로부터 90도 움직인 지점으로 이동
                 case CelebrationType.Left:
