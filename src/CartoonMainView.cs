@@ -95,19 +95,19 @@ public class CartoonMainView : MonoBehaviour
         // Rockets follow the same rule but are guarded by their own FirstPlay2 key.
         if (!PlayerPrefs.HasKey("FirstPlay2") && PlayerPrefs.HasKey("continue_rocket"))
         {
-            int gem = PlayerPrefs.GetInt("continue_rocket");
-            DataStoreManager.Instance.AddResource(DataStoreManager.ROCKET, gem, gem);
+            int rocket = PlayerPrefs.GetInt("continue_rocket");
+            DataStoreManager.Instance.AddResource(DataStoreManager.ROCKET, rocket, rocket);
             PlayerPrefs.SetInt("FirstPlay2", 1);
-            Debug.Log("Add Firstplay rocket : " + gem);
+            Debug.Log("Add Firstplay rocket : " + rocket);
         }
 
         // Bombs follow the same rule but are guarded by their own FirstPlay3 key.
         if (!PlayerPrefs.HasKey("FirstPlay3") && PlayerPrefs.HasKey("continue_bomb"))
         {
-            int gem = PlayerPrefs.GetInt("continue_bomb");
-            DataStoreManager.Instance.AddResource(DataStoreManager.BOMB, gem, gem);
+            int bomb = PlayerPrefs.GetInt("continue_bomb");
+            DataStoreManager.Instance.AddResource(DataStoreManager.BOMB, bomb, bomb);
             PlayerPrefs.SetInt("FirstPlay3", 1);
-            Debug.Log("Add Firstplay bomb : " + gem);
+            Debug.Log("Add Firstplay bomb : " + bomb);
         }
 
 
