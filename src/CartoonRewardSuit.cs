@@ -84,22 +84,22 @@ public class CartoonRewardSuit : WindowBase
             videoBtn.onClick.AddListener(() => UnlockByVideo(null));
             RewardWithVideo.itemEffectPlay(BtnReward.transform, item.level);
             videoText = StaticUITextManager.Instance.GetStaticUIString("context.puzzleLock.reward.00");
-            var num = string.Empty;
+            var rewardText = string.Empty;
             switch (video.type)
             {
                 case (int)ItemTypes.Gem:
-                    num += StaticUITextManager.Instance.GetString("context.free.get") + "  <color=#FFD800>" + video.amount + "</color>  " + StaticUITextManager.Instance.GetString("context.item.gem");
+                    rewardText += StaticUITextManager.Instance.GetString("context.free.get") + "  <color=#FFD800>" + video.amount + "</color>  " + StaticUITextManager.Instance.GetString("context.item.gem");
                     break;
                 case (int)ItemTypes.Rocket:
-                    num += StaticUITextManager.Instance.GetString("context.free.get") + "  <color=#FFD800>" + video.amount + "</color>  " + StaticUITextManager.Instance.GetString("context.item.rocket");
+                    rewardText += StaticUITextManager.Instance.GetString("context.free.get") + "  <color=#FFD800>" + video.amount + "</color>  " + StaticUITextManager.Instance.GetString("context.item.rocket");
                     break;
                 case (int)ItemTypes.Bomb:
-                    num += StaticUITextManager.Instance.GetString("context.free.get") + "  <color=#FFD800>" + video.amount + "</color>  " + StaticUITextManager.Instance.GetString("context.item.bomb");
+                    rewardText += StaticUITextManager.Instance.GetString("context.free.get") + "  <color=#FFD800>" + video.amount + "</color>  " + StaticUITextManager.Instance.GetString("context.item.bomb");
                     break;
             }
             // Child indices 0 to 2 of BtnReward are assumed to be the title, the amount text and
             // the action label, with the matching components attached.
-            BtnReward.transform.GetChild(1).gameObject.GetComponent<Text>().text = num;
+            BtnReward.transform.GetChild(1).gameObject.GetComponent<Text>().text = rewardText;
 
             // Gem, rocket and bomb rewards use the "double" and "free get" labels. Colour rewards
             // use the "new profile" and "unlock" labels.
@@ -169,13 +169,13 @@ public class CartoonRewardSuit : WindowBase
         lightObj.gameObject.SetActive(true);
         if (video)
         {
-            RewardWithVideo video2 = CartoonRule.standard.videoRewards[item.level];
+            RewardWithVideo reward = CartoonRule.standard.videoRewards[item.level];
 
             // With wait=false, the video reward is skipped but the suit is still unlocked and the
             // window still closes.
             if (wait)
             {
-                WithVideoReward.Do(video2);
+                WithVideoReward.Do(reward);
             }
 
             DataStoreManager.Instance.SetPuzzleSuitLevelLock(item.suitId, 0);
@@ -204,10 +204,10 @@ public class CartoonRewardSuit : WindowBase
 
                 DataStoreManager.Instance.SetPuzzleSuitLevelLock(item.suitId, 0);
 
-                var frame = DataStoreManager.Instance.GetCartoonPuzzleSuitComplete(item.index);
+                var complete = DataStoreManager.Instance.GetCartoonPuzzleSuitComplete(item.index);
                 // The loop stops early once the suit is reported complete, which skips the
                 // remaining waits.
-                if (frame)
+                if (complete)
                 {
                     break;
                 }
