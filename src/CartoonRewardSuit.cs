@@ -32,8 +32,7 @@ public class CartoonRewardSuit : WindowBase
         // The player object stays hidden while the window is being populated and is shown again at
         // the end of OnOpen.
         player.SetActive(false);
-        var info = parameter as PuzzleSuitInfo;
-        item = info;
+        item = parameter as PuzzleSuitInfo;
 
         // The progress value is the collected count divided by collectLvl. Example: 3 collected
         // out of 5 gives 0.6. A collectLvl of 0 would produce a float infinity or NaN.
