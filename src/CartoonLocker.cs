@@ -423,23 +423,23 @@ public class CartoonLocker : WindowBase
                 // The 0.5 s wait runs before the text is read. The unlock flag is taken from the
                 // last slot (Len - 1) of this item's row, and the text shows "now/cost" when that
                 // slot is non-zero, otherwise "now/?".
-                IEnumerator wmd()
+                IEnumerator showPageText()
                 {
                     yield return new WaitForSeconds(.5f);
                     var tx = text.GetComponent<Text>();
                     var now = info1.Init_Num;
                     var last = info1.Len - 1;
                     var ix = info1.ItemId;
-                    var suf = first ? KarmaData.PuzzleSuit : KarmaData.OpenPuzzleSuit;
+                    var puzzleSuits = first ? KarmaData.PuzzleSuit : KarmaData.OpenPuzzleSuit;
                     var suit = last;
-                    var item = suf[ix];
+                    var item = puzzleSuits[ix];
                     var unlock = item[suit];
                     var unlocked = unlock != 0;
                     var prefix = $"{now}/";
                     tx.text = unlocked ? $"{prefix}{info1.Cost}" : $"{prefix}?";
                 }
 
-                StartCoroutine(wmd());
+                StartCoroutine(showPageText());
             }
         });
             
@@ -511,23 +511,23 @@ public class CartoonLocker : WindowBase
     /// </summary>
     private GameObject randomSelect(ref int curr, List<GameObject> unlocks, System.Random rd)
     {
-        var base4 = new List<GameObject>();
-        var choose = base4.Concat(unlocks).OrderBy(s => rd.Next(int.MaxValue)).ToList();
+        var head = new List<GameObject>();
+        var choose = head.Concat(unlocks).OrderBy(s => rd.Next(int.MaxValue)).ToList();
         var current = curr;
-        var go = choose[try4().Item1];
+        var go = choose[pickOtherIndex().Item1];
         curr++;
         return go;
 
-        System.Tuple<int> try4()
+        System.Tuple<int> pickOtherIndex()
         {
             while (true)
             {
                 // rd.Next(0) returns 0, so the first call (with an empty unlocks list and current
-                // 0) loops indefinitely. Each retry only reassigns base4.
+                // 0) loops indefinitely. Each retry only reassigns head.
                 var num = rd.Next(unlocks.Count);
                 if (num == current)
                 {
-                    base4 = choose.GetRange(0, num);
+                    head = choose.GetRange(0, num);
                     continue;
                 }
 
@@ -611,7 +611,7 @@ public class CartoonLocker : WindowBase
             if (trans)
             {
                 var id = toUnlock.ItemId;
-                const string base2 = "ball-ui";
+                const string pagePrefix = "ball-ui";
                 string page;
                 
                 switch (eventTag)
@@ -634,7 +634,7 @@ public class CartoonLocker : WindowBase
                 if(Application.platform != RuntimePlatform.Android)
 	                FirebaseIntegration.LogEvent(FirebaseIntegration.SelectContent, new() {
 		                {"content_type", "unlock_item"},
-		                {"page", $"{base2}.{page}"},
+		                {"page", $"{pagePrefix}.{page}"},
 		                {"scene", nonAndroidTrans ? "free" : "coin"},
 		                {"host-service", "appnext"},
 		                {Common.GlobalData.UserSegment, false},
