@@ -418,8 +418,6 @@ public class CartoonLocker : WindowBase
             var text = go.transform.Find("page_text");
             if (text != null)
             {
-                var info1 = info;
-
                 // The 0.5 s wait runs before the text is read. The unlock flag is taken from the
                 // last slot (Len - 1) of this item's row, and the text shows "now/cost" when that
                 // slot is non-zero, otherwise "now/?".
@@ -427,16 +425,15 @@ public class CartoonLocker : WindowBase
                 {
                     yield return new WaitForSeconds(.5f);
                     var tx = text.GetComponent<Text>();
-                    var now = info1.Init_Num;
-                    var last = info1.Len - 1;
-                    var ix = info1.ItemId;
+                    var now = info.Init_Num;
+                    var last = info.Len - 1;
+                    var ix = info.ItemId;
                     var puzzleSuits = first ? KarmaData.PuzzleSuit : KarmaData.OpenPuzzleSuit;
-                    var suit = last;
                     var item = puzzleSuits[ix];
-                    var unlock = item[suit];
+                    var unlock = item[last];
                     var unlocked = unlock != 0;
                     var prefix = $"{now}/";
-                    tx.text = unlocked ? $"{prefix}{info1.Cost}" : $"{prefix}?";
+                    tx.text = unlocked ? $"{prefix}{info.Cost}" : $"{prefix}?";
                 }
 
                 StartCoroutine(showPageText());
@@ -489,8 +486,7 @@ public class CartoonLocker : WindowBase
         // Index 1 requires at least two items of type T.
         var go = selects[1];
 
-        var coro = unlockSelect(go);
-        var enumerator = coro;
+        var enumerator = unlockSelect(go);
         while (enumerator.MoveNext())
             yield return enumerator.Current;
         // unlockSelect yields the object it highlighted as its last value, which is read here to
@@ -542,13 +538,9 @@ public class CartoonLocker : WindowBase
     /// </summary>
     private IEnumerator unlockSelect(GameObject go)
     {
-        var select = true;
-        var select1 = false;
-        var time = .24f;
-
-        yield return unlockFocus(go, select, time);
+        yield return unlockFocus(go, true, .24f);
         yield return go;
-        unlockFocus(go, select1);
+        unlockFocus(go, false);
     }
     
     private IEnumerator unlockFocus(GameObject go, bool select, float time)
