@@ -13,7 +13,6 @@ public static class MessageExtension
     /// </summary>
     public static IMessage Clone(this IMessage message)
     {
-        IMessage newMessage;
         Type type = message.GetType();
         byte[] outputs = message.ToByteArray();
 
@@ -25,8 +24,7 @@ public static class MessageExtension
             cacheParsers.Add(type, parser);
         }
 
-        newMessage = parser.ParseFrom(outputs);
-        return newMessage;
+        return parser.ParseFrom(outputs);
     }
     static Dictionary<Type, MessageParser> cacheParsers = new Dictionary<Type, MessageParser>();
 }
