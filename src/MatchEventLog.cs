@@ -54,7 +54,7 @@ public class MatchEventLog : MonoBehaviour
         this._startTime = Time.time;
     }
 
-    private void BallDestInput_OnInputBallKick(bool a)
+    private void BallDestInput_OnInputBallKick(bool shot)
     {
         this.flick++;
     }
