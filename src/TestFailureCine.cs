@@ -463,7 +463,7 @@ public class TestFailureCine : MonoBehaviour
                         cineCamera.PlanTraceData(_frameBuffer.First.Value, match.timeline.CurrentTime);
                     }
                     match.ShowFrame(_frameBuffer.First.Value, match.timeline.CurrentTime, false);
-                    gameTime -= 0.01f;
+                    gameTime -= FrameDt;
                     _frameBuffer.RemoveFirst();
                 }
 
