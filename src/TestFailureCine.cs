@@ -397,12 +397,12 @@ public class TestFailureCine : MonoBehaviour
                             {
                                 // These are absolute offsets, independent of pos: slot 75 is byte
                                 // 300 and slot 77 is byte 308.
-                                uint pos11 = 75 * (uint)sizeof(int);
-                                int CurrentH = (int)messageFrame.FrameServantStates.BytesToStruct<HG.Common.CompatibleTypes.Int4>(ref pos11);
+                                uint slotPos = 75 * (uint)sizeof(int);
+                                int CurrentH = (int)messageFrame.FrameServantStates.BytesToStruct<HG.Common.CompatibleTypes.Int4>(ref slotPos);
 
                                 DBug.LogError(DBug.STAGE, CurrentH + " ");
-                                pos11 = 77 * (uint)sizeof(int);
-                                int CurrentA = (int)messageFrame.FrameServantStates.BytesToStruct<HG.Common.CompatibleTypes.Int4>(ref pos11);
+                                slotPos = 77 * (uint)sizeof(int);
+                                int CurrentA = (int)messageFrame.FrameServantStates.BytesToStruct<HG.Common.CompatibleTypes.Int4>(ref slotPos);
                                 DBug.LogError(DBug.STAGE, CurrentA + " ");
                             }
                             catch (Exception e)
