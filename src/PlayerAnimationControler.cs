@@ -66,7 +66,7 @@ public class PlayerAnimationControler : MonoBehaviour
         }
     }
 
-    private void ResetPost()
+    private void ResetPose()
     {
         transform.localScale = Vector3.one;
         transform.localPosition = PlayerAnimationControler.positions[0];
