@@ -14,10 +14,10 @@ public class PresetCamera : MonoBehaviour
     private void Awake()
     {
         this.Camera = base.gameObject.GetComponent<Camera>();
-        this.qXMin = Quaternion.Euler(0f, (float) this.xRotMin, 0f);
-        this.qXMax = Quaternion.Euler(0f, (float) this.xRotMax, 0f);
-        this.qYMin = Quaternion.Euler((float) this.yRotMin, 0f, 0f);
-        this.qYMax = Quaternion.Euler((float) this.yRotMax, 0f, 0f);
+        this.qXMin = Quaternion.Euler(0f, this.xRotMin, 0f);
+        this.qXMax = Quaternion.Euler(0f, this.xRotMax, 0f);
+        this.qYMin = Quaternion.Euler(this.yRotMin, 0f, 0f);
+        this.qYMax = Quaternion.Euler(this.yRotMax, 0f, 0f);
     }
 
     private void Update()
