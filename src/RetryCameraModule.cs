@@ -326,10 +326,7 @@ public class RetryCameraModule
             Quaternion rotation = default(Quaternion);
             rotation.SetLookRotation(forward);
 
-            Quaternion rotationLerped = rotation;
-            Vector3 positionLerped = position;
-
-            CameraInstance.UpdateCameraPosition(positionLerped, rotationLerped, false);
+            CameraInstance.UpdateCameraPosition(position, rotation, false);
         }
     }
 
