@@ -26,7 +26,7 @@ namespace EVROLIN
             xMin = -60f;
             xMax = 60f;
             zMin = -40f;
-            zMAx = 40f;
+            zMax = 40f;
             WheelSpeed = 20f;
             rotationSpeed = 90f;
         }
@@ -54,7 +54,7 @@ namespace EVROLIN
         {
             float dt = Time.deltaTime;
             Vector3 p = transform.position + transform.forward * Axis(KeyCode.W, KeyCode.S) * WheelSpeed * dt;
-            transform.position = new Vector3(Mathf.Clamp(p.x, xMin, xMax), p.y, Mathf.Clamp(p.z, zMin, zMAx));
+            transform.position = new Vector3(Mathf.Clamp(p.x, xMin, xMax), p.y, Mathf.Clamp(p.z, zMin, zMax));
             transform.rotation = Quaternion.Euler(0f, Axis(KeyCode.D, KeyCode.A) * rotationSpeed * dt, 0f) * transform.rotation;
         }
 
@@ -79,7 +79,7 @@ namespace EVROLIN
 
         private float xMin;
         private float xMax;
-        private float zMAx;
+        private float zMax;
         private float zMin;
         private float WheelSpeed;
         private float rotationSpeed;
