@@ -320,8 +320,7 @@ namespace EVROLIN
 		public bool AngleTest(Vector3 hitPoint, Vector3 groudPoint, out Vector3 offset)
 		{
 			offset = default(Vector3);
-			bool flag = true;
-			return flag;
+			return true;
 		}
 
 		/// <summary>

@@ -69,8 +69,7 @@ namespace EVROLIN
         bool IsTouchedUI()
         {
 
-            bool a = default(bool);
-            return a;
+            return false;
         }
 
         private Transform target;
