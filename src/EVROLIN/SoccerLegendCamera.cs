@@ -201,7 +201,7 @@ namespace EVROLIN
             upAndDownSpeed = val;
         }
 
-        private const float oldpos2Lootat = 25;
+        private const float oldPos2Lookat = 25;
         bool linerAngle;
         private Vector3 _lastPos, _lastLookat;
 
@@ -212,13 +212,13 @@ namespace EVROLIN
 
             var toPos2LookAtLen = targetHeight;
             var toCameraTan = CameraTan;
-            var totoCameraLookAtY = LookAtY;
+            var toCameraLookAtY = LookAtY;
             
             // Runs for the given time. Each update blends the current values toward the targets by
             // f, which goes from 0 to 1.
             DOVirtual.Float(0, 1, time, (f) => {
                 CameraTan = CameraTan.LerpTo(toCameraTan, f);
-                LookAtY = LookAtY.LerpTo(totoCameraLookAtY, f);
+                LookAtY = LookAtY.LerpTo(toCameraLookAtY, f);
                 lengthPos2Lookat = lengthPos2Lookat.LerpTo(toPos2LookAtLen, f);
                 Trailmap.DrawCircle("GO UP", _match.fieldCenter + TargetPlaneOffset, 0.2f, Color.red, 20, true);
             });
@@ -252,9 +252,9 @@ namespace EVROLIN
         /// <summary>
         /// After a shot the camera goes up to its full height in a second, to see the goal.
         /// </summary>
-        private void OnInputBallKick(bool a)
+        private void OnInputBallKick(bool shot)
         {
-            if (a) StartGoUp(1f);
+            if (shot) StartGoUp(1f);
         }
 
         public void ResetDefaultValue()
