@@ -317,7 +317,7 @@ namespace EVROLIN
 			return hit;
 		}
 
-		public bool AngleTest(Vector3 hitPoint, Vector3 groudPoint, out Vector3 offset)
+		public bool AngleTest(Vector3 hitPoint, Vector3 groundPoint, out Vector3 offset)
 		{
 			offset = default(Vector3);
 			return true;
@@ -328,12 +328,12 @@ namespace EVROLIN
 		/// shot goes to the goal's centre, a pass to the mate nearest the point, a sighted kick that
 		/// would pass a post goes in just inside it, a feint is the kicker's own run to the point.
 		/// </summary>
-		public void HitTest(bool shotCast, Vector3 hitPoint, Vector3 groudPoint, bool isFalseTriggering = false)
+		public void HitTest(bool shotCast, Vector3 hitPoint, Vector3 groundPoint, bool isFalseTriggering = false)
 		{
 			if (!Waitinput)
 				return;
 			Vector3 kicker = KickerPosition();
-			Vector3 dest = groudPoint;
+			Vector3 dest = groundPoint;
 			int mate = 0;
 			if (forceShoot)
 			{
@@ -344,7 +344,7 @@ namespace EVROLIN
 				targetMateInfo = null;
 				foreach (PlayerInfo athlete in _match.Athletes)
 					if (athlete.TeamId == 0 && athlete.PlayerId != CurrentInput.PlayerId && (targetMateInfo == null ||
-						(athlete.transform.position - groudPoint).sqrMagnitude < (targetMateInfo.transform.position - groudPoint).sqrMagnitude))
+						(athlete.transform.position - groundPoint).sqrMagnitude < (targetMateInfo.transform.position - groundPoint).sqrMagnitude))
 						targetMateInfo = athlete;
 				if (targetMateInfo == null)
 					return;
