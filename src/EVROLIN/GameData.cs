@@ -563,7 +563,7 @@ namespace EVROLIN
                 // factor and Params[0] have opposite signs. For recentN >= 10 that factor is
                 // always -1. For 5 to 9 it is (14 - recentN) / 5, e.g. recentN 6 gives 1.6. Below
                 // 5 it is (scene.Id - 3 * recentN) / 8.
-                if (post.Conditions[0].Id == (GameData.PlotConditionId)((win ? GameData.PlotConditionId.recent_5_win_n : GameData.PlotConditionId.recent_5_lose_n) + (recentN >= 10 ? 0 : 6)) &&
+                if (post.Conditions[0].Id == (win ? GameData.PlotConditionId.recent_5_win_n : GameData.PlotConditionId.recent_5_lose_n) + (recentN >= 10 ? 0 : 6) &&
                     (recentN >= 10 ? -1 : ((float)(recentN >= 5 ? 14 - recentN : scene.Id - recentN * 3)) / (recentN >= 5 ? 5 : 8)) * post.Params[0] < 0)
                 {
                     // The count is |5 - base - Params[1]| / |Params[0]|, rounded. The base is 5
