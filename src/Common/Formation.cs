@@ -30,7 +30,7 @@ namespace Common
 			StringBuilder stringBuilder = new StringBuilder();
 			stringBuilder.Append("ID: " + this.Id);
 			stringBuilder.Append("\n");
-			int num = 0;
+			int count = 0;
 			List<FormationEntry> entrys = this.Entrys;
 			// Sorts a copy, leaving Entrys unchanged; null prints no entries.
 			foreach (FormationEntry formationEntry in (entrys != null) ? entrys.OrderBy((FormationEntry e) => e.Role).ThenBy((FormationEntry f) => f.X).ThenBy((FormationEntry f) => f.Y).ToList<FormationEntry>() : new List<FormationEntry>())
@@ -38,7 +38,7 @@ namespace Common
 				stringBuilder.Append(formationEntry.ToString());
 				stringBuilder.Append("; ");
 				// New line after every seventh entry.
-				if ((++num) % 7 == 0)
+				if ((++count) % 7 == 0)
 				{
 					stringBuilder.Append("\n");
 				}
