@@ -495,9 +495,6 @@ namespace EVROLIN
 		}
 
 		/// <summary>
-		/// Kicks at the goal's centre without waiting for the player's touch.
-		/// </summary>
-		/// <summary>
 		/// Free while the engine waits for a kick.
 		/// </summary>
 		public EInputMode eInputMode
@@ -541,6 +538,9 @@ namespace EVROLIN
 				onComplete();
 		}
 
+		/// <summary>
+		/// Kicks at the goal's centre without waiting for the player's touch.
+		/// </summary>
 		public void AutoShoot()
 		{
 			forceShoot = true;
