@@ -17,7 +17,7 @@ namespace Srv {
     public static pb::MessageParser<GuildGiveEnergy> Parser { get { return _parser; } }
 
     public static pb::Reflection.MessageDescriptor Descriptor {
-      get { return global::Srv.GuildGiveEnergyReflectionJNotOld.Descriptor.MessageTypes[0]; }
+      get { return global::Srv.GuildGiveEnergyReflection.Descriptor.MessageTypes[0]; }
     }
 
     pb::Reflection.MessageDescriptor pb::IMessage.Descriptor {

@@ -16,7 +16,7 @@ namespace Srv {
     public static pb::MessageParser<GuildOnlineCount> Parser { get { return _parser; } }
 
     public static pb::Reflection.MessageDescriptor Descriptor {
-      get { return global::Srv.GuildOnlineCountReflectionJNotOld.Descriptor.MessageTypes[0]; }
+      get { return global::Srv.GuildOnlineCountReflection.Descriptor.MessageTypes[0]; }
     }
 
     pb::Reflection.MessageDescriptor pb::IMessage.Descriptor {

@@ -9,7 +9,7 @@ namespace Srv {
     public static pb::MessageParser<ReceiveEnergyMsgs> Parser { get { return _parser; } }
 
     public static pb::Reflection.MessageDescriptor Descriptor {
-      get { return global::Srv.ReceiveEnergyMsgsReflectionJNotOld.Descriptor.MessageTypes[0]; }
+      get { return global::Srv.ReceiveEnergyMsgsReflection.Descriptor.MessageTypes[0]; }
     }
 
     pb::Reflection.MessageDescriptor pb::IMessage.Descriptor {
