@@ -54,8 +54,8 @@ namespace Srv {
     private readonly pbc::RepeatedField<int> medalCounts_ = new pbc::RepeatedField<int>();
 
     /// <summary>
-    /// Member is the default role: a member with this role writes nothing for field 7, and a reader
-    /// with no field 7 gets Member back.
+    /// Normal is the default role: a member with this role writes nothing for field 7, and a reader
+    /// with no field 7 gets Normal back.
     /// </summary>
     private GuildRole role_ = global::Srv.GuildRole.Normal;
 
