@@ -12,7 +12,7 @@ public class LevelWindowTests : GameTest
 
     static string TextOf(string name) { return Find(name).GetComponent<Text>().text; }
 
-    /// <summary>Plays the level m_UserInfo.stage from the main view and kicks toward the point; a goal's replay and the match's end (1 s) follow.</summary>
+    /// <summary>Kicks the ball toward the point; a goal's replay and the match's end (1 s) follow.</summary>
     static void Kick(Vector3 to)
     {
         Vector3 from = Camera.main.WorldToScreenPoint(Ball), dest = Camera.main.WorldToScreenPoint(to);
