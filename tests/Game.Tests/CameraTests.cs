@@ -8,7 +8,6 @@ public class CameraTests : GameTest
 {
     static Transform MainCamera { get { return Camera.main.transform; } }
 
-
     static void Drag(Vector3 from, Vector3 to)
     {
         EngineHost.RunFrames(EngineHost.Drag(from.x, from.y, to.x, to.y));

@@ -6,7 +6,6 @@ using Xunit;
 
 public class FailureCineTests : GameTest
 {
-
     /// <summary>A replay file whose frames move the ball along x, a metre a frame, to x = end metres.</summary>
     static string Cine(int end)
     {

@@ -9,7 +9,6 @@ public class LevelWindowTests : GameTest
     static readonly Vector3 GoalCentre = new Vector3(52.5f, 0f, 0f);
     static readonly Vector3 WideOfThePost = new Vector3(52.5f, 0f, 20f);
 
-
     static string TextOf(string name) { return Find(name).GetComponent<Text>().text; }
 
     /// <summary>Kicks the ball toward the point; a goal's replay and the match's end (1 s) follow.</summary>

@@ -12,7 +12,6 @@ public class MatchTests : GameTest
 
     static void Drag(Vector3 from, Vector3 to) { EngineHost.RunFrames(EngineHost.Drag(from.x, from.y, to.x, to.y)); }
 
-
     [Fact]
     public void ASwipeFromTheBallIntoTheGoalWinsAndTheNextPlayIsTheNextLevel()
     {

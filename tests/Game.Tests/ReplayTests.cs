@@ -10,7 +10,6 @@ public class ReplayTests : GameTest
     static readonly Vector3 GoalCentre = new Vector3(52.5f, 0f, 0f);
     static readonly Vector3 WideOfThePost = new Vector3(52.5f, 0f, 20f);
 
-
     static void Kick(Vector3 to)
     {
         Vector3 from = Camera.main.WorldToScreenPoint(Ball), dest = Camera.main.WorldToScreenPoint(to);
