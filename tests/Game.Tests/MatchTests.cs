@@ -63,7 +63,7 @@ public class MatchTests : GameTest
     [Fact]
     public void AForcedShotScoresFromAWideKickAndUsesTheItem()
     {
-        var match = PlayLevel();
+        PlayLevel();
         ItemManager.Instance.AddItem(ItemManager.ItemID.ForceShoot, 1);
         Tap("btnForceShoot");
         Tap("btnForceShoot");
